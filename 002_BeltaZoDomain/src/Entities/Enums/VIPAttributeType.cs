@@ -1,0 +1,14 @@
+namespace BeltaZo.Domain.Entities.Enums
+{
+    /// <summary>
+    /// None is zero, so an unset attribute reads as no bonus.
+    /// </summary>
+    public enum VIPAttributeType
+    {
+        None,
+        ExtraPurchaseMultiplier,
+        ExtraConversionMultiplier,
+        StatusPointsMultiplier,
+        ResourceCollectionMultiplier
+    }
+}

@@ -1,0 +1,12 @@
+namespace BeltaZo.Domain.Entities.Enums
+{
+   /// <summary>
+   /// Lobby is zero and so is the default purpose of a zone.
+   /// </summary>
+   public enum ZonePurpose
+   {
+      Lobby,
+      Instance,
+      DailyInstance
+   }
+}

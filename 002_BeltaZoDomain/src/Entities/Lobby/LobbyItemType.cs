@@ -1,0 +1,16 @@
+namespace BeltaZo.Domain.Entities.Lobby
+{
+    /// <summary>
+    /// None is zero, so an unset lobby item has no type.
+    /// </summary>
+    public enum LobbyItemType
+    {
+        None,
+        ScratchCard,
+        SlotMachine,
+        ComingSoonScratchCard,
+        ComingSoonSlotMachine, 
+        FeaturedItem,
+        ZoneLocation
+    }
+}
