@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ElraNo.Utilities;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.UserData;

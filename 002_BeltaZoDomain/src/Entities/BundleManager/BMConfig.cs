@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
+using CalvaDex.Shared.Infrastructure.Entities.Interfaces;
 using ProtoBuf;
 
 namespace BeltaZo.Domain.Entities.BundleManager

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
+using CalvaDex.Shared.Infrastructure.Entities.Interfaces;
 
 using ProtoBuf;
 

@@ -1,6 +1,6 @@
 using System;
 using ProtoBuf;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Services;
 using BeltaZo.Domain.Entities.Log;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using CloudyShark.Shared.Infrastructure.Entities;
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
+using CalvaDex.Shared.Infrastructure.Entities.Interfaces;
 
 namespace BeltaZo.Domain.Entities.Facebook
   {

@@ -4,7 +4,7 @@ using System.Linq;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.Slotscraft;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Utilities;
 using BeltaZo.Domain.Entities.Log;
 using BeltaZo.Domain.Entities.Enums;

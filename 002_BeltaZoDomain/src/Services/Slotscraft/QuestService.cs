@@ -6,7 +6,7 @@ using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.Enums;
 using CloudyShark.Shared.Infrastructure.Entities;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Entities.ServerDetails;
 
 namespace BeltaZo.Domain.Services.Slotscraft

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slotscraft;

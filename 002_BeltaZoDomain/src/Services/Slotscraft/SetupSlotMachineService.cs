@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using BeltaZo.Domain.Entities;
 using BeltaZo.Domain.Entities.Slotscraft;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Services.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.GameplayData;

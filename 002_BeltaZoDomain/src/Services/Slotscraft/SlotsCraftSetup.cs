@@ -1,4 +1,4 @@
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 
 namespace BeltaZo.Domain.Services.Slotscraft
 {

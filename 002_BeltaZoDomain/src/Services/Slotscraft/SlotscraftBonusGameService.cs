@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CloudyShark.Shared.Infrastructure.Services;
+using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Controllers;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;

@@ -1,6 +1,6 @@
 namespace BeltaZo.Domain.Services.Slotscraft
 {
-	using CloudyShark.Shared.Infrastructure.Services;
+	using CalvaDex.Shared.Infrastructure.Services;
 	using BeltaZo.Domain.Entities.Enums;
 	using BeltaZo.Domain.Entities.GameplayData;
 	using BeltaZo.Domain.Entities.Monetization;

@@ -1,0 +1,22 @@
+// Stand-in for the shared infrastructure's Mersenne Twister random generator, which is not in this
+// repository. It hands the work on to MathNet.Numerics' generator and adds the float range its
+// callers use.
+namespace BeltaZo.Domain
+{
+	public class MersenneTwister : MathNet.Numerics.Random.MersenneTwister
+	{
+		public MersenneTwister() : base()
+		{
+		}
+
+		public MersenneTwister(int seed) : base(seed)
+		{
+		}
+
+		/// <summary>A float in [min, max).</summary>
+		public float NextFloat(float min, float max)
+		{
+			return (float)(min + NextDouble() * (max - min));
+		}
+	}
+}
