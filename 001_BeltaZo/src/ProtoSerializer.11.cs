@@ -22,7 +22,7 @@ public sealed partial class ProtoSerializer : TypeModel
       // falls back to that same default, so 0 and "absent" decode to the same value. Every int
       // field below follows this rule.
       if(num != default(int)) {
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // WriteInt32 writes negative numbers as 10-byte varints. For example, an Id of -1 takes 10
         // bytes, while an Id of 1 takes 1 byte. The same holds for every int field in this method.
         ProtoWriter.WriteInt32(num, dest);
@@ -30,13 +30,13 @@ public sealed partial class ProtoSerializer : TypeModel
       }
       int num2 = value.SlotsVersionId;
       if(num2 != default(int)) {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         
       }
       int num3 = value.SymbolId;
       if(num3 != default(int)) {
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         
       }
@@ -57,19 +57,19 @@ public sealed partial class ProtoSerializer : TypeModel
       }
       int num4 = value.Height;
       if(num4 != default(int)) {
-        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num4, dest);
         
       }
       int num5 = value.Width;
       if(num5 != default(int)) {
-        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
         
       }
       int num6 = value.StackSize;
       if(num6 != default(int)) {
-        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num6, dest);
         
       }
@@ -77,7 +77,7 @@ public sealed partial class ProtoSerializer : TypeModel
       // the order of writing.
       int num7 = value.CrossWinCategory;
       if(num7 != default(int)) {
-        ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num7, dest);
         
       }
@@ -90,7 +90,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // The header is written before the switch. If the value matches no case, the default
         // branch throws after the header has already gone into dest. Callers should treat the
         // writer's output as unusable once an exception has been raised.
-        ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
         // Each member is written as an explicit wire number, not as its underlying enum value.
         // This keeps the encoded form fixed if members are reordered or renumbered in the enum. A
         // new member needs a case here and in the HitAnim switch, or writing it will throw.
@@ -486,7 +486,7 @@ public sealed partial class ProtoSerializer : TypeModel
       // written under tag 12. Both tables must stay identical, or the same member would encode
       // differently in the two fields.
       if(beltaZo_Domain_Entities_Slots_SlotsSymbolData_HitAnim != default(BeltaZo.Domain.Entities.Enums.SlotsAnimationType)) {
-        ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
         // Keep this mapping in step with the WinAnim switch. The numbering, including the gap from
         // 89 to 98, must match entry for entry.
         switch (beltaZo_Domain_Entities_Slots_SlotsSymbolData_HitAnim
@@ -899,7 +899,7 @@ public sealed partial class ProtoSerializer : TypeModel
       if(num11 != default(int)) {
         // Enhancement is written as a plain int under tag 16. Its value is not checked or mapped,
         // so any int other than 0 goes out as given.
-        ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num11, dest);
         
       }
@@ -914,7 +914,7 @@ public sealed partial class ProtoSerializer : TypeModel
       // cast and written directly, so renumbering RewardType members changes the encoded values.
       // Values outside the declared members are written without any error.
       if(beltaZo_Domain_Entities_Slots_SlotsSymbolData_RewardType != default(BeltaZo.Domain.Entities.Enums.RewardType)) {
-        ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);
         // This is written as a Varint through WriteInt32. A negative underlying value would take
         // the full 10-byte varint form.
         ProtoWriter.WriteInt32((int)beltaZo_Domain_Entities_Slots_SlotsSymbolData_RewardType
@@ -925,7 +925,7 @@ public sealed partial class ProtoSerializer : TypeModel
       // RewardItemId is written independently of RewardType. Either field can appear on the wire
       // without the other.
       if(num12 != default(int)) {
-        ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num12, dest);
         
       }

@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // the target object already held. A fresh object holds 0.
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             // Field number 3 follows 1 directly. Reusing number 2 for a new member would collide
@@ -32,37 +32,37 @@ public sealed partial class ProtoSerializer : TypeModel {
             val = a.Id;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.SymbolId;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.CategoryId;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.WinningCategoryId;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.PayoutMultiplier;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Quality;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             // Only true is written. False costs nothing, and on read it leaves the member at its
@@ -70,7 +70,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             bool flag = a.MatchWilds;
             if(flag != default(bool))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteBoolean(flag, b);
             }
             // A null Name is skipped, but an empty string is still written as a zero-length field.
@@ -87,7 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // from the output.
             if(enum_val != default(global::BeltaZo.Domain.Entities.Enums.RewardType))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32((int)enum_val, b);
             }
             // Win amounts are written as 64-bit varints. A negative value still encodes as ten
@@ -95,85 +95,85 @@ public sealed partial class ProtoSerializer : TypeModel {
             long lng = a.Win1;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win2;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win3;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win4;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win5;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win6;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             lng = a.Win7;
             if(lng != default(long))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt64(lng, b);
             }
             val = a.Reel1;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel2;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel3;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel4;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel5;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel6;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             val = a.Reel7;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
             // Each element of the array is written as its own field-26 entry with an 8-byte fixed
@@ -249,7 +249,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             val = a.RewardItemId;
             if(val != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(val, b);
             }
         }

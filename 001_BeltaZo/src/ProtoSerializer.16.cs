@@ -101,21 +101,21 @@ public sealed partial class ProtoSerializer : TypeModel
 		// its default, so 0 round-trips without taking any bytes.
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
 		int parentId;
 		parentId = item.ParentId;
 		if (parentId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(parentId, writer);
 		}
 		int index;
 		index = item.Index;
 		if (index != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(index, writer);
 		}
 	}
@@ -384,21 +384,21 @@ public sealed partial class ProtoSerializer : TypeModel
 		// integers.
 		if (ingredientType != default(RewardType))
 		{
-			ProtoWriter.WriteFieldHeader(50, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(50, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)ingredientType, writer);
 		}
 		int ingredientId;
 		ingredientId = ingredient.IngredientId;
 		if (ingredientId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(51, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(51, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(ingredientId, writer);
 		}
 		int quantity;
 		quantity = ingredient.Quantity;
 		if (quantity != 0)
 		{
-			ProtoWriter.WriteFieldHeader(52, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(52, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(quantity, writer);
 		}
 	}
@@ -493,28 +493,28 @@ public sealed partial class ProtoSerializer : TypeModel
 		rewardType = spawnItem.RewardType;
 		if (rewardType != default(RewardType))
 		{
-			ProtoWriter.WriteFieldHeader(50, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(50, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)rewardType, writer);
 		}
 		int rewardItemId;
 		rewardItemId = spawnItem.RewardItemId;
 		if (rewardItemId != 0)
 		{
-			ProtoWriter.WriteFieldHeader(51, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(51, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(rewardItemId, writer);
 		}
 		int minQuantity;
 		minQuantity = spawnItem.MinQuantity;
 		if (minQuantity != 0)
 		{
-			ProtoWriter.WriteFieldHeader(52, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(52, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(minQuantity, writer);
 		}
 		int maxQuantity;
 		maxQuantity = spawnItem.MaxQuantity;
 		if (maxQuantity != 0)
 		{
-			ProtoWriter.WriteFieldHeader(53, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(53, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(maxQuantity, writer);
 		}
 		double chance;
@@ -532,7 +532,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// default.
 		if (alwaysRoll)
 		{
-			ProtoWriter.WriteFieldHeader(55, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(55, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(alwaysRoll, writer);
 		}
 		TimeSpan startTime;
@@ -555,7 +555,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		despawnAtStartTime = spawnItem.DespawnAtStartTime;
 		if (despawnAtStartTime)
 		{
-			ProtoWriter.WriteFieldHeader(58, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(58, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(despawnAtStartTime, writer);
 		}
 	}

@@ -21,7 +21,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			// Field numbers start at 50. The key is (field << 3) | wire type, so field 50 as a
 			// varint is 400, written as the two bytes 0x90 0x03. Renumbering a field breaks every
 			// stored blob.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(50, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(50, global::ProtoBuf.WireType.Variant, dest);
 			// RewardType goes out as its raw numeric value, with no name check. The reader casts
 			// it back without validation, so any int passes through both ways.
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)entityType, dest);
@@ -29,13 +29,13 @@ public sealed partial class ProtoSerializer : TypeModel
 		int entityItemId = obj.EntityItemId;
 		if (entityItemId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(entityItemId, dest);
 		}
 		int cooldown = obj.Cooldown;
 		if (cooldown != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(52, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(52, global::ProtoBuf.WireType.Variant, dest);
 			// WriteInt32 sign-extends negatives, so a negative cooldown costs 10 bytes on the
 			// wire. For example, -1 becomes ten bytes, while 1 is a single byte.
 			global::ProtoBuf.ProtoWriter.WriteInt32(cooldown, dest);
@@ -57,13 +57,13 @@ public sealed partial class ProtoSerializer : TypeModel
 		int spawnDuration = obj.SpawnDuration;
 		if (spawnDuration != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(55, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(55, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(spawnDuration, dest);
 		}
 		int maxCooldown = obj.MaxCooldown;
 		if (maxCooldown != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(56, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(56, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(maxCooldown, dest);
 		}
 		bool spawnOnce = obj.SpawnOnce;
@@ -71,7 +71,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// same way.
 		if (spawnOnce)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(57, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(57, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(spawnOnce, dest);
 		}
 		global::BeltaZo.Domain.Entities.Enums.LinkedActionType completeAction = obj.CompleteAction;
@@ -80,7 +80,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// and in the reader.
 		if (completeAction != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(58, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(58, global::ProtoBuf.WireType.Variant, dest);
 			switch (completeAction)
 			{
 			case global::BeltaZo.Domain.Entities.Enums.LinkedActionType.None:
@@ -119,19 +119,19 @@ public sealed partial class ProtoSerializer : TypeModel
 		global::BeltaZo.Domain.Entities.Enums.RewardType completeEntityType = obj.CompleteEntityType;
 		if (completeEntityType != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(59, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(59, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)completeEntityType, dest);
 		}
 		int completeItemId = obj.CompleteItemId;
 		if (completeItemId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(60, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(60, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(completeItemId, dest);
 		}
 		int completeAmount = obj.CompleteAmount;
 		if (completeAmount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(61, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(61, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(completeAmount, dest);
 		}
 		// A null list writes nothing, and so does an empty one. Both read back as whatever Prereqs
@@ -153,13 +153,13 @@ public sealed partial class ProtoSerializer : TypeModel
 		int accessAmount = obj.AccessAmount;
 		if (accessAmount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(63, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(63, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(accessAmount, dest);
 		}
 		int entityAmount = obj.EntityAmount;
 		if (entityAmount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(64, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(64, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(entityAmount, dest);
 		}
 		string prefabName = obj.PrefabName;
@@ -172,19 +172,19 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool requireAllPrereqs = obj.RequireAllPrereqs;
 		if (requireAllPrereqs)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(66, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(66, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(requireAllPrereqs, dest);
 		}
 		int preConversationId = obj.PreConversationId;
 		if (preConversationId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(67, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(67, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(preConversationId, dest);
 		}
 		int postConversationId = obj.PostConversationId;
 		if (postConversationId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(68, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(68, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(postConversationId, dest);
 		}
 	}
@@ -531,7 +531,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// 0, whether it is stored depends on Talk's numeric value in QuestObjectiveType.
 		if (objectiveType != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(50, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(50, global::ProtoBuf.WireType.Variant, dest);
 			// Wire codes 0–14 come from this table, not from the enum's values. The reader's table
 			// must stay in step with it.
 			switch (objectiveType)
@@ -590,19 +590,19 @@ public sealed partial class ProtoSerializer : TypeModel
 		global::BeltaZo.Domain.Entities.Enums.RewardType entityType = obj.EntityType;
 		if (entityType != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32((int)entityType, dest);
 		}
 		int amount = obj.Amount;
 		if (amount != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(52, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(52, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(amount, dest);
 		}
 		int entityItemId = obj.EntityItemId;
 		if (entityItemId != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(53, global::ProtoBuf.WireType.Varint, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(53, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(entityItemId, dest);
 		}
 		string description = obj.Description;

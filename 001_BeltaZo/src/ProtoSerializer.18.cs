@@ -205,7 +205,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // constructed value when field 50 is absent.
         if (timesCompleted != 0)
         {
-            ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
             ProtoWriter.WriteInt32(timesCompleted, dest);
         }
         Dictionary<BeltaZo.Domain.Entities.Slotscraft.ZoneIdentity, int> timesCompletedPerLocation = instance.TimesCompletedPerLocation;
@@ -437,7 +437,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // EntityId and Quantity are omitted when zero, so the reader keeps its default for them.
         if (entityId != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(entityId, dest);
         }
         // Quantity is a long and uses WriteInt64, so values above int range survive the round
@@ -445,7 +445,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         long quantity = instance.Quantity;
         if (quantity != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt64(quantity, dest);
         }
         DateTime startDate = instance.StartDate;

@@ -21,7 +21,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             {
                 // Field numbers are the wire contract shared with every stored or transmitted
                 // payload. Renumbering or reusing one makes old data load into the wrong property.
-                ProtoWriter.WriteFieldHeader(101, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(101, WireType.Variant, dest);
                 // Int32 is written as a plain varint, not zigzag. Small positive values take one
                 // or two bytes, but any negative value takes ten, so -1 costs ten bytes.
                 ProtoWriter.WriteInt32(val, dest);
@@ -31,7 +31,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.DelayedLootTableId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(102, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(102, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -39,7 +39,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.SlotsDatabaseId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(103, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(103, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -47,7 +47,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.RequiredSpawnMinLevel;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(106, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(106, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -58,7 +58,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::BeltaZo.Domain.Entities.Enums.RewardType val = value.RequiredSpawnEntityType;
             if (val != default(global::BeltaZo.Domain.Entities.Enums.RewardType))
             {
-                ProtoWriter.WriteFieldHeader(107, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(107, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)val, dest);
             }
         }
@@ -66,7 +66,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.RequiredSpawnEntityItemId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(108, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(108, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -74,7 +74,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.RequiredSpawnMaxLevel;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(109, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(109, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -82,7 +82,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.SpawnCooldown;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(110, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(110, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -92,7 +92,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Boolean val = value.SkipChest;
             if (val != default(global::System.Boolean))
             {
-                ProtoWriter.WriteFieldHeader(111, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(111, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -110,7 +110,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.BattleConversationId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(113, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(113, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -198,7 +198,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.BaseRewardMultiplier;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -206,7 +206,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.ExtraRewardSpawnTableId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(52, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(52, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -214,7 +214,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Boolean val = value.AlwaysAvailable;
             if (val != default(global::System.Boolean))
             {
-                ProtoWriter.WriteFieldHeader(53, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(53, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -222,7 +222,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::BeltaZo.Domain.Entities.Enums.QuestGroup val = value.QuestGroup;
             if (val != default(global::BeltaZo.Domain.Entities.Enums.QuestGroup))
             {
-                ProtoWriter.WriteFieldHeader(55, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(55, WireType.Variant, dest);
                 // QuestGroup is mapped member by member to fixed wire numbers. Those numbers, not
                 // the enum's declared values, are the contract. A value that is not a named member
                 // throws instead of being written.
@@ -253,7 +253,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.Timer;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(56, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(56, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -261,7 +261,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Boolean val = value.RequiresTurnIn;
             if (val != default(global::System.Boolean))
             {
-                ProtoWriter.WriteFieldHeader(57, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(57, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -286,7 +286,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Boolean val = value.InstanceReset;
             if (val != default(global::System.Boolean))
             {
-                ProtoWriter.WriteFieldHeader(59, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(59, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -294,7 +294,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Boolean val = value.InstanceOnly;
             if (val != default(global::System.Boolean))
             {
-                ProtoWriter.WriteFieldHeader(60, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(60, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -302,7 +302,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.ZoneId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(61, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(61, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -420,7 +420,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::BeltaZo.Domain.Entities.Enums.RewardType val = value.OutputType;
             if (val != default(global::BeltaZo.Domain.Entities.Enums.RewardType))
             {
-                ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)val, dest);
             }
         }
@@ -428,7 +428,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.OutputQuantity;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -436,7 +436,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.OutputItemId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(52, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(52, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -444,7 +444,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.BuildingRank;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(53, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(53, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -452,7 +452,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.CraftTime;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(55, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(55, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -463,7 +463,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.InstantLootMultiplier;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(56, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(56, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -543,7 +543,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.LobbyItemGroupId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -551,7 +551,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::BeltaZo.Domain.Entities.Enums.ZonePurpose val = value.ZonePurpose;
             if (val != default(global::BeltaZo.Domain.Entities.Enums.ZonePurpose))
             {
-                ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
                 // ZonePurpose uses the same explicit mapping as QuestGroup. The wire numbers 0 to
                 // 2 are the contract, and unnamed values throw on write.
                 switch (val)
@@ -579,7 +579,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::BeltaZo.Domain.Entities.Enums.RewardType val = value.CostEntityType;
             if (val != default(global::BeltaZo.Domain.Entities.Enums.RewardType))
             {
-                ProtoWriter.WriteFieldHeader(52, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(52, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((int)val, dest);
             }
         }
@@ -587,7 +587,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.CostItemId;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(53, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(53, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -597,7 +597,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.CostAmount;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(54, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(54, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }
@@ -605,7 +605,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             global::System.Int32 val = value.CompleteTimer;
             if (val != default(global::System.Int32))
             {
-                ProtoWriter.WriteFieldHeader(55, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(55, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(val, dest);
             }
         }

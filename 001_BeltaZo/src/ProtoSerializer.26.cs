@@ -32,7 +32,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // A value equal to the enum default is not written, so after a round trip it reads
             // back as that same default.
             if(val != default(BeltaZo.Domain.Entities.Enums.RewardType)) {
-                ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -40,7 +40,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.OriginRewardId;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -48,7 +48,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.Rarity;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(53, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(53, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -56,7 +56,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.Level;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(54, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(54, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -66,7 +66,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // False is the default and is omitted; a reader that never sees field 55 leaves
             // UnlockingNow false.
             if(val != default(Boolean)) {
-                ProtoWriter.WriteFieldHeader(55, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(55, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean((Boolean) val, dest);
             }
         }
@@ -136,7 +136,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.CurrentQuantity;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -144,7 +144,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.Id;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(52, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(52, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -250,7 +250,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.Index;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -488,7 +488,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.Id;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -498,7 +498,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // RewardType is sent as its Int32 value; the reader casts the number straight back, so
             // values outside the enum's named members survive unchanged.
             if(val != default(BeltaZo.Domain.Entities.Enums.RewardType)) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -506,7 +506,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.RewardAmount;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -514,7 +514,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.ZoneTypeId;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -522,7 +522,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.LocationId;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }
@@ -530,7 +530,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             var val = obj.RewardItemId;
             if(val != default(Int32)) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32((Int32) val, dest);
             }
         }

@@ -127,13 +127,13 @@ public sealed partial class ProtoSerializer : TypeModel
         // property at whatever the target already holds, which is 0 for a new instance.
         if (zoneTypeId != 0)
         {
-            ProtoWriter.WriteFieldHeader(50, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(50, WireType.Variant, dest);
             ProtoWriter.WriteInt32(zoneTypeId, dest);
         }
         int zoneLocationId = obj.ZoneLocationId;
         if (zoneLocationId != 0)
         {
-            ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
             ProtoWriter.WriteInt32(zoneLocationId, dest);
         }
     }
@@ -297,19 +297,19 @@ public sealed partial class ProtoSerializer : TypeModel
         int id = obj.Id;
         if (id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(id, dest);
         }
         int parentId = obj.ParentId;
         if (parentId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(parentId, dest);
         }
         int linkedLocation = obj.LinkedLocation;
         if (linkedLocation != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(linkedLocation, dest);
         }
         LinkedActionType linkedAction = obj.LinkedAction;
@@ -319,7 +319,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // switch and to the one in Read.
         if (linkedAction != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             switch (linkedAction)
             {
             case LinkedActionType.FreezeSwampMonster:
@@ -358,7 +358,7 @@ public sealed partial class ProtoSerializer : TypeModel
         RewardType linkedEntityType = obj.LinkedEntityType;
         if (linkedEntityType != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             // RewardType is written as its raw integer, with no mapping, so renumbering that enum
             // changes the stored data.
             ProtoWriter.WriteInt32((int)linkedEntityType, dest);
@@ -366,7 +366,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int linkedItemId = obj.LinkedItemId;
         if (linkedItemId != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(linkedItemId, dest);
         }
     }
@@ -509,13 +509,13 @@ public sealed partial class ProtoSerializer : TypeModel
         RewardType entityType = obj.EntityType;
         if (entityType != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32((int)entityType, dest);
         }
         int entityItemId = obj.EntityItemId;
         if (entityItemId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(entityItemId, dest);
         }
         // Written through the IIndexedGameItem overload, so the nested content depends on that
@@ -541,13 +541,13 @@ public sealed partial class ProtoSerializer : TypeModel
         // positive values take 1 or 2.
         if (maxHealth != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt64(maxHealth, dest);
         }
         long currHealth = obj.CurrHealth;
         if (currHealth != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt64(currHealth, dest);
         }
         List<BaseSpell> castableSpells = obj.CastableSpells;
@@ -577,19 +577,19 @@ public sealed partial class ProtoSerializer : TypeModel
         int currMana = obj.CurrMana;
         if (currMana != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(currMana, dest);
         }
         int maxMana = obj.MaxMana;
         if (maxMana != 0)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(maxMana, dest);
         }
         int manaRegen = obj.ManaRegen;
         if (manaRegen != 0)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteInt32(manaRegen, dest);
         }
         SlotsBurstData burstData = obj.BurstData;
@@ -603,13 +603,13 @@ public sealed partial class ProtoSerializer : TypeModel
         int symbolId = obj.SymbolId;
         if (symbolId != 0)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(symbolId, dest);
         }
         int addedReelSymbolId = obj.AddedReelSymbolId;
         if (addedReelSymbolId != 0)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
             ProtoWriter.WriteInt32(addedReelSymbolId, dest);
         }
         // AttackMults and Resistances use separate field numbers (15 and 16) from CastableSpells
@@ -657,14 +657,14 @@ public sealed partial class ProtoSerializer : TypeModel
         long visibleHealth = obj.VisibleHealth;
         if (visibleHealth != 0)
         {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
             ProtoWriter.WriteInt64(visibleHealth, dest);
         }
         bool castingSpell = obj.CastingSpell;
         // Only true is written, since false is the default.
         if (castingSpell)
         {
-            ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(castingSpell, dest);
         }
         SlotsSymbolData triggeredReelSymbol = obj.TriggeredReelSymbol;
@@ -686,7 +686,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int monsterDamagePerHit = obj.MonsterDamagePerHit;
         if (monsterDamagePerHit != 0)
         {
-            ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
             ProtoWriter.WriteInt32(monsterDamagePerHit, dest);
         }
         ComboMeterData[] comboMeters = obj.ComboMeters;
@@ -708,19 +708,19 @@ public sealed partial class ProtoSerializer : TypeModel
         long currShield = obj.CurrShield;
         if (currShield != 0)
         {
-            ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
             ProtoWriter.WriteInt64(currShield, dest);
         }
         long maxShield = obj.MaxShield;
         if (maxShield != 0)
         {
-            ProtoWriter.WriteFieldHeader(24, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
             ProtoWriter.WriteInt64(maxShield, dest);
         }
         long visibleShield = obj.VisibleShield;
         if (visibleShield != 0)
         {
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
             ProtoWriter.WriteInt64(visibleShield, dest);
         }
         // Field numbers here are part of the stored format. Changing or reusing one breaks reading
@@ -728,13 +728,13 @@ public sealed partial class ProtoSerializer : TypeModel
         int initialReelSymbolId = obj.InitialReelSymbolId;
         if (initialReelSymbolId != 0)
         {
-            ProtoWriter.WriteFieldHeader(26, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
             ProtoWriter.WriteInt32(initialReelSymbolId, dest);
         }
         int monsterDepth = obj.MonsterDepth;
         if (monsterDepth != 0)
         {
-            ProtoWriter.WriteFieldHeader(27, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(27, WireType.Variant, dest);
             ProtoWriter.WriteInt32(monsterDepth, dest);
         }
     }

@@ -95,7 +95,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         long facebookId = instance.FacebookId;
         if (facebookId != (long)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(facebookId, dest);
         }
         string accessToken = instance.AccessToken;
@@ -107,7 +107,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int userCode = instance.UserCode;
         if (userCode != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(userCode, dest);
         }
         BeltaZo.Domain.Entities.UserData.User user = instance.User;
@@ -216,7 +216,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         bool isBanned = instance.IsBanned;
         if (isBanned)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isBanned, dest);
         }
     }
@@ -277,13 +277,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         long evtLong = instance.EvtLong;
         if (evtLong != (long)0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(evtLong, dest);
         }
         int evtInt = instance.EvtInt;
         if (evtInt != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(evtInt, dest);
         }
         float evtFloat = instance.EvtFloat;
@@ -295,7 +295,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         BeltaZo.Domain.Entities.RequestData.EventObject.ObjectType currentObjectType = instance.CurrentObjectType;
         if (currentObjectType != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             BeltaZo.Domain.Entities.RequestData.EventObject.ObjectType objectType = currentObjectType;
             if (objectType == 0)
             {
@@ -443,7 +443,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         bool isBanned = instance.IsBanned;
         if (isBanned)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isBanned, dest);
         }
     }
@@ -647,7 +647,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int delay = instance.Delay;
         if (delay != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(delay, dest);
         }
         List<int> platforms = instance.Platforms;
@@ -655,7 +655,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         {
             foreach (int platform in platforms)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(platform, dest);
             }
         }
@@ -734,7 +734,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     else
                     {
                         ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                         {
                             platforms.Add(source.ReadInt32());
                         }
@@ -809,7 +809,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int gameVersionNumber = instance.GameVersionNumber;
         if (gameVersionNumber != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(gameVersionNumber, dest);
         }
     }

@@ -548,7 +548,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				for (;;)
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					RewardEntry item = Read(null, reader);
+					RewardEntry item = Read((RewardEntry)null, reader);
 					ProtoReader.EndSubItem(token, reader);
 					list.Add(item);
 					bool flag5 = !reader.TryReadFieldHeader(fieldNumber);

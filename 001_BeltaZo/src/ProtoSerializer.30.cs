@@ -16,20 +16,20 @@ public sealed partial class ProtoSerializer : TypeModel
         // GiveRewardRequest round-trips with default members intact.
         if (rewardType != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32((int) rewardType, writer);
         }
         int rewardAmount = value.RewardAmount;
         if (rewardAmount != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardAmount, writer);
         }
         int rewardItemId = value.RewardItemId;
         // Field 3 is last, so a zero item id can simply return without writing anything.
         if (rewardItemId == 0)
             return;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(rewardItemId, writer);
     }
 
@@ -94,26 +94,26 @@ public sealed partial class ProtoSerializer : TypeModel
         // Field 1 is written as an Int64 varint so identifiers above the Int32 range survive.
         if (facebookId != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(facebookId, writer);
         }
         CardTypes cardType = value.CardType;
         if (cardType != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32((int) cardType, writer);
         }
         long score = value.Score;
         // Score uses Int64 too; Read must use ReadInt64 for field 3 to match.
         if (score != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(score, writer);
         }
         int slotId = value.SlotId;
         if (slotId == 0)
             return;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
     }
 

@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             // The header is written before the switch, so an unknown trigger throws after field
             // 1's header is already in the output. The writer should be discarded on that
             // exception instead of being reused.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // Each trigger gets a fixed wire number here, and that number is not taken from the
             // enum's own value. Reordering or inserting enum members leaves the message unchanged,
             // but changing a number below breaks every reader that already decodes the old one.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using BeltaZo.Domain.Entities.RequestData;
-using CalvaDex.Shared.Infrastructure.Entities.Analytics.AnalyticsTriggers;
+using static CalvaDex.Shared.Infrastructure.Entities.Analytics.AnalyticsTriggers;
 
 public sealed partial class ProtoSerializer : TypeModel
 {

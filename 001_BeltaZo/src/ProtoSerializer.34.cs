@@ -20,7 +20,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num = a.ProgressiveJackpotId;
         if (num != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(num, b);
         }
         System.DateTime num2 = a.StartTime;
@@ -31,13 +31,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num3 = a.TimesCompleted;
         if (num3 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(num3, b);
         }
         BeltaZo.Domain.Entities.Enums.CardTypes num4 = a.CardType;
         if (num4 != default(BeltaZo.Domain.Entities.Enums.CardTypes))
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             // CardTypes goes out as its raw integer with no check, so any numeric value is written
             // as it is. JackpotTarget, by contrast, goes through an explicit mapping.
             ProtoWriter.WriteInt32((int)num4, b);
@@ -45,19 +45,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         long num5 = a.CurrentJackpotMin;
         if (num5 != default(long))
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt64(num5, b);
         }
         long num6 = a.CurrentJackpotMax;
         if (num6 != default(long))
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt64(num6, b);
         }
         int num7 = a.SlotId;
         if (num7 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteInt32(num7, b);
         }
         BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus.JackpotTargets num8 = a.JackpotTarget;
@@ -65,7 +65,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         // when SingleSlot is not the enum default.
         if (num8 != default(BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus.JackpotTargets))
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             // Enum members map to fixed wire numbers (SingleSlot 0, Independent 1, Shared 2).
             // These numbers are independent of the C# values, so the members can be reordered
             // without changing the format. Any other value throws instead of writing an undefined
@@ -145,7 +145,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         bool num3 = a.ForceUnlockInLobby;
         if (num3)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num3, b);
         }
     }
@@ -198,19 +198,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num2 = a.Id;
         if (num2 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteInt32(num2, b);
         }
         int num3 = a.Position;
         if (num3 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(num3, b);
         }
         BeltaZo.Domain.Entities.Lobby.LobbyItemType num4 = a.ItemType;
         if (num4 != default(BeltaZo.Domain.Entities.Lobby.LobbyItemType))
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             // Wire numbers are fixed per member: Button 0 through VoteOption 6. Adding a member
             // needs a new case here and in Read, or writing it throws.
             switch (num4)
@@ -228,31 +228,31 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         BeltaZo.Domain.Entities.Enums.CardTypes num5 = a.CardType;
         if (num5 != default(BeltaZo.Domain.Entities.Enums.CardTypes))
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteInt32((int)num5, b);
         }
         int num6 = a.ItemTypeId;
         if (num6 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteInt32(num6, b);
         }
         int num7 = a.UnlockLevel;
         if (num7 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteInt32(num7, b);
         }
         int num8 = a.RequiredKeys;
         if (num8 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             ProtoWriter.WriteInt32(num8, b);
         }
         bool num9 = a.IsFtueItem;
         if (num9)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num9, b);
         }
     }
@@ -347,7 +347,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num2 = a.Id;
         if (num2 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteInt32(num2, b);
         }
         System.Collections.Generic.List<BeltaZo.Domain.Entities.Lobby.LobbyItem> num3 = a.LobbyItems;
@@ -371,19 +371,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num4 = a.NextLobbyItemGroup;
         if (num4 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(num4, b);
         }
         bool num5 = a.ShowPrizePortal;
         if (num5)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num5, b);
         }
         bool num6 = a.ShowFeaturedGame;
         if (num6)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num6, b);
         }
         string num7 = a.Name;
@@ -415,31 +415,31 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         int num11 = a.RequiredKeys;
         if (num11 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
             ProtoWriter.WriteInt32(num11, b);
         }
         bool num12 = a.IsTopLobby;
         if (num12)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num12, b);
         }
         bool num13 = a.IsComingSoon;
         if (num13)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num13, b);
         }
         bool num14 = a.AllowLockedPreview;
         if (num14)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num14, b);
         }
         bool num15 = a.DisableLobbyPips;
         if (num15)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, b);
             ProtoWriter.WriteBoolean(num15, b);
         }
     }

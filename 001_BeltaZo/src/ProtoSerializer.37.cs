@@ -8,7 +8,7 @@ using ProtoBuf.Serializers;
 /// with the other side, so a Read and Write pair must keep identical numbering, and an existing
 /// number must never be given a new meaning.
 /// </summary>
-public sealed class ProtoSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
 	/// Reads a DataGift. If result is non-null, the fields are merged into it. Otherwise an

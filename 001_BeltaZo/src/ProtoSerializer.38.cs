@@ -164,7 +164,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 // saved 0 would read back as that default rather than 0.
                 if (value != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, destination);
                     ProtoWriter.WriteInt32(value, destination);
                 }
             }
@@ -172,7 +172,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 int value = instance.CharmId;
                 if (value != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, destination);
                     ProtoWriter.WriteInt32(value, destination);
                 }
             }
@@ -180,7 +180,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 int value = instance.PiecesForCharm;
                 if (value != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, destination);
                     ProtoWriter.WriteInt32(value, destination);
                 }
             }
@@ -447,7 +447,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 int value = instance.Id;
                 if (value != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, destination);
                     ProtoWriter.WriteInt32(value, destination);
                 }
             }
@@ -477,7 +477,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 int value = instance.FillMax;
                 if (value != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, destination);
                     // A negative int32 is written as a varint of full 64-bit width. For example,
                     // -1 takes 10 bytes, not 4.
                     ProtoWriter.WriteInt32(value, destination);
@@ -487,7 +487,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                 long value = instance.LongFillAmount;
                 if (value != 0L)
                 {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, destination);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, destination);
                     // The 64-bit amount is a varint. Small positive values stay short, for example
                     // 300 takes 2 bytes, while negatives take 10.
                     ProtoWriter.WriteInt64(value, destination);

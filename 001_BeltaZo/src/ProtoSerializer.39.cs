@@ -31,27 +31,27 @@ public sealed partial class ProtoSerializer : TypeModel
             // completely, so a reader falls back to its default and never sees an explicit 0. A
             // negative value is written sign-extended and takes ten bytes, for example -1 becomes
             // ten bytes instead of one.
-            if (val != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.MinorVersion;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.PatchVersion;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.NumberOfCardsToShowScratchAllTutorial;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.NumberOfCardsForMiniGame;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.NumberOfCardsForCosmicCard;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             string val = instance.Id;
@@ -92,7 +92,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.GameDataVersion;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(13, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(13, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<DataGift> val = instance.Gifts;
@@ -161,7 +161,7 @@ public sealed partial class ProtoSerializer : TypeModel
             if (val != null)
                 foreach (int item in val)
                 {
-                    ProtoWriter.WriteFieldHeader(19, WireType.Varint, __writer);
+                    ProtoWriter.WriteFieldHeader(19, WireType.Variant, __writer);
                     // Each int element gets its own field header, unpacked, so an n-element list
                     // costs n headers. Zero elements are still written because, unlike scalar
                     // fields, list items are not skipped.
@@ -284,7 +284,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.StartingExp;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(30, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(30, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.ExpRate;
@@ -295,15 +295,15 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.ReviewPopupLevel;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(32, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(32, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.ReviewPopupSessionsBetweenDisplay;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(33, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(33, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.StartingDailyBonusCredits;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(34, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(34, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<SlotsVersion> val = instance.SlotsVersions;
@@ -407,11 +407,11 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.RetentionCollectTime;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(45, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(45, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.RetentionResetTime;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(46, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(46, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<ChatTitle> val = instance.ChatTitles;
@@ -440,7 +440,7 @@ public sealed partial class ProtoSerializer : TypeModel
             if (val != null)
                 foreach (int item in val)
                 {
-                    ProtoWriter.WriteFieldHeader(49, WireType.Varint, __writer);
+                    ProtoWriter.WriteFieldHeader(49, WireType.Variant, __writer);
                     ProtoWriter.WriteInt32(item, __writer);
                 }
         }
@@ -461,15 +461,15 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.HighRollerCharmPieceMinBetTier;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(52, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(52, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.HighRollerCharmMinBetTier;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(53, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(53, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.PackCharmMinBetTier;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(54, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(54, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.PackCharmReplaceChance;
@@ -481,15 +481,15 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.DailySlotsAssetVersion;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(57, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(57, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.JackpotAmountToMinBetRatio;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(58, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(58, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.PerkWeightSum;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(59, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(59, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.ScratchFrenzyGuaranteedWinChance;
@@ -519,15 +519,15 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.SlotsDaysShownInLobby;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(67, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(67, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.SlotsSpinSpeedPerSecond;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(68, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(68, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.SlotsBonusReelExtraSpins;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(69, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(69, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.SlotsBonusReelSpinTime;
@@ -535,7 +535,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.SlotsCoinDropWinDivisor;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(71, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(71, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.SlotsTargetRTP;
@@ -567,7 +567,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.SMGNumVisits;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(79, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(79, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<SMGSpawnerConfig> val = instance.SMGSpawnerConfigs;
@@ -582,7 +582,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.PrizeWheelExtraSpinPurchaseTimeout;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(81, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(81, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<CollectionSet> val = instance.CollectionSets;
@@ -612,7 +612,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.NewUserBonusRTPLevelDecay;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(85, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(85, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             List<LobbyItemGroup> val = instance.LobbyItemGroups;
@@ -645,13 +645,13 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.ScratchFrenzyBaseCount;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(89, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(89, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             bool val = instance.TriggerLuckOnPurchase;
             // A bool is written only when it is true, as a varint of 1. A false value writes
             // nothing, so an absent field reads back as false.
-            if (val != false) { ProtoWriter.WriteFieldHeader(90, WireType.Varint, __writer); ProtoWriter.WriteBoolean(val, __writer); }
+            if (val != false) { ProtoWriter.WriteFieldHeader(90, WireType.Variant, __writer); ProtoWriter.WriteBoolean(val, __writer); }
         }
         {
             // This shares the CollectionSet element type with fields 82 and 109, and each list
@@ -695,7 +695,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             bool val = instance.SlotsShowBigWinDuringSkillStop;
-            if (val != false) { ProtoWriter.WriteFieldHeader(97, WireType.Varint, __writer); ProtoWriter.WriteBoolean(val, __writer); }
+            if (val != false) { ProtoWriter.WriteFieldHeader(97, WireType.Variant, __writer); ProtoWriter.WriteBoolean(val, __writer); }
         }
         {
             List<FTUELoadFlow> val = instance.FTUELoadFlowList;
@@ -831,7 +831,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.PushNotifIncentiveLevel;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(121, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(121, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             // The int-to-int map is written with the same per-entry sub-message pattern as the
@@ -861,7 +861,7 @@ public sealed partial class ProtoSerializer : TypeModel
             // This is the only 64-bit field. WriteInt64 writes a varint, so a negative value takes
             // ten bytes, while values up to 127 take one.
             long val = instance.CreditExploitThreshold;
-            if (val != 0L) { ProtoWriter.WriteFieldHeader(124, WireType.Varint, __writer); ProtoWriter.WriteInt64(val, __writer); }
+            if (val != 0L) { ProtoWriter.WriteFieldHeader(124, WireType.Variant, __writer); ProtoWriter.WriteInt64(val, __writer); }
         }
         {
             // Each key maps to a list of interface-typed items. The pair overload called at 813
@@ -881,19 +881,19 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.CraftTrayQuantityDivisor;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(132, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(132, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.BattleSlotsDatabaseId;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(135, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(135, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.MonsterChestGemsPerHour;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(137, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(137, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.BaseCommunityChestCredits;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(138, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(138, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.FirstHeroFindChanceScale;
@@ -911,7 +911,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.PlayerStartCredits;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(142, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(142, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.ExtraLootChanceMult;
@@ -920,23 +920,23 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.PlayerHeroId;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(145, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(145, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.ContinueBattleExtraGemsCost;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(146, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(146, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.TravelingMerchantMaxItems;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(147, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(147, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.TravelingMerchantResetMinutes;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(148, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(148, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.BattleDefeatTimerSeconds;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(149, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(149, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.ContinueBattleBaseCostPercent;
@@ -944,11 +944,11 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             int val = instance.ComboMeterBaseRespinCost;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(151, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(151, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             int val = instance.HealthTickInterval;
-            if (val != 0) { ProtoWriter.WriteFieldHeader(152, WireType.Varint, __writer); ProtoWriter.WriteInt32(val, __writer); }
+            if (val != 0) { ProtoWriter.WriteFieldHeader(152, WireType.Variant, __writer); ProtoWriter.WriteInt32(val, __writer); }
         }
         {
             float val = instance.HealthTickPercent;
@@ -956,7 +956,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         {
             bool val = instance.UseCharms;
-            if (val != false) { ProtoWriter.WriteFieldHeader(154, WireType.Varint, __writer); ProtoWriter.WriteBoolean(val, __writer); }
+            if (val != false) { ProtoWriter.WriteFieldHeader(154, WireType.Variant, __writer); ProtoWriter.WriteBoolean(val, __writer); }
         }
     }
 }

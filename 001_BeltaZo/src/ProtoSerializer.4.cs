@@ -18,21 +18,21 @@ public sealed partial class ProtoSerializer : TypeModel
         // zero round-trips only if that default is also zero.
         if (tmp1 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp1, dest);
         }
 
         int tmp2 = obj.NumCredits;
         if (tmp2 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp2, dest);
         }
 
         int tmp3 = obj.SaleNumCredits;
         if (tmp3 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp3, dest);
         }
 
@@ -54,7 +54,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int tmp7 = obj.NumCharms;
         if (tmp7 != default(int))
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp7, dest);
         }
 

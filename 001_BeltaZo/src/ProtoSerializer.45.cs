@@ -15,13 +15,13 @@ public sealed partial class ProtoSerializer : TypeModel
         BeltaZo.Domain.Entities.Enums.CardTypes val1 = instance.CardType;
         if (val1 != BeltaZo.Domain.Entities.Enums.CardTypes.RegularCard)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int) val1, writer);
         }
         bool val2 = instance.IsActive;
         if (val2)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val2, writer);
         }
         string name = instance.Name;
@@ -39,61 +39,61 @@ public sealed partial class ProtoSerializer : TypeModel
         int cardTier = instance.CardTier;
         if (cardTier != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(cardTier, writer);
         }
         long cardCost = instance.CardCost;
         if (cardCost != 0L)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteInt64(cardCost, writer);
         }
         bool isCosmic = instance.IsCosmic;
         if (isCosmic)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(isCosmic, writer);
         }
         int winningNumbers = instance.WinningNumbers;
         if (winningNumbers != 0)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
             ProtoWriter.WriteInt32(winningNumbers, writer);
         }
         int scratchSpots = instance.ScratchSpots;
         if (scratchSpots != 0)
         {
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
             ProtoWriter.WriteInt32(scratchSpots, writer);
         }
         bool repeatNumbers = instance.RepeatNumbers;
         if (repeatNumbers)
         {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(repeatNumbers, writer);
         }
         int boardColumns = instance.BoardColumns;
         if (boardColumns != 0)
         {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             ProtoWriter.WriteInt32(boardColumns, writer);
         }
         int boardRows = instance.BoardRows;
         if (boardRows != 0)
         {
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
             ProtoWriter.WriteInt32(boardRows, writer);
         }
         int minNumber = instance.MinNumber;
         if (minNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
             ProtoWriter.WriteInt32(minNumber, writer);
         }
         int maxNumber = instance.MaxNumber;
         if (maxNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
             ProtoWriter.WriteInt32(maxNumber, writer);
         }
         float cosmicChance = instance.CosmicChance;
@@ -105,13 +105,13 @@ public sealed partial class ProtoSerializer : TypeModel
         int charmId = instance.CharmId;
         if (charmId != 0)
         {
-            ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
             ProtoWriter.WriteInt32(charmId, writer);
         }
         int goldenCharmId = instance.GoldenCharmId;
         if (goldenCharmId != 0)
         {
-            ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
             ProtoWriter.WriteInt32(goldenCharmId, writer);
         }
         double goldenCharmWinChance = instance.GoldenCharmWinChance;
@@ -123,25 +123,25 @@ public sealed partial class ProtoSerializer : TypeModel
         int charmGroupId = instance.CharmGroupId;
         if (charmGroupId != 0)
         {
-            ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
             ProtoWriter.WriteInt32(charmGroupId, writer);
         }
         int rollerMinBetTier = instance.HighRollerMinBetTier;
         if (rollerMinBetTier != 0)
         {
-            ProtoWriter.WriteFieldHeader(33, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rollerMinBetTier, writer);
         }
         int rollerCharmId = instance.HighRollerCharmId;
         if (rollerCharmId != 0)
         {
-            ProtoWriter.WriteFieldHeader(34, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rollerCharmId, writer);
         }
         int rollerGoldenCharmId = instance.HighRollerGoldenCharmId;
         if (rollerGoldenCharmId != 0)
         {
-            ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
             ProtoWriter.WriteInt32(rollerGoldenCharmId, writer);
         }
         string rollerCardPrefab = instance.HighRollerCardPrefab;
@@ -159,7 +159,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int ingredientId = instance.HighRollerRecipeIngredientId;
         if (ingredientId != 0)
         {
-            ProtoWriter.WriteFieldHeader(38, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
             ProtoWriter.WriteInt32(ingredientId, writer);
         }
         string rollerName = instance.HighRollerName;
@@ -183,7 +183,7 @@ public sealed partial class ProtoSerializer : TypeModel
         SymbolPoolType symbolPoolType = instance.SymbolPoolType;
         if (symbolPoolType != SymbolPoolType.Regular)
         {
-            ProtoWriter.WriteFieldHeader(42, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(42, WireType.Variant, writer);
             switch (symbolPoolType)
             {
                 case SymbolPoolType.Regular:
@@ -312,62 +312,62 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             foreach(var num in xpSpots)
             {
-                ProtoWriter.WriteFieldHeader(53, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(53, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(num, writer);
             }
         }
         bool hasBonusSpot = instance.HasBonusSpot;
         if (hasBonusSpot)
         {
-            ProtoWriter.WriteFieldHeader(54, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(54, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(hasBonusSpot, writer);
         }
         int bonusSpotMax = instance.BonusSpotMax;
         if (bonusSpotMax != 0)
         {
-            ProtoWriter.WriteFieldHeader(55, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(55, WireType.Variant, writer);
             ProtoWriter.WriteInt32(bonusSpotMax, writer);
         }
         int xpSpotsMin = instance.XpSpotsMin;
         if (xpSpotsMin != 0)
         {
-            ProtoWriter.WriteFieldHeader(56, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(56, WireType.Variant, writer);
             ProtoWriter.WriteInt32(xpSpotsMin, writer);
         }
         int xpSpotsMax = instance.XpSpotsMax;
         if (xpSpotsMax != 0)
         {
-            ProtoWriter.WriteFieldHeader(57, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(57, WireType.Variant, writer);
             ProtoWriter.WriteInt32(xpSpotsMax, writer);
         }
         int xpPerSpotMin = instance.XpPerSpotMin;
         if (xpPerSpotMin != 0)
         {
-            ProtoWriter.WriteFieldHeader(58, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(58, WireType.Variant, writer);
             ProtoWriter.WriteInt32(xpPerSpotMin, writer);
         }
         int xpPerSpotMax = instance.XpPerSpotMax;
         if (xpPerSpotMax != 0)
         {
-            ProtoWriter.WriteFieldHeader(59, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(59, WireType.Variant, writer);
             ProtoWriter.WriteInt32(xpPerSpotMax, writer);
         }
         bool hasChest = instance.HasChest;
         if (hasChest)
         {
-            ProtoWriter.WriteFieldHeader(60, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(60, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(hasChest, writer);
         }
         int chestUnlockAmount = instance.ChestUnlockAmount;
         if (chestUnlockAmount != 0)
         {
-            ProtoWriter.WriteFieldHeader(61, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(61, WireType.Variant, writer);
             ProtoWriter.WriteInt32(chestUnlockAmount, writer);
         }
         int scratchEntrySpots = instance.ScratchEntrySpots;
         if (scratchEntrySpots != 0)
         {
-            ProtoWriter.WriteFieldHeader(62, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(62, WireType.Variant, writer);
             ProtoWriter.WriteInt32(scratchEntrySpots, writer);
         }
         string cardPrefab = instance.CardPrefab;
@@ -439,25 +439,25 @@ public sealed partial class ProtoSerializer : TypeModel
         int maxSplitCount = instance.MaxSplitCount;
         if (maxSplitCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(75, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(75, WireType.Variant, writer);
             ProtoWriter.WriteInt32(maxSplitCount, writer);
         }
         int splitCountDesired = instance.MinSplitCountDesired;
         if (splitCountDesired != 0)
         {
-            ProtoWriter.WriteFieldHeader(76, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(76, WireType.Variant, writer);
             ProtoWriter.WriteInt32(splitCountDesired, writer);
         }
         int slotsDatabaseId = instance.CurrentSlotsDatabaseId;
         if (slotsDatabaseId != 0)
         {
-            ProtoWriter.WriteFieldHeader(77, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(77, WireType.Variant, writer);
             ProtoWriter.WriteInt32(slotsDatabaseId, writer);
         }
         int minBetTier = instance.MinBetTier;
         if (minBetTier != 0)
         {
-            ProtoWriter.WriteFieldHeader(78, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(78, WireType.Variant, writer);
             ProtoWriter.WriteInt32(minBetTier, writer);
         }
 

@@ -175,7 +175,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                                                                             SubItemToken token2 = ProtoReader.StartSubItem(source);
                                                                                                             // Each symbol is read into a fresh instance (null
                                                                                                             // target), so entries never merge into one another.
-                                                                                                            global::BeltaZo.Domain.Entities.Slots.SlotsSymbolData value3 = Read(null, source);
+                                                                                                            global::BeltaZo.Domain.Entities.Slots.SlotsSymbolData value3 = Read((global::BeltaZo.Domain.Entities.Slots.SlotsSymbolData)null, source);
                                                                                                             ProtoReader.EndSubItem(token2, source);
                                                                                                             items.Add(value3);
                                                                                                         }
@@ -613,25 +613,25 @@ public sealed partial class ProtoSerializer : TypeModel
         // back as that default.
         if (id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(id, dest);
         }
         int additionalTimeWeight = obj.AdditionalTimeWeight;
         if (additionalTimeWeight != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(additionalTimeWeight, dest);
         }
         int creditItemWeight = obj.CreditItemWeight;
         if (creditItemWeight != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(creditItemWeight, dest);
         }
         int multiplierWeight = obj.MultiplierWeight;
         if (multiplierWeight != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(multiplierWeight, dest);
         }
         float spawnAngle = obj.SpawnAngle;
@@ -893,7 +893,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // default.
         if (oldLevel != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(oldLevel, dest);
         }
         List<global::BeltaZo.Domain.Entities.UserData.UserCollectionSet> collectionSets = obj.CollectionSets;

@@ -24,12 +24,12 @@ public sealed partial class ProtoSerializer : TypeModel{
         // no bytes and read back as the object's own defaults when absent.
         bool compress=obj.compress;
         if(compress){
-            ProtoWriter.WriteFieldHeader(3,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(3,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(compress,dest);
         }
         bool deterministicBundle=obj.deterministicBundle;
         if(deterministicBundle){
-            ProtoWriter.WriteFieldHeader(4,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(4,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(deterministicBundle,dest);
         }
         string bundleSuffix=obj.bundleSuffix;
@@ -44,32 +44,32 @@ public sealed partial class ProtoSerializer : TypeModel{
         }
         bool useCache=obj.useCache;
         if(useCache){
-            ProtoWriter.WriteFieldHeader(7,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(7,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(useCache,dest);
         }
         bool useCRC=obj.useCRC;
         if(useCRC){
-            ProtoWriter.WriteFieldHeader(8,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(8,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(useCRC,dest);
         }
         int downloadThreadsCount=obj.downloadThreadsCount;
         if(downloadThreadsCount!=default){
-            ProtoWriter.WriteFieldHeader(9,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(9,WireType.Variant,dest);
             ProtoWriter.WriteInt32(downloadThreadsCount,dest);
         }
         int downloadRetryTime=obj.downloadRetryTime;
         if(downloadRetryTime!=default){
-            ProtoWriter.WriteFieldHeader(10,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(10,WireType.Variant,dest);
             ProtoWriter.WriteInt32(downloadRetryTime,dest);
         }
         int bmVersion=obj.bmVersion;
         if(bmVersion!=default){
-            ProtoWriter.WriteFieldHeader(11,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(11,WireType.Variant,dest);
             ProtoWriter.WriteInt32(bmVersion,dest);
         }
         bool isLive=obj.isLive;
         if(isLive){
-            ProtoWriter.WriteFieldHeader(12,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(12,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(isLive,dest);
         }
         string version=obj.version;
@@ -79,7 +79,7 @@ public sealed partial class ProtoSerializer : TypeModel{
         }
         bool skipBuildAndUpload=obj.skipBuildAndUpload;
         if(skipBuildAndUpload){
-            ProtoWriter.WriteFieldHeader(14,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(14,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(skipBuildAndUpload,dest);
         }
         GameName gameName=obj.GameName;
@@ -87,7 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel{
         // GameName at the object's own default; any value outside the three listed members throws
         // rather than being written as a raw number.
         if(gameName!=default){
-            ProtoWriter.WriteFieldHeader(15,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(15,WireType.Variant,dest);
             switch(gameName){
             case GameName.Prod:
                 ProtoWriter.WriteInt32((int)GameName.Prod,dest);
@@ -230,26 +230,26 @@ public sealed partial class ProtoSerializer : TypeModel{
         }
         int version=obj.version;
         if(version!=default){
-            ProtoWriter.WriteFieldHeader(2,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(2,WireType.Variant,dest);
             ProtoWriter.WriteInt32(version,dest);
         }
         // CRC is written as an unsigned varint, so large values take up to five bytes; zero is
         // treated as unset and omitted.
         uint crc=obj.crc;
         if(crc!=default){
-            ProtoWriter.WriteFieldHeader(3,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(3,WireType.Variant,dest);
             ProtoWriter.WriteUInt32(crc,dest);
         }
         long size=obj.size;
         if(size!=default){
-            ProtoWriter.WriteFieldHeader(4,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(4,WireType.Variant,dest);
             ProtoWriter.WriteInt64(size,dest);
         }
         // Zero is treated as absent, so a change time of exactly 0 cannot be told apart from one
         // that was never set.
         long changeTime=obj.changeTime;
         if(changeTime!=default){
-            ProtoWriter.WriteFieldHeader(5,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(5,WireType.Variant,dest);
             ProtoWriter.WriteInt64(changeTime,dest);
         }
         string[] dependencies=obj.lastBuildDependencies;
@@ -368,12 +368,12 @@ public sealed partial class ProtoSerializer : TypeModel{
         }
         bool sceneBundle=obj.sceneBundle;
         if(sceneBundle){
-            ProtoWriter.WriteFieldHeader(6,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(6,WireType.Variant,dest);
             ProtoWriter.WriteBoolean(sceneBundle,dest);
         }
         int priority=obj.priority;
         if(priority!=default){
-            ProtoWriter.WriteFieldHeader(7,WireType.Varint,dest);
+            ProtoWriter.WriteFieldHeader(7,WireType.Variant,dest);
             ProtoWriter.WriteInt32(priority,dest);
         }
         string parent=obj.parent;

@@ -4,7 +4,7 @@ using BeltaZo.Domain.Entities.SlotGames;
 using BeltaZo.Domain.Entities.Enums;
 using ProtoBuf;
 
-public sealed class ProtoSerializer : TypeModel
+public sealed partial class ProtoSerializer : TypeModel
 {
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
     private static void Write(SlotsAnimationType obj, ProtoWriter dest)

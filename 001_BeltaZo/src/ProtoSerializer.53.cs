@@ -22,7 +22,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// after the header has been written, so the output is left incomplete. A new member needs a
     /// branch here and a case in the matching Read.
     /// </summary>
-    private static void Write(LinkedActionType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (LinkedActionType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (LinkedActionType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (LinkedActionType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (LinkedActionType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (LinkedActionType)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (LinkedActionType)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (LinkedActionType)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (LinkedActionType)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (LinkedActionType)8) { ProtoWriter.WriteInt32(8, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(LinkedActionType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (LinkedActionType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (LinkedActionType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (LinkedActionType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (LinkedActionType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (LinkedActionType)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (LinkedActionType)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (LinkedActionType)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (LinkedActionType)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (LinkedActionType)8) { ProtoWriter.WriteInt32(8, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Reads only the value, so the field header must already have been consumed. The first
     /// parameter only selects this overload and is never used. Accepted range: 0 to 8.
@@ -32,7 +32,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// Same layout as the other enum writers: field 1 as a varint, members 0 to 14. For example, 14
     /// is written as bytes 8 and 14, while 15 throws after the header.
     /// </summary>
-    private static void Write(QuestObjectiveType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (QuestObjectiveType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (QuestObjectiveType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (QuestObjectiveType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (QuestObjectiveType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (QuestObjectiveType)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (QuestObjectiveType)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (QuestObjectiveType)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (QuestObjectiveType)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (QuestObjectiveType)8) { ProtoWriter.WriteInt32(8, writer); } else if (value == (QuestObjectiveType)9) { ProtoWriter.WriteInt32(9, writer); } else if (value == (QuestObjectiveType)10) { ProtoWriter.WriteInt32(10, writer); } else if (value == (QuestObjectiveType)11) { ProtoWriter.WriteInt32(11, writer); } else if (value == (QuestObjectiveType)12) { ProtoWriter.WriteInt32(12, writer); } else if (value == (QuestObjectiveType)13) { ProtoWriter.WriteInt32(13, writer); } else if (value == (QuestObjectiveType)14) { ProtoWriter.WriteInt32(14, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(QuestObjectiveType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (QuestObjectiveType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (QuestObjectiveType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (QuestObjectiveType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (QuestObjectiveType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (QuestObjectiveType)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (QuestObjectiveType)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (QuestObjectiveType)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (QuestObjectiveType)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (QuestObjectiveType)8) { ProtoWriter.WriteInt32(8, writer); } else if (value == (QuestObjectiveType)9) { ProtoWriter.WriteInt32(9, writer); } else if (value == (QuestObjectiveType)10) { ProtoWriter.WriteInt32(10, writer); } else if (value == (QuestObjectiveType)11) { ProtoWriter.WriteInt32(11, writer); } else if (value == (QuestObjectiveType)12) { ProtoWriter.WriteInt32(12, writer); } else if (value == (QuestObjectiveType)13) { ProtoWriter.WriteInt32(13, writer); } else if (value == (QuestObjectiveType)14) { ProtoWriter.WriteInt32(14, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 14, matching the writer above. Both lists must change together.
     /// </summary>
@@ -40,7 +40,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 4 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(VIPAttributeType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (VIPAttributeType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (VIPAttributeType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (VIPAttributeType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (VIPAttributeType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (VIPAttributeType)4) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(VIPAttributeType value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (VIPAttributeType)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (VIPAttributeType)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (VIPAttributeType)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (VIPAttributeType)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (VIPAttributeType)4) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 4, matching the writer above.
     /// </summary>
@@ -48,7 +48,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 2 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(PushNotificationTriggerTypeAction value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (PushNotificationTriggerTypeAction)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerTypeAction)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerTypeAction)2) { ProtoWriter.WriteInt32(2, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(PushNotificationTriggerTypeAction value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (PushNotificationTriggerTypeAction)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerTypeAction)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerTypeAction)2) { ProtoWriter.WriteInt32(2, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 2, matching the writer above.
     /// </summary>
@@ -56,7 +56,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 9 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(PushNotificationTriggerCondition value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (PushNotificationTriggerCondition)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerCondition)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerCondition)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (PushNotificationTriggerCondition)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (PushNotificationTriggerCondition)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (PushNotificationTriggerCondition)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (PushNotificationTriggerCondition)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (PushNotificationTriggerCondition)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (PushNotificationTriggerCondition)8) { ProtoWriter.WriteInt32(8, writer); } else if (value == (PushNotificationTriggerCondition)9) { ProtoWriter.WriteInt32(9, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(PushNotificationTriggerCondition value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (PushNotificationTriggerCondition)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerCondition)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerCondition)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (PushNotificationTriggerCondition)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (PushNotificationTriggerCondition)4) { ProtoWriter.WriteInt32(4, writer); } else if (value == (PushNotificationTriggerCondition)5) { ProtoWriter.WriteInt32(5, writer); } else if (value == (PushNotificationTriggerCondition)6) { ProtoWriter.WriteInt32(6, writer); } else if (value == (PushNotificationTriggerCondition)7) { ProtoWriter.WriteInt32(7, writer); } else if (value == (PushNotificationTriggerCondition)8) { ProtoWriter.WriteInt32(8, writer); } else if (value == (PushNotificationTriggerCondition)9) { ProtoWriter.WriteInt32(9, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 9, matching the writer above.
     /// </summary>
@@ -64,7 +64,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 3 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(PushNotificationTriggerLocation value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (PushNotificationTriggerLocation)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerLocation)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerLocation)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (PushNotificationTriggerLocation)3) { ProtoWriter.WriteInt32(3, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(PushNotificationTriggerLocation value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (PushNotificationTriggerLocation)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (PushNotificationTriggerLocation)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (PushNotificationTriggerLocation)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (PushNotificationTriggerLocation)3) { ProtoWriter.WriteInt32(3, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 3, matching the writer above.
     /// </summary>
@@ -74,7 +74,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// when it is 0. The key is a length-prefixed sub-item, so EndSubItem must run with the token
     /// from StartSubItem to close it.
     /// </summary>
-    private static void Write(KeyValuePair<ZoneIdentity, int> value, ProtoWriter writer) { ZoneIdentity root; if ((object)(root = value.Key) != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, writer); SubItemToken token = ProtoWriter.StartSubItem(root, writer); Write(root, writer); ProtoWriter.EndSubItem(token, writer); }; { ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteInt32(value.Value, writer); } }
+    private static void Write(KeyValuePair<ZoneIdentity, int> value, ProtoWriter writer) { ZoneIdentity root; if ((object)(root = value.Key) != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, writer); SubItemToken token = ProtoWriter.StartSubItem(root, writer); Write(root, writer); ProtoWriter.EndSubItem(token, writer); }; { ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteInt32(value.Value, writer); } }
     /// <summary>
     /// Starts from the incoming pair, so a field missing from the stream keeps the key or count
     /// that was passed in. The loop ends when ReadFieldHeader returns 0, and unknown field numbers
@@ -84,7 +84,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 4 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(QuestGroup value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (QuestGroup)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (QuestGroup)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (QuestGroup)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (QuestGroup)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (QuestGroup)4) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(QuestGroup value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (QuestGroup)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (QuestGroup)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (QuestGroup)2) { ProtoWriter.WriteInt32(2, writer); } else if (value == (QuestGroup)3) { ProtoWriter.WriteInt32(3, writer); } else if (value == (QuestGroup)4) { ProtoWriter.WriteInt32(4, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 4, matching the writer above.
     /// </summary>
@@ -92,7 +92,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Members 0 to 2 only; anything else throws once the header is out.
     /// </summary>
-    private static void Write(ZonePurpose value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); if (value == (ZonePurpose)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (ZonePurpose)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (ZonePurpose)2) { ProtoWriter.WriteInt32(2, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
+    private static void Write(ZonePurpose value, ProtoWriter writer) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); if (value == (ZonePurpose)0) { ProtoWriter.WriteInt32(0, writer); } else if (value == (ZonePurpose)1) { ProtoWriter.WriteInt32(1, writer); } else if (value == (ZonePurpose)2) { ProtoWriter.WriteInt32(2, writer); } else { ProtoWriter.ThrowEnumException(writer, value); } }
     /// <summary>
     /// Accepts 0 to 2, matching the writer above.
     /// </summary>

@@ -9,9 +9,9 @@ using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.GameplayData.Booster;
 using BeltaZo.Domain.Entities.GameplayData.Chest;
-using BeltaZo.Domain.Entities.GameplayData.Gift;
+using static BeltaZo.Domain.Entities.GameplayData.Gift;
 using BeltaZo.Domain.Entities.GameplayData.Inbox;
-using BeltaZo.Domain.Entities.GameplayData.Perk;
+using static BeltaZo.Domain.Entities.GameplayData.Perk;
 using BeltaZo.Domain.Entities.GameplayData.PiggyBank;
 using BeltaZo.Domain.Entities.GameplayData.Pins;
 using BeltaZo.Domain.Entities.GameplayData.Shop;
@@ -87,7 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	static void Write(GiftTransmissionTypes value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
 		case GiftTransmissionTypes.Both:
@@ -131,7 +131,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	static void Write(CharmType value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
 		case CharmType.DoubleWin:
@@ -379,7 +379,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	static void Write(PerkType value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
 		case PerkType.GiftsFromFriend:
@@ -553,7 +553,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	static void Write(SymbolPoolType value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
 		case SymbolPoolType.FullPool:
@@ -592,7 +592,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	static void Write(SlotsRandomSpinMode value, ProtoWriter dest)
 	{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
 		case SlotsRandomSpinMode.Default:

@@ -27,7 +27,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 	/// case and yields null rather than throwing. Each key is tied to one type by its position
 	/// here, so reordering or renumbering cases changes which reader handles which key.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+	protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
 		int num = key;
 		// Splitting by key / 128 keeps each inner switch to a block of at most 128 consecutive
 		// keys. Key 0 to 127 lands in block 0 and 128 to 241 in block 1, so key 200 gives 200 /

@@ -22,7 +22,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         {
             // The header is written before the value is checked. An out-of-range value therefore
             // throws with the field header already in dest and no value after it.
-            ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
             // The switch acts as an allow-list: only the integer values 0 to 3 are encoded. Any
             // other value cast into the enum goes to the default branch. A new enum member must
             // get its own case here, or serializing it will throw.
@@ -63,7 +63,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // SlotsAnimationType.None is not written, the same as BurstType.None above.
         if(tmp7 != BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None)
         {
-            ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
             // The accepted values are 0 to 88 and 99 to 133. Values 89 to 98 have no case, so they
             // throw like any other unlisted value. This list must match the one for SpawnAnimation
             // below.
@@ -453,7 +453,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         BeltaZo.Domain.Entities.Enums.SlotsAnimationType tmp10 = instance.SpawnAnimation;
         if(tmp10 != BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None)
         {
-            ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)4, global::ProtoBuf.WireType.Variant, dest);
             // This case list must stay the same as the one for field 3. A value accepted by one
             // switch but not the other would encode in one field and throw in the other.
             switch((int)tmp10)
@@ -862,34 +862,34 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             // The header for field 7 is (7 << 3) | 0 = 56, one byte. A value of 5 adds one more
             // byte. A negative value is sign-extended to 64 bits and takes 10 bytes; for example,
             // -1 encodes as ten bytes.
-            ProtoWriter.WriteFieldHeader((int)7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)7, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp19, dest);
         }
         // Min and max are each written on their own. This method does not relate one to the other.
         int tmp22 = instance.MaxWildSpawnCount;
         if(tmp22 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)8, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)8, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp22, dest);
         }
         // A multiplier of 0 is skipped, the same as the spawn counts.
         int tmp25 = instance.MinWildMultiplier;
         if(tmp25 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)9, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)9, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp25, dest);
         }
         int tmp28 = instance.MaxWildMultiplier;
         if(tmp28 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)10, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)10, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp28, dest);
         }
         // A symbol id of 0 is never written, so 0 cannot be told apart from no symbol.
         int tmp31 = instance.SpawnSymbolId;
         if(tmp31 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)11, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)11, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp31, dest);
         }
         // Written as a 4-byte float under field 12. 0f is skipped.
@@ -903,7 +903,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // SlotsBurstPattern.None is skipped, the same as the other enums.
         if(tmp37 != BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None)
         {
-            ProtoWriter.WriteFieldHeader((int)13, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)13, global::ProtoBuf.WireType.Variant, dest);
             // Only the values 0 to 4 are accepted. Anything else throws after the header for field
             // 13 is written.
             switch((int)tmp37)
@@ -932,7 +932,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int tmp40 = instance.TriggerSymbolId;
         if(tmp40 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)14, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)14, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp40, dest);
         }
         // Null is skipped and an empty string is written, the same rule as field 5.
@@ -947,14 +947,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int tmp46 = instance.StickySpins;
         if(tmp46 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)16, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)16, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp46, dest);
         }
         // A MatchTimes of 0 is skipped.
         int tmp49 = instance.MatchTimes;
         if(tmp49 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)17, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)17, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp49, dest);
         }
         // MatchSymbol is a plain int here, not an enum, so any value except 0 is written without a
@@ -962,7 +962,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         int tmp52 = instance.MatchSymbol;
         if(tmp52 != default(int))
         {
-            ProtoWriter.WriteFieldHeader((int)18, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)18, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp52, dest);
         }
         // A bool is written only when it is true. False is never on the wire, and an absent field
@@ -970,7 +970,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         bool tmp55 = instance.AlreadyShown;
         if(tmp55)
         {
-            ProtoWriter.WriteFieldHeader((int)19, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)19, global::ProtoBuf.WireType.Variant, dest);
             // A true bool takes two bytes: the header (19 << 3) = 152, which takes two varint
             // bytes, and then one byte for the value 1.
             ProtoWriter.WriteBoolean(tmp55, dest);
@@ -993,7 +993,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         bool tmp64 = instance.IsSpecialBurst;
         if(tmp64)
         {
-            ProtoWriter.WriteFieldHeader((int)22, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)22, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp64, dest);
         }
         // Written only when true. IsSpecialBurst and IsSpellBurst are independent here, so both
@@ -1001,7 +1001,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         bool tmp67 = instance.IsSpellBurst;
         if(tmp67)
         {
-            ProtoWriter.WriteFieldHeader((int)23, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)23, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp67, dest);
         }
     }

@@ -22,31 +22,31 @@ public sealed partial class ProtoSerializer : TypeModel
         int num1 = o.Id;
         if (num1 != 0)
          {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num1, dest);
          }
         int num2 = o.DatabaseId;
         if (num2 != 0)
          {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
          }
         int num3 = o.SymbolId;
         if (num3 != 0)
          {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
          }
         int num4 = o.Height;
         if (num4 != 0)
          {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
          }
         int num5 = o.Width;
         if (num5 != 0)
          {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
          }
         // ColumnCounts is the last field, so a null value ends the method early. Any field added
@@ -217,31 +217,31 @@ public sealed partial class ProtoSerializer : TypeModel
       bool stopMonsterFight = o.StopMonsterFight;
       if (stopMonsterFight)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(stopMonsterFight, dest);
       }
       bool defeatedMonster = o.DefeatedMonster;
       if (defeatedMonster)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(defeatedMonster, dest);
       }
       int buildingTypeId = o.BuildingTypeId;
       if (buildingTypeId != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(buildingTypeId, dest);
       }
       int zoneTypeId = o.ZoneTypeId;
       if (zoneTypeId != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(zoneTypeId, dest);
       }
       int monsterTypeId = o.MonsterTypeId;
       if (monsterTypeId != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(monsterTypeId, dest);
       }
       // Each dictionary entry becomes one nested message under field 9. Entry order follows
@@ -272,7 +272,7 @@ public sealed partial class ProtoSerializer : TypeModel
       int tokenBonusPercent = o.HeroTokenBonusPercent;
       if (tokenBonusPercent != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tokenBonusPercent, dest);
       }
       int creditsPerGem = o.CreditsPerGem;
@@ -280,7 +280,7 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         // Field 13 follows 10. The numbers are taken from the contract, not from position, so
         // order of writing does not have to be contiguous, but readers expect these exact numbers.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(creditsPerGem, dest);
       }
       List<CurrencyType> currencies = o.Currencies;
@@ -308,7 +308,7 @@ public sealed partial class ProtoSerializer : TypeModel
       int creditsPerWorkerToken = o.CreditsPerWorkerToken;
       if (creditsPerWorkerToken != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(creditsPerWorkerToken, dest);
       }
       // ExtraLootItems (17) and StickyItems (18) share the element type but use separate field
@@ -357,7 +357,7 @@ public sealed partial class ProtoSerializer : TypeModel
       int buildingRank = o.BuildingRank;
       if (buildingRank != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(buildingRank, dest);
       }
       // PlayerStatus is a single nested message rather than a list. It is written only when it is
@@ -395,7 +395,7 @@ public sealed partial class ProtoSerializer : TypeModel
       int noChargeSpins = o.NoChargeSpins;
       if (noChargeSpins != 0)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(noChargeSpins, dest);
       }
       // This flag is written only when true, so a reader that never sees field 24 must treat it as
@@ -403,7 +403,7 @@ public sealed partial class ProtoSerializer : TypeModel
       bool chargeSpinsDepleted = o.StopAfterNoChargeSpinsDepleted;
       if (chargeSpinsDepleted)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(chargeSpinsDepleted, dest);
       }
     }

@@ -21,8 +21,6 @@ using CalvaDex.Shared.Infrastructure.Realtime.Events;
 using BeltaZo.Domain.Entities.Tournament;
 using ProtoBuf.Serializers;
 
-namespace CustomProtoSerializer
-{
     public sealed partial class ProtoSerializer : TypeModel
     {
         private static void Write(BeltaZo.Domain.Entities.GameplayData.SlicerMiniGameData
@@ -41,7 +39,7 @@ namespace CustomProtoSerializer
             // only while that initial value is also zero.
             if (tmp0 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp0, dest);
             }
         }
@@ -107,7 +105,7 @@ namespace CustomProtoSerializer
             Int32 tmp0 = obj.Id;
             if (tmp0 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp0, dest);
             }
             System.DateTime tmp1 = obj.StartTime;
@@ -130,19 +128,19 @@ namespace CustomProtoSerializer
             Int32 tmp4 = obj.VersionId;
             if (tmp4 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp4, dest);
             }
             Int32 tmp5 = obj.CharmId;
             if (tmp5 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp5, dest);
             }
             BeltaZo.Domain.Entities.Enums.CardTypes tmp6 = obj.CardType;
             if (tmp6 != default(BeltaZo.Domain.Entities.Enums.CardTypes))
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 // CardType is cast straight to int with no range check. Any value, named or not,
                 // is written. RandomSpin and LineAmount below instead accept only listed members.
                 ProtoWriter.WriteInt32((int) (tmp6), dest);
@@ -150,7 +148,7 @@ namespace CustomProtoSerializer
             BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode tmp7 = obj.RandomSpin;
             if (tmp7 != default(BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode))
             {
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 // Each member maps to a fixed wire number. Those numbers are the stored format, so
                 // they must not change when members are renamed or reordered. A value outside the
                 // listed members throws.
@@ -185,7 +183,7 @@ namespace CustomProtoSerializer
             BeltaZo.Domain.Entities.Enums.SlotsLineAmount tmp8 = obj.LineAmount;
             if (tmp8 != default(BeltaZo.Domain.Entities.Enums.SlotsLineAmount))
             {
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                 // Same rule as RandomSpin: the wire number matches the member, and any value
                 // outside Default through Line25 throws.
                 switch (tmp8)
@@ -276,7 +274,7 @@ namespace CustomProtoSerializer
             Int32 tmp9 = obj.ReferenceId;
             if (tmp9 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp9, dest);
             }
             // The != test against 0.0 means NaN is written, while both 0.0 and -0.0 are omitted
@@ -317,25 +315,25 @@ namespace CustomProtoSerializer
             Int32 tmp15 = obj.FirstReelMinDistance;
             if (tmp15 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(114, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(114, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp15, dest);
             }
             Int32 tmp16 = obj.FirstReelMaxDistance;
             if (tmp16 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(115, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(115, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp16, dest);
             }
             Int32 tmp17 = obj.LaterReelMinDistance;
             if (tmp17 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(116, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(116, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp17, dest);
             }
             Int32 tmp18 = obj.LaterReelMaxDistance;
             if (tmp18 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(117, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(117, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp18, dest);
             }
             Single tmp19 = obj.ReelBounceTime;
@@ -376,7 +374,7 @@ namespace CustomProtoSerializer
             Int32 tmp23 = obj.MinBetTier;
             if (tmp23 != default(Int32))
             {
-                ProtoWriter.WriteFieldHeader(122, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(122, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp23, dest);
             }
             BeltaZo.Domain.Entities.Slots.SlotsCraftExtraData tmp24 = obj.ExtraData;
@@ -394,9 +392,8 @@ namespace CustomProtoSerializer
             // above.
             if (tmp25 == true)
             {
-                ProtoWriter.WriteFieldHeader(126, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(126, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(tmp25, dest);
             }
         }
     }
-}

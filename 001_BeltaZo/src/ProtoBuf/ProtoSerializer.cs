@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf
-{
 
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
@@ -828,5 +826,4 @@ namespace ProtoBuf
         }
 
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

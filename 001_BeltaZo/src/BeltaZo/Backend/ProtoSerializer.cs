@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-namespace BeltaZo.Backend;
 
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {

@@ -6,7 +6,6 @@ using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.Slotscraft;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta {
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -315,5 +314,4 @@ namespace ProtoBuf.Meta {
         }
     
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     public sealed partial class ProtoSerializer : TypeModel
     {
         #pragma warning disable CS0169, CS0649, CS1570, CS1584, CS1591, CS8999
@@ -19,7 +19,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.UserCode;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -43,7 +43,7 @@ namespace ProtoBuf.Meta
                 global::System.Int64 tmp = obj.PlayerCredits;
                 if(tmp != default(global::System.Int64))
                 {
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt64(tmp, dest);
                 }
             }
@@ -51,7 +51,7 @@ namespace ProtoBuf.Meta
                 global::System.Int64 tmp = obj.Tokens;
                 if(tmp != default(global::System.Int64))
                 {
-                    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                     ProtoWriter.WriteInt64(tmp, dest);
                 }
             }
@@ -59,7 +59,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerRank;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -67,7 +67,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerLevel;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -75,7 +75,7 @@ namespace ProtoBuf.Meta
                 global::System.Int64 tmp = obj.PlayerExperience;
                 if(tmp != default(global::System.Int64))
                 {
-                    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt64(tmp, dest);
                 }
             }
@@ -83,7 +83,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.MaxBetTier;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -91,7 +91,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasUsedChatSubmit;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -99,7 +99,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentBetTier;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -107,7 +107,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerLosingStreak;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -145,7 +145,7 @@ namespace ProtoBuf.Meta
                 global::BeltaZo.Domain.Entities.Enums.LuckType tmp = obj.PlayerLuckEntryActive;
                 if(tmp != default(global::BeltaZo.Domain.Entities.Enums.LuckType))
                 {
-                    ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
                     switch (tmp) {
                         case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_NONE: ProtoWriter.WriteInt32(0, dest); break;
                         case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TOP: ProtoWriter.WriteInt32(1, dest); break;
@@ -193,7 +193,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.LuckCardsPlayable;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -209,7 +209,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerActiveCoinID;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(27, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(27, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -276,7 +276,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.IsConnectedToFacebook;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(35, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -305,7 +305,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasCompletedFacebookConnectIncentive;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(39, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(39, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -313,7 +313,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasLikedFanPage;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(40, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(40, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -321,14 +321,14 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasPurchasedCredits;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(41, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(41, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.UnclaimedLobbyRewards;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(42, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(42, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -336,7 +336,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerExtraBonusCredits;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(43, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(43, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -384,7 +384,7 @@ namespace ProtoBuf.Meta
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.HasGatheredFirstCharmGroup;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(49, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(49, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -401,7 +401,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.PlayerCurrentVIPLevel;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(51, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(51, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -445,7 +445,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.PlayerHasGatheredFirstDailyBonus;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(56, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(56, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -453,7 +453,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.TotalCardsPlayed;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(57, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(57, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -461,7 +461,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.TotalScratchCardsPlayed;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(58, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(58, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -469,7 +469,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.TotalSlotsCardsPlayed;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(59, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(59, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -513,7 +513,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.UserVersion;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(64, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(64, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -546,7 +546,7 @@ namespace ProtoBuf.Meta
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.QuickSalesBought;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(68, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(68, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -554,7 +554,7 @@ namespace ProtoBuf.Meta
                 global::BeltaZo.Domain.Entities.Enums.CardTypes tmp = obj.CurrentCardType;
                 if(tmp != default(global::BeltaZo.Domain.Entities.Enums.CardTypes))
                 {
-                    ProtoWriter.WriteFieldHeader(69, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(69, WireType.Variant, dest);
                     ProtoWriter.WriteInt32((int)tmp, dest);
                 }
             }
@@ -562,7 +562,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.FriendCount;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(70, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(70, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -580,7 +580,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentRetentionCalendarLevel;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(72, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(72, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -588,7 +588,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentRetentionCalendarDay;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(73, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(73, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -596,14 +596,14 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.RentionCalendarCreditsBonus;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(74, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(74, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
             {
                 global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Enums.CardTypes> tmp = obj.UnlockedCards;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(75, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(75, WireType.Variant, dest);
                     ProtoWriter.WriteInt32((int)tmpItem, dest);
                 }}
             }
@@ -618,7 +618,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.ViewedVideoAd;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(77, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(77, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -626,7 +626,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.SeenParrot;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(78, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(78, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -634,7 +634,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.VideoAdsSeen;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(79, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(79, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -666,7 +666,7 @@ namespace ProtoBuf.Meta
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CompletedFTUESteps;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(83, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(83, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -699,7 +699,7 @@ namespace ProtoBuf.Meta
                 global::System.Int64 tmp = obj.KeysCollected;
                 if(tmp != default(global::System.Int64))
                 {
-                    ProtoWriter.WriteFieldHeader(87, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(87, WireType.Variant, dest);
                     ProtoWriter.WriteInt64(tmp, dest);
                 }
             }
@@ -707,7 +707,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentSlotId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(88, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(88, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -715,7 +715,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.ChatBanned;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(89, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(89, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -739,7 +739,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.CompletedLoadFTUE;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(92, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(92, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -756,14 +756,14 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.IsLowPowerModeActive;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(101, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(101, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.NewCharmIds;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(102, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(102, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -812,7 +812,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.IsFTUELobby;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(108, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(108, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -820,7 +820,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.FastSlotsSpin;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(109, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(109, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -828,7 +828,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasCompletedPushNotifIncentive;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(110, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(110, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -836,7 +836,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.HasAcceptedPushNotifications;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(111, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(111, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -844,7 +844,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.IsFirstTimeUser;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(112, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(112, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -859,7 +859,7 @@ namespace ProtoBuf.Meta
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CollectedLobbyRewards;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(114, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(114, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -867,7 +867,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.FirstActionsCount;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(115, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(115, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -883,7 +883,7 @@ namespace ProtoBuf.Meta
             {
                 global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CurrentHeroes;
                 if (tmp != null) { foreach (var tmpItem in tmp) {
-                    ProtoWriter.WriteFieldHeader(122, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(122, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpItem, dest);
                 }}
             }
@@ -891,7 +891,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentMonsterId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(123, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(123, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -899,7 +899,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentZoneTypeId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(124, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(124, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -907,7 +907,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentZoneLocationId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(125, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(125, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -932,7 +932,7 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.HeroAppearanceId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(128, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(128, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -940,7 +940,7 @@ namespace ProtoBuf.Meta
                 global::System.Boolean tmp = obj.AutoCast;
                 if(tmp != default(global::System.Boolean))
                 {
-                    ProtoWriter.WriteFieldHeader(129, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(129, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }
@@ -948,11 +948,10 @@ namespace ProtoBuf.Meta
                 global::System.Int32 tmp = obj.CurrentInstanceZoneId;
                 if(tmp != default(global::System.Int32))
                 {
-                    ProtoWriter.WriteFieldHeader(130, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(130, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

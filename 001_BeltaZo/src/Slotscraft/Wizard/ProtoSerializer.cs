@@ -2,8 +2,6 @@ using ProtoBuf.Meta;
 using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities;
 
-namespace Slotscraft.Wizard
-{
     public sealed partial class ProtoSerializer : TypeModel
     {
         private static void Write(VIPAttribute instance, ProtoBuf.ProtoWriter dest)
@@ -461,4 +459,3 @@ namespace Slotscraft.Wizard
             }
         }
     }
-}

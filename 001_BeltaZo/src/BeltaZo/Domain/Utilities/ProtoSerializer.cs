@@ -21,8 +21,6 @@ using BeltaZo.Domain.Utilities;
 using Trigger = CalvaDex.Shared.Infrastructure.Entities.Analytics.AnalyticsTriggers.Trigger;
 using System.Collections.Generic;
 
-namespace BeltaZo.Domain.Utilities
-{
     public sealed partial class ProtoSerializer : TypeModel
     {
         /// <summary>
@@ -31,7 +29,7 @@ namespace BeltaZo.Domain.Utilities
         /// Renumbering or swapping two cases makes a value go to the wrong writer, or makes the
         /// cast fail.
         /// </summary>
-        protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+        protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
         {
             // Keys run without gaps from 0 to 241. A key outside that range matches no case, so
             // the method returns having written nothing and raises no error. Callers must not
@@ -333,7 +331,7 @@ namespace BeltaZo.Domain.Utilities
                 case 91:
                     // Namespace-qualified here to pick the Slotscraft UserLocationReward. It stays
                     // bound to that type even if another type with the same name is in scope.
-                    Write((Entities.Slotscraft.UserLocationReward)value, dest);
+                    Write((BeltaZo.Domain.Entities.Slotscraft.UserLocationReward)value, dest);
                     return;
                 case 92:
                     Write((ZoneIdentity)value, dest);
@@ -720,7 +718,7 @@ namespace BeltaZo.Domain.Utilities
                 case 217:
                     // This is a nested enum and must be named through its outer type. The
                     // Slotscraft qualifier keeps it bound to that namespace's ConversationType.
-                    Write((Entities.Slotscraft.ConversationType.DialogueType)value, dest);
+                    Write((BeltaZo.Domain.Entities.Slotscraft.ConversationType.DialogueType)value, dest);
                     return;
                 case 218:
                     Write((BuildingPurpose)value, dest);
@@ -808,4 +806,3 @@ namespace BeltaZo.Domain.Utilities
             }
         }
     }
-}

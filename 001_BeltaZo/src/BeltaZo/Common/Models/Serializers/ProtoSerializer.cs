@@ -14,8 +14,6 @@ using GetFriendsResult = BeltaZo.Domain.Entities.Facebook.GetFriendsResult;
 using Quest = BeltaZo.Domain.Entities.Quest;
 using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 
-namespace BeltaZo.Common.Models.Serializers
-{
 
 	public sealed partial class ProtoSerializer : TypeModel
     {
@@ -779,4 +777,3 @@ namespace BeltaZo.Common.Models.Serializers
 		}
     }
 
-}

@@ -1,5 +1,3 @@
-namespace BeltaZo.Domain.Data.Proto
-{
 	using System;
 	using ProtoBuf;
 	using ProtoBuf.Meta;
@@ -906,4 +904,3 @@ namespace BeltaZo.Domain.Data.Proto
 			return a;
 		}
 	}
-}
