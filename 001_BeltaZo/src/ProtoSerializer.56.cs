@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static CalvaDex.Shared.Infrastructure.Entities.Analytics.AnalyticsTriggers;
+using CalvaDex.Shared.Infrastructure.Entities.Analytics;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.Lobby;
 using BeltaZo.Domain.Entities.ProgJackpot;
