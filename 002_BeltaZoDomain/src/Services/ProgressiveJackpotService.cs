@@ -7,14 +7,10 @@ using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.ProgJackpot;
 using BeltaZo.Domain.Entities.GameplayData;
-using BeltaZo.Server.Providers;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.Lobby;
 using BeltaZo.Domain.Entities.Log;
-using BeltaZo.Domain.Entities.Referrals;
 using BeltaZo.Domain.Entities.Slots;
-using BeltaZo.Domain.Entities.ScratchCards;
-using BeltaZo.Domain.Entities.Misc;
 using BeltaZo.Domain.Utilities;
 
 namespace BeltaZo.Domain.Services

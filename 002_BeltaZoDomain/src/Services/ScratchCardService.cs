@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BeltaZo.Domain.Dto;
-using BeltaZo.Domain.Entities.ActiveShard;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.FTUE;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.ProgJackpot;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.GameStateData;
 using BeltaZo.Domain.Utilities;
 using CalvaDex.Shared.Infrastructure.Services;
 

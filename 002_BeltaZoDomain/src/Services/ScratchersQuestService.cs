@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.Entities.Analytics;
 using BeltaZo.Domain.Entities.BundleManager;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Services.Slotscraft;
-using BeltaZo.Domain.Entities.Rewards;
-using BeltaZo.Domain.Entities.CardInfrastructure.Card;
-using BeltaZo.Domain.Entities.CardInfrastructure.CardState;
 using BeltaZo.Domain.Entities.GameplayData;
-using BeltaZo.Domain.Factories;
 using BeltaZo.Domain.Utilities;
 using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Entities.Slotscraft;

@@ -5,7 +5,6 @@ using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Enums;
 using System;
 using System.Linq;
-using BeltaZo.Domain.Infrastructure;
 using System.Text;
 using CalvaDex.Shared.Infrastructure.Services;
 using CalvaDex.Shared.Infrastructure.Utilities;

@@ -1,7 +1,4 @@
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
 using ProtoBuf;
-using BeltaZo.Domain.Entities.VIP;
-using BeltaZo.Domain.Entities.CoreGame;
 using BeltaZo.Domain.Services;
 using System;
 

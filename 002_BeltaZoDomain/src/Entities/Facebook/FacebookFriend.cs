@@ -1,6 +1,4 @@
 using System;
-using CloudyShark.Shared.Infrastructure.Entities;
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
 using ProtoBuf;
 
 namespace BeltaZo.Domain.Entities.Facebook

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CloudyShark.Shared.Infrastructure.Entities;
-using CloudyShark.Shared.Infrastructure.Entities.Interfaces;
 using ProtoBuf;
 
 namespace BeltaZo.Domain.Entities.Facebook

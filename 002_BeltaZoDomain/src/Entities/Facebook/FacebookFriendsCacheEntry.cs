@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using CloudyShark.Shared.Infrastructure.Entities;
 using CalvaDex.Shared.Infrastructure.Entities.Interfaces;
 
 namespace BeltaZo.Domain.Entities.Facebook

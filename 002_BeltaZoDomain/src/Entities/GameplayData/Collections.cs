@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CalvaDex.Domain.Entities.Rewards;
 using ProtoBuf;
 using BeltaZo.Domain.Entities.Enums;
 

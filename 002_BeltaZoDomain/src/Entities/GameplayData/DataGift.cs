@@ -1,5 +1,4 @@
 using System;
-using CalvaDex.Domain.Entities.Rewards;
 using ProtoBuf;
 
 namespace BeltaZo.Domain.Entities.GameplayData

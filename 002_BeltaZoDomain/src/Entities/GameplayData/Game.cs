@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BeltaZo.Domain.Entities.Monetization;
-using BeltaZo.Domain.Entities.Logic.RecipeLogic.Interfaces;
 using BeltaZo.Domain.Entities.Log;
-using BeltaZo.Domain.Entities.Logic;
 using CalvaDex.Shared.Infrastructure.Entities.Interfaces;
 using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Entities.Enums;
@@ -12,23 +10,15 @@ using BeltaZo.Domain.Entities.Lobby;
 using BeltaZo.Domain.Entities.Promos;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.FTUE;
-using BeltaZo.Domain.Entities.RiskAndRiseData;
-using BeltaZo.Domain.Entities.Sessions;
-using BeltaZo.Domain.Entities.SMG;
 using BeltaZo.Domain.Entities.Slots;
-using BeltaZo.Domain.Entities.Revenue;
 using BeltaZo.Domain.Entities.AdNetworks;
 using BeltaZo.Domain.Entities.ProgJackpot;
 using BeltaZo.Domain.Entities.BonusGame;
-using BeltaZo.Domain.Entities.RiskOrRise;
-using BeltaZo.Domain.Entities.Report;
-using BeltaZo.Domain.Entities.Revenue.ThresholdTracking;
 using BeltaZo.Domain.Entities.Slotscraft;
 using ProtoBuf;
 using BeltaZo.Domain.Services;
 using BeltaZo.Domain.Services.Slotscraft;
 using BeltaZo.Domain.Utilities;
-using BeltaZo.Domain.Utilities.Exploit;
 
 namespace BeltaZo.Domain.Entities.GameplayData
 {

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using System;
-using CloudyShark.Shared.Infrastructure;
 using System.Collections.Generic;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.UserData;

@@ -10,7 +10,6 @@ using BeltaZo.Domain.Entities.UserData;
 using CalvaDex.Shared.Infrastructure.Services;
 using BeltaZo.Domain.Utilities;
 using BeltaZo.Domain.Services.Slotscraft;
-using BeltaZo.Domain.Services.Abstract;
 
 namespace BeltaZo.Domain.Entities.Slots {
  // Explicit data members to enable select serialization of only what is needed in users from big clients

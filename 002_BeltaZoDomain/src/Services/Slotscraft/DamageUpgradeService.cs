@@ -1,15 +1,11 @@
 using BeltaZo.Domain.Entities.Enums;
-using BeltaZo.Domain.Entities.Events;
 using BeltaZo.Domain.Entities.GameplayData;
-using BeltaZo.Domain.Entities.Entities;
 using BeltaZo.Domain.Entities.ProgJackpot;
 using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.Services.ProgressiveJackpot;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CalvaDex.CasinoInABox.Domain.Service;
 using CalvaDex.Shared.Infrastructure.Services;
 
 namespace BeltaZo.Domain.Services.Slotscraft

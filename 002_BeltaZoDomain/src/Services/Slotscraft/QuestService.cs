@@ -5,9 +5,7 @@ using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Entities.Enums;
-using CloudyShark.Shared.Infrastructure.Entities;
 using CalvaDex.Shared.Infrastructure.Services;
-using BeltaZo.Domain.Entities.ServerDetails;
 
 namespace BeltaZo.Domain.Services.Slotscraft
 {

@@ -1,12 +1,6 @@
-using BeltaZo.Domain.Entities.Events;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.Services.InnSession;
-using BeltaZo.Domain.Services.Interfaces.Services;
-using BeltaZo.Domain.Services.ProgressiveJackpot.Interfaces;
-using BeltaZo.Domain.Services.Scratchers.Interfaces;
-using CalvaDex.CasinoInABox.Domain.Service;
 using BeltaZo.Domain.Entities.Enums;
 using CalvaDex.Shared.Infrastructure.Services;
 

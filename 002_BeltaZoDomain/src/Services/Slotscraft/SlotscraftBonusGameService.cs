@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CalvaDex.Shared.Infrastructure.Services;
-using BeltaZo.Domain.Controllers;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slotscraft;

@@ -3,16 +3,12 @@ namespace BeltaZo.Domain.Services.Slotscraft
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using CalvaDex.Shared.Infrastructure.Builders;
-    using CalvaDex.Shared.Infrastructure.Extensions;
-    using CalvaDex.Shared.Infrastructure.Repositories;
     using CalvaDex.Shared.Infrastructure.Services;
     using CalvaDex.Shared.Infrastructure.Utilities;
     using BeltaZo.Domain.Entities.Enums;
     using BeltaZo.Domain.Entities.GameplayData;
     using BeltaZo.Domain.Entities.UserData;
     using BeltaZo.Domain.Entities.Slots;
-    using BeltaZo.Domain.Entities.MissionData;
     using BeltaZo.Domain.Entities.Slotscraft;
 
     public class SlotscraftService : SlotsService

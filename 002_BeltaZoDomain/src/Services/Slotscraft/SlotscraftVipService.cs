@@ -7,7 +7,6 @@ namespace BeltaZo.Domain.Services.Slotscraft
 	using BeltaZo.Domain.Entities.GameplayData;
 	using BeltaZo.Domain.Entities.Slotscraft;
 	using BeltaZo.Domain.Entities.UserData;
-	using BeltaZo.Domain.Services.Managers;
 
 	public class SlotscraftVIPService : VIPService
 	{

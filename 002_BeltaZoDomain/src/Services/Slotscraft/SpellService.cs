@@ -6,13 +6,9 @@ using BeltaZo.Domain.Entities;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Utilities;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.Entities.Product;
-using BeltaZo.Domain.Entities.Purchase;
 using BeltaZo.Domain.Entities.Slots;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slotscraft;
-using BeltaZo.Domain.Data.Repositories;
-using BeltaZo.Domain.Data.Repositories.ISlotscraft;
 using BeltaZo.Domain.Services;
 
 namespace BeltaZo.Domain.Services.Slotscraft
