@@ -1443,7 +1443,7 @@ namespace BeltaZo.Domain.Services
             return null;
         }
 
-        public RewardEntry RevertHighRollerAccessRecipeIngredients(User user, Game game, RewardEntry reward, bool forceRevert)
+        public RewardEntry RevertHighRollerAccessRecipeIngredients(User user, Game game, RewardEntry reward, bool forceRevert = false)
         {
             if (user == null || game == null || reward == null)
             {

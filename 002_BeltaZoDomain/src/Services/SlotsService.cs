@@ -412,7 +412,7 @@ namespace BeltaZo.Domain.Services
 		{
 		}
 
-		public SlotsData CreateSlotsData(Game game, User user, ScratchCardData card, SlotsVersion version, MersenneTwister random, bool isFreeSpins)
+		public SlotsData CreateSlotsData(Game game, User user, ScratchCardData card, SlotsVersion version, MersenneTwister random, bool isFreeSpins = false)
 		{
 			if (card == null)
 			{

@@ -35,7 +35,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
         public int CharmGroupId;
 
         [ProtoMember(10)]
-        public Common.GameplayData.Item CharmItem;
+        public Item CharmItem;
         /// <summary>
         /// Pass true to fill in defaults. The parameterless constructor leaves fields unset so
         /// protobuf can fill them.
@@ -60,7 +60,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
             PiecesToMakeCharm = 0;
             CharmsToUpgradeToNextLevel = 0;
             CharmNextLevelText = "Next Level Text";
-            CharmItem = new Common.GameplayData.Item(true);
+            CharmItem = new Item(true);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 
             if (CharmItem == null)
             {
-                CharmItem = new Common.GameplayData.Item(true);
+                CharmItem = new Item(true);
             }
 
             CardTypes cardType = CardTypes.Unknown;
@@ -187,17 +187,17 @@ namespace BeltaZo.Domain.Entities.GameplayData
             }
             else
             {
-                CharmItem.m_Perks = new List<Common.GameplayData.Perk>();
+                CharmItem.m_Perks = new List<Perk>();
             }
 
             // Slot 0 is a base perk whose only value from the row is its weight. Perk slots 1 to 3
             // follow, making four entries in m_Perks.
-            var BasePerk = new Common.GameplayData.Perk(true);
+            var BasePerk = new Perk(true);
             BasePerk.Initialize();
             BasePerk.m_PerkWeight = Int32.Parse(csvData[index, 17]);
             CharmItem.m_Perks.Add(BasePerk);
 
-            var Perk1 = new Common.GameplayData.Perk(true);
+            var Perk1 = new Perk(true);
             Perk1.Initialize();
             // Uses the local cardType, which was just assigned to CardType, so the gem perks
             // resolve to this charm's card.
@@ -221,7 +221,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
             Perk1.m_PerkIcon = csvData[index, 45];
             CharmItem.m_Perks.Add(Perk1);
 
-            var Perk2 = new Common.GameplayData.Perk(true);
+            var Perk2 = new Perk(true);
             Perk2.Initialize();
             Perk2.m_Type = ParsePerkType(csvData[index, 28], cardType);
             Perk2.m_Value = Single.Parse(csvData[index, 29]);
@@ -239,7 +239,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
             Perk2.m_PerkIcon = csvData[index, 48];
             CharmItem.m_Perks.Add(Perk2);
 
-            var Perk3 = new Common.GameplayData.Perk(true);
+            var Perk3 = new Perk(true);
             Perk3.Initialize();
             Perk3.m_Type = ParsePerkType(csvData[index, 35], cardType);
             Perk3.m_Value = Single.Parse(csvData[index, 36]);
@@ -280,50 +280,50 @@ namespace BeltaZo.Domain.Entities.GameplayData
         /// Unknown text gives PerkTypeNull. "additionalGems" maps only for Ruby, Emerald and Tiki
         /// cards and falls back to PerkTypeNull for other cards.
         /// </summary>
-        private Common.GameplayData.Perk.PerkType ParsePerkType(string s, CardTypes cardType) 
+        private Perk.PerkType ParsePerkType(string s, CardTypes cardType) 
         {
             switch (s)
             {
                 case "null": 
-                    return Common.GameplayData.Perk.PerkType.PerkTypeNull;
+                    return Perk.PerkType.PerkTypeNull;
                 case "additionalXP": 
-                    return Common.GameplayData.Perk.PerkType.AdditiveExperienceBonus;
+                    return Perk.PerkType.AdditiveExperienceBonus;
                 case "multiplierXP":
-                    return Common.GameplayData.Perk.PerkType.MultiplierExperience;
+                    return Perk.PerkType.MultiplierExperience;
                 case "coinPieceSpot":
-                    return Common.GameplayData.Perk.PerkType.CharmPiece;
+                    return Perk.PerkType.CharmPiece;
                 case "coinWholeSpot":
-                    return Common.GameplayData.Perk.PerkType.Charm;
+                    return Perk.PerkType.Charm;
                 case "luck":
-                    return Common.GameplayData.Perk.PerkType.LuckyCoinType1;
+                    return Perk.PerkType.LuckyCoinType1;
                 case "onFire":
-                    return Common.GameplayData.Perk.PerkType.BonusOnFireXCards;
+                    return Perk.PerkType.BonusOnFireXCards;
                 case "additionalGems":
                     if (cardType == CardTypes.RubyMatchThree)
                     {
-                        return Common.GameplayData.Perk.PerkType.AdditionalRubyGems;
+                        return Perk.PerkType.AdditionalRubyGems;
                     }
                     else if (cardType == CardTypes.EmeraldMatchFive)
                     {
-                        return Common.GameplayData.Perk.PerkType.AdditionalEmeraldGems;
+                        return Perk.PerkType.AdditionalEmeraldGems;
                     }
                     else if (cardType == CardTypes.Tiki)
                     {
-                        return Common.GameplayData.Perk.PerkType.AdditionalTikiGems;
+                        return Perk.PerkType.AdditionalTikiGems;
                     }
                     break;
                 case "additionalPayout":
-                    return Common.GameplayData.Perk.PerkType.AdditiveCreditsBonus;
+                    return Perk.PerkType.AdditiveCreditsBonus;
                 case "multiplierPayout":
-                    return Common.GameplayData.Perk.PerkType.MultiplierCredits;
+                    return Perk.PerkType.MultiplierCredits;
                 case "keyNumberMatchWild":
-                    return Common.GameplayData.Perk.PerkType.KeyNumberMatchWild;
+                    return Perk.PerkType.KeyNumberMatchWild;
                 case "mysteryBoxSpot":
-                    return Common.GameplayData.Perk.PerkType.MysteryBox;
+                    return Perk.PerkType.MysteryBox;
                 case "increaseBonusGameFind":
-                    return Common.GameplayData.Perk.PerkType.BonusGame;
+                    return Perk.PerkType.BonusGame;
             }
-            return Common.GameplayData.Perk.PerkType.PerkTypeNull;
+            return Perk.PerkType.PerkTypeNull;
         }
 
     }

@@ -13,7 +13,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
     [ProtoContract]
     public class DailyGameData {
         [ProtoMember(1)]
-        public List<Common.GameplayData.SlotsVersion> SlotsVersions;
+        public List<SlotsVersion> SlotsVersions;
         [ProtoMember(2)]
         public List<QuickSaleItem> QuickSales;
     };

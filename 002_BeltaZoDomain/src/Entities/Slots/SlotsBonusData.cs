@@ -57,6 +57,13 @@ namespace BeltaZo.Domain.Entities.Slots
         public const int TransferTrigger    = 0b10_0000;
         public const int BurstTrigger       = 0b1_0000_0000;
         public const int BurstOnFreeSpinOnly = 0b10_0000_0000;
+        public const int Burst              = 0b100_0000_0000;
+        public const int BurstsOnlyFSBase   = 0b1000_0000_0000;
+        public const int ExpandingWild      = 0b1_0000_0000_0000;
+        public const int Respinning         = 0b10_0000_0000_0000;
+        public const int StickyWild         = 0b100_0000_0000_0000;
+        public const int Transfers          = 0b1000_0000_0000_0000;
+        public const int TransferSwaps      = 0b1_0000_0000_0000_0000;
     }
 
 

@@ -8,6 +8,11 @@ namespace BeltaZo.Domain.Entities.Slots
     [ProtoContract]
 	public class SlotsSymbolData
 	{
+        /// <summary>
+        /// Enhancement bit of a symbol drawn tall; above the SlotsEnhancement bits.
+        /// </summary>
+        public const int Tall = 0b10_0000_0000_0000_0000;
+
         [ProtoMember(1)]
 		public int Id { get; set; }
 		

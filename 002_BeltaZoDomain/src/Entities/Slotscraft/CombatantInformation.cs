@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BeltaZo.Domain.Entities.GameplayData;
+using BeltaZo.Domain.Entities.Enums;
 
 namespace BeltaZo.Domain.Entities.Slotscraft
 {

@@ -1599,7 +1599,7 @@ namespace BeltaZo.Domain.Entities.UserData
             return true;
         }
 
-        public bool Add<T>(int id, long amount) where T : class, IUserStatus, new()
+        public bool Add<T>(int id, long amount = 1) where T : class, IUserStatus, new()
         {
             return Add(typeof(T), id, amount);
         }
@@ -1625,7 +1625,7 @@ namespace BeltaZo.Domain.Entities.UserData
             return true;
         }
 
-        public bool Remove<T>(int id, long amount) where T : class, IUserStatus, new()
+        public bool Remove<T>(int id, long amount = 1) where T : class, IUserStatus, new()
         {
             return Remove(typeof(T), id, amount);
         }
@@ -1659,7 +1659,7 @@ namespace BeltaZo.Domain.Entities.UserData
             return Quantity(EntityService.RewardToUserType(rtype), id);
         }
 
-        public T MaxObject<T>(Game game, int id) where T : class, IUserStatus, new()
+        public T MaxObject<T>(Game game, int id = 1) where T : class, IUserStatus, new()
         {
             return MaxObject(game, typeof(T), id) as T;
         }

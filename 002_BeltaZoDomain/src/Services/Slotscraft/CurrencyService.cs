@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BeltaZo.Domain.Entities.GameplayData;
+using BeltaZo.Domain.Entities.Monetization;
 using BeltaZo.Domain.Entities.Slotscraft;
 using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Utilities;

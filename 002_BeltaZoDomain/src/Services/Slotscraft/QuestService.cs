@@ -223,7 +223,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
                             // Only CurrentQuantity is zeroed. The existing ObjectiveStatus entries
                             // and their Index values are kept.
                             currentObjectiveStatus.CurrentQuantity = 0;
-                            QuestObjective objective = daily.GetTypedChildAtIndex<QuestObjective>(currentObjectiveStatus.Index);
+                            QuestObjective objective = daily.GetTypedChildAtIndex<QuestObjective>((int)currentObjectiveStatus.Index);
                             if (objective != null) objective.Amount = objective.Amount;
                         }
                     }

@@ -1237,9 +1237,9 @@ namespace BeltaZo.Domain.Services.Slotscraft
                             // and later monsters in the same pass get exactly baseDamage once the
                             // division comes out even.
                             long dmg = baseDamage + remainingDamage % aliveMonsters.Count;
-                            CombatStatus currMonster = aliveMonsters[i];
+                            CombatStatus aliveMonster = aliveMonsters[i];
                             remainingDamage -= dmg;
-                            currMonster.RemoveHealth(data, dmg);
+                            aliveMonster.RemoveHealth(data, dmg);
                         }
                         if (aliveMonsters.Count < 1 || remainingDamage < 1 || safeCount >= 9)
                             break;
