@@ -295,7 +295,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
             user.Add<DamageUpgradeStatus>(damageUpgradeId, 1);
             var acqDu = user.Get<DamageUpgradeStatus>(damageUpgradeId);
             // Runs after the add so that only the newly granted rank remains.
-            user.RemoveOtherRanks<HeroStatus>(game, damageUpgradeId);
+            user.RemoveOtherRanks<DamageUpgradeStatus>(game, damageUpgradeId);
             return acqDu;
         }
 
