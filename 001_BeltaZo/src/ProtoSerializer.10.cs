@@ -54,6 +54,80 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 	}
 
+	/// <summary>
+	/// Reads what the Write above writes. Fields that are absent keep the values the instance
+	/// already has, which for a new instance are the class's field initialisers.
+	/// </summary>
+	private static SlotsRespinData Read(SlotsRespinData obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (obj == null)
+			{
+				obj = new SlotsRespinData();
+				ProtoReader.NoteObject(obj, reader);
+			}
+			switch (num)
+			{
+				case 1:
+					obj.SymbolId = reader.ReadInt32();
+					break;
+				case 2:
+					obj.RespinHitDelay = reader.ReadSingle();
+					break;
+				case 3:
+				{
+					// The same ranges WriteSlotsAnimationValue accepts: 0–88 and 99–133.
+					int value = reader.ReadInt32();
+					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+					{
+						obj.RespinHitAnimation = (SlotsAnimationType)value;
+					}
+					else
+					{
+						reader.ThrowEnumException(typeof(SlotsAnimationType), value);
+					}
+					break;
+				}
+				case 4:
+				{
+					string text = reader.ReadString();
+					if (text != null)
+					{
+						obj.RespinHitAnimationPrefabName = text;
+					}
+					break;
+				}
+				case 5:
+				{
+					int value = reader.ReadInt32();
+					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+					{
+						obj.StickyAnimation = (SlotsAnimationType)value;
+					}
+					else
+					{
+						reader.ThrowEnumException(typeof(SlotsAnimationType), value);
+					}
+					break;
+				}
+				case 6:
+					obj.RespinCount = reader.ReadInt32();
+					break;
+				default:
+					reader.SkipField();
+					break;
+			}
+		}
+		if (obj == null)
+		{
+			obj = new SlotsRespinData();
+			ProtoReader.NoteObject(obj, reader);
+		}
+		return obj;
+	}
+
 	private static void WriteSlotsAnimationValue(SlotsAnimationType slotsAnimationType, ProtoWriter writer)
 	{
 		int value = (int)slotsAnimationType;

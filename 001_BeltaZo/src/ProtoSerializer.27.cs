@@ -738,4 +738,224 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteInt32(monsterDepth, dest);
         }
     }
+
+    /// <summary>
+    /// Reads what the Write above writes. Fields that are absent keep the instance's values; the
+    /// spell lists are added to and ComboMeters is extended, not replaced.
+    /// </summary>
+    private static CombatStatus Read(CombatStatus obj, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            if (obj == null)
+            {
+                CombatStatus newObj = new CombatStatus();
+                ProtoReader.NoteObject(newObj, source);
+                obj = newObj;
+            }
+            switch (num)
+            {
+            case 1:
+                obj.EntityType = (RewardType)source.ReadInt32();
+                break;
+            case 2:
+                obj.EntityItemId = source.ReadInt32();
+                break;
+            case 3:
+            {
+                SubItemToken token = ProtoReader.StartSubItem(source);
+                IIndexedGameItem dataItem = Read(obj.DataItem, source);
+                ProtoReader.EndSubItem(token, source);
+                if (dataItem != null)
+                {
+                    obj.DataItem = dataItem;
+                }
+                break;
+            }
+            case 4:
+            {
+                SubItemToken token = ProtoReader.StartSubItem(source);
+                IUserStatus userItem = Read(obj.UserItem, source);
+                ProtoReader.EndSubItem(token, source);
+                if (userItem != null)
+                {
+                    obj.UserItem = userItem;
+                }
+                break;
+            }
+            case 5:
+                obj.MaxHealth = source.ReadInt64();
+                break;
+            case 6:
+                obj.CurrHealth = source.ReadInt64();
+                break;
+            case 8:
+            {
+                List<BaseSpell> castableSpells = obj.CastableSpells;
+                List<BaseSpell> original = castableSpells;
+                if (castableSpells == null)
+                {
+                    castableSpells = new List<BaseSpell>();
+                }
+                int fieldNumber = source.FieldNumber;
+                do
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    // Written through the IChildGameItem overload, so read back through it too.
+                    castableSpells.Add((BaseSpell)Read((IChildGameItem)null, source));
+                    ProtoReader.EndSubItem(token, source);
+                }
+                while (source.TryReadFieldHeader(fieldNumber));
+                if (original != castableSpells)
+                {
+                    obj.CastableSpells = castableSpells;
+                }
+                break;
+            }
+            case 9:
+                obj.CurrMana = source.ReadInt32();
+                break;
+            case 10:
+                obj.MaxMana = source.ReadInt32();
+                break;
+            case 11:
+                obj.ManaRegen = source.ReadInt32();
+                break;
+            case 12:
+            {
+                SubItemToken token = ProtoReader.StartSubItem(source);
+                SlotsBurstData burstData = Read(obj.BurstData, source);
+                ProtoReader.EndSubItem(token, source);
+                if (burstData != null)
+                {
+                    obj.BurstData = burstData;
+                }
+                break;
+            }
+            case 13:
+                obj.SymbolId = source.ReadInt32();
+                break;
+            case 14:
+                obj.AddedReelSymbolId = source.ReadInt32();
+                break;
+            case 15:
+            {
+                List<BaseSpell> attackMults = obj.AttackMults;
+                List<BaseSpell> original = attackMults;
+                if (attackMults == null)
+                {
+                    attackMults = new List<BaseSpell>();
+                }
+                int fieldNumber = source.FieldNumber;
+                do
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    attackMults.Add((BaseSpell)Read((IChildGameItem)null, source));
+                    ProtoReader.EndSubItem(token, source);
+                }
+                while (source.TryReadFieldHeader(fieldNumber));
+                if (original != attackMults)
+                {
+                    obj.AttackMults = attackMults;
+                }
+                break;
+            }
+            case 16:
+            {
+                List<BaseSpell> resistances = obj.Resistances;
+                List<BaseSpell> original = resistances;
+                if (resistances == null)
+                {
+                    resistances = new List<BaseSpell>();
+                }
+                int fieldNumber = source.FieldNumber;
+                do
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    resistances.Add((BaseSpell)Read((IChildGameItem)null, source));
+                    ProtoReader.EndSubItem(token, source);
+                }
+                while (source.TryReadFieldHeader(fieldNumber));
+                if (original != resistances)
+                {
+                    obj.Resistances = resistances;
+                }
+                break;
+            }
+            case 17:
+                obj.VisibleHealth = source.ReadInt64();
+                break;
+            case 18:
+                obj.CastingSpell = source.ReadBoolean();
+                break;
+            case 19:
+            {
+                SubItemToken token = ProtoReader.StartSubItem(source);
+                SlotsSymbolData triggeredReelSymbol = Read(obj.TriggeredReelSymbol, source);
+                ProtoReader.EndSubItem(token, source);
+                if (triggeredReelSymbol != null)
+                {
+                    obj.TriggeredReelSymbol = triggeredReelSymbol;
+                }
+                break;
+            }
+            case 20:
+                obj.ReplacePercent = source.ReadSingle();
+                break;
+            case 21:
+                obj.MonsterDamagePerHit = source.ReadInt32();
+                break;
+            case 22:
+            {
+                // An array cannot grow in place, so the entries read here are appended into a new
+                // array that also holds any entries already on obj.
+                ComboMeterData[] existing = obj.ComboMeters;
+                List<ComboMeterData> items = new List<ComboMeterData>();
+                int fieldNumber = source.FieldNumber;
+                do
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    items.Add(Read((ComboMeterData)null, source));
+                    ProtoReader.EndSubItem(token, source);
+                }
+                while (source.TryReadFieldHeader(fieldNumber));
+                int existingLength = existing == null ? 0 : existing.Length;
+                ComboMeterData[] merged = new ComboMeterData[existingLength + items.Count];
+                if (existingLength != 0)
+                {
+                    existing.CopyTo(merged, 0);
+                }
+                items.CopyTo(merged, existingLength);
+                obj.ComboMeters = merged;
+                break;
+            }
+            case 23:
+                obj.CurrShield = source.ReadInt64();
+                break;
+            case 24:
+                obj.MaxShield = source.ReadInt64();
+                break;
+            case 25:
+                obj.VisibleShield = source.ReadInt64();
+                break;
+            case 26:
+                obj.InitialReelSymbolId = source.ReadInt32();
+                break;
+            case 27:
+                obj.MonsterDepth = source.ReadInt32();
+                break;
+            default:
+                source.SkipField();
+                break;
+            }
+        }
+        if (obj == null)
+        {
+            CombatStatus newObj = new CombatStatus();
+            ProtoReader.NoteObject(newObj, source);
+            obj = newObj;
+        }
+        return obj;
+    }
 }

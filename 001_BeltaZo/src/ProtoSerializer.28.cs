@@ -8,6 +8,231 @@ using BeltaZo.Domain.Entities.UserData;
 
 public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
+    /// Writes the amount spent as a fixed 8-byte double. Zero is omitted.
+    /// </summary>
+    private static void Write(AmountSpentResultData value, ProtoWriter writer) {
+        if (value.GetType() != typeof(AmountSpentResultData))
+            ThrowUnexpectedSubtype(typeof(AmountSpentResultData), value.GetType());
+        var amountSpent = value.AmountSpent;
+        if (amountSpent != 0.0) {
+            ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, writer);
+            ProtoWriter.WriteDouble(amountSpent, writer);
+        }
+    }
+
+    private static AmountSpentResultData Read(AmountSpentResultData value, ProtoReader reader) {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0) {
+            if (value == null) {
+                var created = new AmountSpentResultData();
+                ProtoReader.NoteObject(created, reader);
+                value = created;
+            }
+
+            if (field == 1) {
+                value.AmountSpent = reader.ReadDouble();
+                continue;
+            }
+
+            reader.SkipField();
+        }
+
+        if (value == null) {
+            var created = new AmountSpentResultData();
+            ProtoReader.NoteObject(created, reader);
+            value = created;
+        }
+
+        return value;
+    }
+
+    /// <summary>
+    /// Writes the ban flag. False is omitted.
+    /// </summary>
+    private static void Write(BanUserResultData value, ProtoWriter writer) {
+        if (value.GetType() != typeof(BanUserResultData))
+            ThrowUnexpectedSubtype(typeof(BanUserResultData), value.GetType());
+        var isBanned = value.IsBanned;
+        if (isBanned) {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(isBanned, writer);
+        }
+    }
+
+    private static BanUserResultData Read(BanUserResultData value, ProtoReader reader) {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0) {
+            if (value == null) {
+                var created = new BanUserResultData();
+                ProtoReader.NoteObject(created, reader);
+                value = created;
+            }
+
+            if (field == 1) {
+                value.IsBanned = reader.ReadBoolean();
+                continue;
+            }
+
+            reader.SkipField();
+        }
+
+        if (value == null) {
+            var created = new BanUserResultData();
+            ProtoReader.NoteObject(created, reader);
+            value = created;
+        }
+
+        return value;
+    }
+
+    /// <summary>
+    /// Writes the slots version as a sub-message in field 1. A null version writes nothing.
+    /// </summary>
+    private static void Write(DailySlotsVersionData value, ProtoWriter writer) {
+        if (value.GetType() != typeof(DailySlotsVersionData))
+            ThrowUnexpectedSubtype(typeof(DailySlotsVersionData), value.GetType());
+        var version = value.Version;
+        if (version != null) {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+            var token = ProtoWriter.StartSubItem(version, writer);
+            Write(version, writer);
+            ProtoWriter.EndSubItem(token, writer);
+        }
+    }
+
+    /// <summary>
+    /// Reads the slots version into the one already on the instance, if any.
+    /// </summary>
+    private static DailySlotsVersionData Read(DailySlotsVersionData value, ProtoReader reader) {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0) {
+            if (value == null) {
+                var created = new DailySlotsVersionData();
+                ProtoReader.NoteObject(created, reader);
+                value = created;
+            }
+
+            if (field == 1) {
+                var token = ProtoReader.StartSubItem(reader);
+                var version = Read(value.Version, reader);
+                ProtoReader.EndSubItem(token, reader);
+                if (version != null) value.Version = version;
+                continue;
+            }
+
+            reader.SkipField();
+        }
+
+        if (value == null) {
+            var created = new DailySlotsVersionData();
+            ProtoReader.NoteObject(created, reader);
+            value = created;
+        }
+
+        return value;
+    }
+
+    /// <summary>
+    /// Writes both friend lists, one sub-message per friend: field 1 for friends, field 2 for
+    /// invitable friends. A null list writes nothing.
+    /// </summary>
+    private static void Write(FacebookFriendsResultData value, ProtoWriter writer) {
+        if (value.GetType() != typeof(FacebookFriendsResultData))
+            ThrowUnexpectedSubtype(typeof(FacebookFriendsResultData), value.GetType());
+        var friends = value.FacebookFriends;
+        if (friends != null)
+            foreach (var friend in friends) {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                var token = ProtoWriter.StartSubItem(friend, writer);
+                Write(friend, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+
+        var invitableFriends = value.InvitableFriends;
+        if (invitableFriends != null)
+            foreach (var friend in invitableFriends) {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                var token = ProtoWriter.StartSubItem(friend, writer);
+                Write(friend, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+    }
+
+    /// <summary>
+    /// Reads both friend lists, appending to lists already on the instance.
+    /// </summary>
+    private static FacebookFriendsResultData Read(FacebookFriendsResultData value, ProtoReader reader) {
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0) {
+            int fieldNumber;
+            SubItemToken token;
+            if (value == null) {
+                var created = new FacebookFriendsResultData();
+                ProtoReader.NoteObject(created, reader);
+                value = created;
+            }
+
+            if (field == 1) {
+                var friends = value.FacebookFriends;
+                var existing = friends;
+                if (friends == null)
+                    friends = new List<BeltaZo.Domain.Entities.Facebook.FacebookFriend>();
+                fieldNumber = reader.FieldNumber;
+                do {
+                    token = ProtoReader.StartSubItem(reader);
+                    var friend = Read((BeltaZo.Domain.Entities.Facebook.FacebookFriend) null, reader);
+                    ProtoReader.EndSubItem(token, reader);
+                    friends.Add(friend);
+                } while (reader.TryReadFieldHeader(fieldNumber));
+                existing = ReferenceEquals(existing, friends) ? null : friends;
+                if (existing != null) value.FacebookFriends = existing;
+                continue;
+            }
+
+            if (field == 2) {
+                var invitableFriends = value.InvitableFriends;
+                var existing = invitableFriends;
+                if (invitableFriends == null)
+                    invitableFriends = new List<BeltaZo.Domain.Entities.Facebook.FacebookFriend>();
+                fieldNumber = reader.FieldNumber;
+                do {
+                    token = ProtoReader.StartSubItem(reader);
+                    var friend = Read((BeltaZo.Domain.Entities.Facebook.FacebookFriend) null, reader);
+                    ProtoReader.EndSubItem(token, reader);
+                    invitableFriends.Add(friend);
+                } while (reader.TryReadFieldHeader(fieldNumber));
+                existing = ReferenceEquals(existing, invitableFriends) ? null : invitableFriends;
+                if (existing != null) value.InvitableFriends = existing;
+                continue;
+            }
+
+            reader.SkipField();
+        }
+
+        if (value == null) {
+            var created = new FacebookFriendsResultData();
+            ProtoReader.NoteObject(created, reader);
+            value = created;
+        }
+
+        return value;
+    }
+
+    /// <summary>
+    /// Writes the chat-ban flag. False is omitted, and the Read below then leaves the target's
+    /// value, which is false for a new instance.
+    /// </summary>
+    private static void Write(GetBannedChatResultData value, ProtoWriter writer) {
+        if (value.GetType() != typeof(GetBannedChatResultData))
+            ThrowUnexpectedSubtype(typeof(GetBannedChatResultData), value.GetType());
+        var isChatBanned = value.IsChatBanned;
+        if (isChatBanned) {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(isChatBanned, writer);
+        }
+    }
+
+    /// <summary>
     /// Reads a chat-ban result into the passed instance, or into a new one when it is null. Every
     /// path ends with an instance, so this never returns null, even for an empty message.
     /// </summary>

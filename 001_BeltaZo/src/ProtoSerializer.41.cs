@@ -755,4 +755,385 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
       }
     }
   }
+  /// <summary>
+  /// Reads a RecipeIngredient written by the Write above. Absent fields keep the instance's values.
+  /// </summary>
+  private static global::BeltaZo.Domain.Entities.GameplayData.RecipeIngredient Read(global::BeltaZo.Domain.Entities.GameplayData.RecipeIngredient obj, ProtoBuf.ProtoReader source) {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0) {
+      if (obj==null) {
+        obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeIngredient();
+        ProtoBuf.ProtoReader.NoteObject(obj,source);
+      }
+      switch (num) {
+        case 1:
+          obj.Id = source.ReadInt32();
+          continue;
+        case 2:
+          {string text = source.ReadString();if (text != null) obj.Name = text;};
+          continue;
+        case 3:
+          {string text = source.ReadString();if (text != null) obj.Description = text;};
+          continue;
+        case 4:
+          obj.MaxAllowedInInventory = source.ReadInt32();
+          continue;
+        case 5:
+          obj.IsGiftable = source.ReadBoolean();
+          continue;
+        case 6:
+          {string text = source.ReadString();if (text != null) obj.DisplayAsset = text;};
+          continue;
+        case 7:
+          {string text = source.ReadString();if (text != null) obj.LootDisplayAsset = text;};
+          continue;
+        case 8:
+          {string text = source.ReadString();if (text != null) obj.PopupDisplayAsset = text;};
+          continue;
+        default:
+          source.SkipField();
+          continue;
+      }
+    }
+    if (obj==null) {
+      obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeIngredient();
+      ProtoBuf.ProtoReader.NoteObject(obj,source);
+    }
+    return obj;
+  }
+  /// <summary>
+  /// Writes a RecipeProgress. Both dictionaries are written one entry per sub-message, key in field
+  /// 1 and value in field 2 of the entry.
+  /// </summary>
+  private static void Write(global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress obj, ProtoBuf.ProtoWriter dest) {
+    if (((object)obj).GetType() != typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress), ((object)obj).GetType());
+    {
+      int val = obj.CurrentLevel;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      Dictionary<int, int> val = obj.TimesCompleted;
+      if (val != null) {
+        foreach (KeyValuePair<int, int> entry in val) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+          Write(entry, dest);
+          ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+    }
+    {
+      Dictionary<int, bool> val = obj.CanBeCompleted;
+      if (val != null) {
+        foreach (KeyValuePair<int, bool> entry in val) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+          Write(entry, dest);
+          ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+    }
+  }
+  /// <summary>
+  /// Reads a RecipeProgress. Entries are added to dictionaries already on the instance.
+  /// </summary>
+  private static global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress Read(global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress obj, ProtoBuf.ProtoReader source) {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0) {
+      if (obj==null) {
+        obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress();
+        ProtoBuf.ProtoReader.NoteObject(obj,source);
+      }
+      switch (num) {
+        case 1:
+          obj.CurrentLevel = source.ReadInt32();
+          continue;
+        case 2: {
+          Dictionary<int, int> dict = obj.TimesCompleted;
+          Dictionary<int, int> originalDict = dict;
+          if (dict == null) {
+            dict = new Dictionary<int, int>();
+          }
+          int fieldNumber = source.FieldNumber;
+          do {
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            KeyValuePair<int, int> entry = Read(default(KeyValuePair<int, int>), source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            ((ICollection<KeyValuePair<int, int>>)dict).Add(entry);
+          } while (source.TryReadFieldHeader(fieldNumber));
+          if (originalDict != dict) {
+            obj.TimesCompleted = dict;
+          }
+          continue;
+        }
+        case 3: {
+          Dictionary<int, bool> dict = obj.CanBeCompleted;
+          Dictionary<int, bool> originalDict = dict;
+          if (dict == null) {
+            dict = new Dictionary<int, bool>();
+          }
+          int fieldNumber = source.FieldNumber;
+          do {
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            KeyValuePair<int, bool> entry = Read(default(KeyValuePair<int, bool>), source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            ((ICollection<KeyValuePair<int, bool>>)dict).Add(entry);
+          } while (source.TryReadFieldHeader(fieldNumber));
+          if (originalDict != dict) {
+            obj.CanBeCompleted = dict;
+          }
+          continue;
+        }
+        default:
+          source.SkipField();
+          continue;
+      }
+    }
+    if (obj==null) {
+      obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress();
+      ProtoBuf.ProtoReader.NoteObject(obj,source);
+    }
+    return obj;
+  }
+  /// <summary>
+  /// Writes a RecipeResult. ResultType is written as its raw integer; zero values and null strings
+  /// and lists are omitted.
+  /// </summary>
+  private static void Write(global::BeltaZo.Domain.Entities.GameplayData.RecipeResult obj, ProtoBuf.ProtoWriter dest) {
+    if (((object)obj).GetType() != typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeResult), ((object)obj).GetType());
+    {
+      int val = obj.Id;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      int val = obj.Level;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      int val = obj.NumberToNextLevel;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      global::BeltaZo.Domain.Entities.Enums.RewardType val = obj.ResultType;
+      if (val != default(global::BeltaZo.Domain.Entities.Enums.RewardType)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
+      }
+    }
+    {
+      int val = obj.ResultId;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      string val = obj.DisplayAsset;
+      if (val != null) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
+        ProtoBuf.ProtoWriter.WriteString(val, dest);
+      }
+    }
+    {
+      string val = obj.CombineAsset;
+      if (val != null) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+        ProtoBuf.ProtoWriter.WriteString(val, dest);
+      }
+    }
+    {
+      int val = obj.MaxAllowedCompletions;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      List<global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient> val = obj.RecipeIngredients;
+      if (val != null) {
+        foreach (global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient fieldValue in val) {
+          ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(fieldValue, dest);
+          Write(fieldValue, dest);
+          ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+    }
+  }
+  /// <summary>
+  /// Reads a RecipeResult. Ingredients are appended to a list already on the instance.
+  /// </summary>
+  private static global::BeltaZo.Domain.Entities.GameplayData.RecipeResult Read(global::BeltaZo.Domain.Entities.GameplayData.RecipeResult obj, ProtoBuf.ProtoReader source) {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0) {
+      if (obj==null) {
+        obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeResult();
+        ProtoBuf.ProtoReader.NoteObject(obj,source);
+      }
+      switch (num) {
+        case 1:
+          obj.Id = source.ReadInt32();
+          continue;
+        case 2:
+          obj.Level = source.ReadInt32();
+          continue;
+        case 3:
+          obj.NumberToNextLevel = source.ReadInt32();
+          continue;
+        case 4:
+          obj.ResultType = (global::BeltaZo.Domain.Entities.Enums.RewardType)source.ReadInt32();
+          continue;
+        case 5:
+          obj.ResultId = source.ReadInt32();
+          continue;
+        case 6:
+          {string text = source.ReadString();if (text != null) obj.DisplayAsset = text;};
+          continue;
+        case 7:
+          {string text = source.ReadString();if (text != null) obj.CombineAsset = text;};
+          continue;
+        case 8:
+          obj.MaxAllowedCompletions = source.ReadInt32();
+          continue;
+        case 9: {
+          List<global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient> ingredients = obj.RecipeIngredients;
+          List<global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient> originalIngredients = ingredients;
+          if (ingredients == null) {
+            ingredients = new List<global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient>();
+          }
+          int fieldNumber = source.FieldNumber;
+          do {
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            ingredients.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient)null, source));
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+          } while (source.TryReadFieldHeader(fieldNumber));
+          if (originalIngredients != ingredients) {
+            obj.RecipeIngredients = ingredients;
+          }
+          continue;
+        }
+        default:
+          source.SkipField();
+          continue;
+      }
+    }
+    if (obj==null) {
+      obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeResult();
+      ProtoBuf.ProtoReader.NoteObject(obj,source);
+    }
+    return obj;
+  }
+  /// <summary>
+  /// Writes a RecipeResultIngredient as up to three varint fields; zeros are omitted.
+  /// </summary>
+  private static void Write(global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient obj, ProtoBuf.ProtoWriter dest) {
+    if (((object)obj).GetType() != typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient), ((object)obj).GetType());
+    {
+      int val = obj.Id;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      int val = obj.RecipeIngredientId;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+    {
+      int val = obj.Amount;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+  }
+  private static global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient Read(global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient obj, ProtoBuf.ProtoReader source) {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0) {
+      if (obj==null) {
+        obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient();
+        ProtoBuf.ProtoReader.NoteObject(obj,source);
+      }
+      switch (num) {
+        case 1:
+          obj.Id = source.ReadInt32();
+          continue;
+        case 2:
+          obj.RecipeIngredientId = source.ReadInt32();
+          continue;
+        case 3:
+          obj.Amount = source.ReadInt32();
+          continue;
+        default:
+          source.SkipField();
+          continue;
+      }
+    }
+    if (obj==null) {
+      obj = new global::BeltaZo.Domain.Entities.GameplayData.RecipeResultIngredient();
+      ProtoBuf.ProtoReader.NoteObject(obj,source);
+    }
+    return obj;
+  }
+  /// <summary>
+  /// Writes a RedeemedTicketEntry: the ticket id in field 1 (omitted when null) and the count in
+  /// field 2 (omitted when zero).
+  /// </summary>
+  private static void Write(global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry obj, ProtoBuf.ProtoWriter dest) {
+    if (((object)obj).GetType() != typeof(global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry), ((object)obj).GetType());
+    {
+      string val = obj.RewardTicketId;
+      if (val != null) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+        ProtoBuf.ProtoWriter.WriteString(val, dest);
+      }
+    }
+    {
+      int val = obj.TimesRedeemed;
+      if (val != default(int)) {
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(val, dest);
+      }
+    }
+  }
+  private static global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry Read(global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry obj, ProtoBuf.ProtoReader source) {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0) {
+      if (obj==null) {
+        obj = new global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry();
+        ProtoBuf.ProtoReader.NoteObject(obj,source);
+      }
+      switch (num) {
+        case 1:
+          {string text = source.ReadString();if (text != null) obj.RewardTicketId = text;};
+          continue;
+        case 2:
+          obj.TimesRedeemed = source.ReadInt32();
+          continue;
+        default:
+          source.SkipField();
+          continue;
+      }
+    }
+    if (obj==null) {
+      obj = new global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry();
+      ProtoBuf.ProtoReader.NoteObject(obj,source);
+    }
+    return obj;
+  }
 }

@@ -3,6 +3,47 @@ using ProtoBuf.Meta;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>
+    /// Writes a RetentionCalendarItem as tagged fields 1 to 5. Zero numbers and a null entry or list
+    /// are left out, so the Read below keeps the target's values for them.
+    /// </summary>
+    private static void Write(BeltaZo.Domain.Entities.GameplayData.RetentionCalendarItem obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof(BeltaZo.Domain.Entities.GameplayData.RetentionCalendarItem))
+            ThrowUnexpectedSubtype(typeof(BeltaZo.Domain.Entities.GameplayData.RetentionCalendarItem), obj.GetType());
+        if(obj.Id != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant,writer);
+            ProtoBuf.ProtoWriter.WriteInt32(obj.Id,writer);
+        }
+        if(obj.RewardEntry != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String,writer);
+            var tokenRewardEntry = ProtoBuf.ProtoWriter.StartSubItem(obj.RewardEntry,writer);
+            Write(obj.RewardEntry, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(tokenRewardEntry,writer);
+        }
+        if(obj.LootTable != null)
+        {
+            foreach(var subItem in obj.LootTable)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String,writer);
+                var tokenLootTable = ProtoBuf.ProtoWriter.StartSubItem(subItem,writer);
+                Write(subItem, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(tokenLootTable,writer);
+            }
+        }
+        if(obj.UpToValue != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant,writer);
+            ProtoBuf.ProtoWriter.WriteInt32(obj.UpToValue,writer);
+        }
+        if(obj.WinUpToValue != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant,writer);
+            ProtoBuf.ProtoWriter.WriteInt64(obj.WinUpToValue,writer);
+        }
+    }
+    /// <summary>
     /// Reads a RetentionCalendarItem, or merges into obj when a non-null obj is passed in. The
     /// object is created lazily on the first field it needs, and NoteObject is called right after
     /// creation so reference tracking registers it before any nested read.

@@ -632,4 +632,165 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoReader.NoteObject(obj = new ClientCommandCollection(), reader);
         return obj;
     }
+
+    /// <summary>
+    /// Message is free text and Data is raw bytes. Neither one is parsed here.
+    /// </summary>
+    private static void Write(CommandResult obj, ProtoWriter writer)
+    {
+        if (((object) obj).GetType() != typeof (CommandResult))
+            TypeModel.ThrowUnexpectedSubtype(typeof(CommandResult), ((object) obj).GetType());
+        int id = obj.Id;
+        if (id != 0)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+            ProtoWriter.WriteInt32(id, writer);
+        }
+
+        string operation = obj.Operation;
+        if (operation != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            ProtoWriter.WriteString(operation, writer);
+        }
+
+        bool success = obj.Success;
+        if (success)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(success, writer);
+        }
+
+        string message = obj.Message;
+        if (message != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
+            ProtoWriter.WriteString(message, writer);
+        }
+
+        byte[] data = obj.Data;
+        if (data == null)
+            return;
+        ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+        ProtoWriter.WriteBytes(data, writer);
+    }
+
+    private static CommandResult Read(CommandResult obj, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
+            {
+                case 1:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    int id = reader.ReadInt32();
+                    obj.Id = id;
+                    break;
+                case 2:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    string operation = reader.ReadString();
+                    if (operation != null) obj.Operation = operation;
+                    break;
+                case 3:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    bool success = reader.ReadBoolean();
+                    obj.Success = success;
+                    break;
+                case 4:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    string message = reader.ReadString();
+                    if (message != null) obj.Message = message;
+                    break;
+                case 5:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    // As for ClientCommand, the bytes are appended to any already in Data.
+                    byte[] data = ProtoReader.AppendBytes(obj.Data, reader);
+                    if (data != null)
+                    {
+                        obj.Data = data;
+                        break;
+                    }
+                    break;
+                default:
+                    if (obj == null)
+                        ProtoReader.NoteObject(obj = new CommandResult(), reader);
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+            ProtoReader.NoteObject(obj = new CommandResult(), reader);
+        return obj;
+    }
+
+    /// <summary>
+    /// Results are written in list order, each as a sub-message under field 1. A null list writes
+    /// an empty message.
+    /// </summary>
+    private static void Write(CommandResultCollection obj, ProtoWriter writer)
+    {
+        if (((object) obj).GetType() != typeof (CommandResultCollection))
+            TypeModel.ThrowUnexpectedSubtype(typeof (CommandResultCollection), ((object) obj).GetType());
+        List<CommandResult> results = obj.Results;
+        if (results == null)
+            return;
+        List<CommandResult>.Enumerator enumerator = results.GetEnumerator();
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                CommandResult current = enumerator.Current;
+                ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+                SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+                Write(current, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+        }
+        finally
+        {
+            ((IDisposable) enumerator).Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The result is never null. Results read are added after the ones the constructor's list
+    /// already holds.
+    /// </summary>
+    private static CommandResultCollection Read(CommandResultCollection obj, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+            switch (fieldNumber)
+            {
+                case 1:
+                    if (obj == null) ProtoReader.NoteObject(obj = new CommandResultCollection(), reader);
+                    List<CommandResult> results = obj.Results;
+                    List<CommandResult> originalResults = results;
+                    int listFieldNumber = reader.FieldNumber;
+                    if (results == null)
+                        results = new List<CommandResult>();
+                    do
+                    {
+                        List<CommandResult> target = results;
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        CommandResult commandResult = Read((CommandResult) null, reader);
+                        ProtoReader.EndSubItem(token, reader);
+                        target.Add(commandResult);
+                    } while (reader.TryReadFieldHeader(listFieldNumber));
+                    List<CommandResult> newResults = originalResults == results ? (List<CommandResult>) null : results;
+                    if (newResults != null)
+                    {
+                        obj.Results = newResults;
+                        break;
+                    }
+                    break;
+                default:
+                    if (obj == null)
+                        ProtoReader.NoteObject(obj = new CommandResultCollection(), reader);
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+            ProtoReader.NoteObject(obj = new CommandResultCollection(), reader);
+        return obj;
+    }
 }

@@ -8,6 +8,286 @@ using System.Collections.Generic;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>
+    /// Field 1 is the key and field 2 the count as a varint. A null key writes no field 1.
+    /// </summary>
+    static void Write(KeyValuePair<string, int> pair, ProtoBuf.ProtoWriter writer)
+    {
+        string key = pair.Key;
+        if (key != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(key, writer);
+        }
+        int value = pair.Value;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(value, writer);
+    }
+
+    /// <summary>
+    /// Either field may be absent, in which case the value from pair is kept.
+    /// </summary>
+    static KeyValuePair<string, int> Read(KeyValuePair<string, int> pair, ProtoBuf.ProtoReader reader)
+    {
+        string key = pair.Key;
+        int value = pair.Value;
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    {
+                        string text = reader.ReadString();
+                        if (text != null)
+                        {
+                            key = text;
+                        }
+                        break;
+                    }
+                case 2:
+                    value = reader.ReadInt32();
+                    break;
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        pair = new KeyValuePair<string, int>(key, value);
+        return pair;
+    }
+
+    /// <summary>
+    /// Field 1 is the key and field 2 the flag as a varint. A null key writes no field 1.
+    /// </summary>
+    static void Write(KeyValuePair<string, bool> pair, ProtoBuf.ProtoWriter writer)
+    {
+        string key = pair.Key;
+        if (key != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(key, writer);
+        }
+        bool value = pair.Value;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
+    }
+
+    /// <summary>
+    /// Either field may be absent, in which case the value from pair is kept.
+    /// </summary>
+    static KeyValuePair<string, bool> Read(KeyValuePair<string, bool> pair, ProtoBuf.ProtoReader reader)
+    {
+        string key = pair.Key;
+        bool value = pair.Value;
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    {
+                        string text = reader.ReadString();
+                        if (text != null)
+                        {
+                            key = text;
+                        }
+                        break;
+                    }
+                case 2:
+                    value = reader.ReadBoolean();
+                    break;
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        pair = new KeyValuePair<string, bool>(key, value);
+        return pair;
+    }
+
+    /// <summary>
+    /// Field 1 is the key as a varint and field 2 the score as a sub-message. A null score writes
+    /// no field 2.
+    /// </summary>
+    static void Write(KeyValuePair<int, BeltaZo.Domain.Entities.UserData.HighScoreData> pair, ProtoBuf.ProtoWriter writer)
+    {
+        int key = pair.Key;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(key, writer);
+        BeltaZo.Domain.Entities.UserData.HighScoreData value = pair.Value;
+        if (value != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+            Write(value, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+    }
+
+    /// <summary>
+    /// The score in field 2 is read into the value from pair; a null result keeps that value.
+    /// </summary>
+    static KeyValuePair<int, BeltaZo.Domain.Entities.UserData.HighScoreData> Read(KeyValuePair<int, BeltaZo.Domain.Entities.UserData.HighScoreData> pair, ProtoBuf.ProtoReader reader)
+    {
+        int key = pair.Key;
+        BeltaZo.Domain.Entities.UserData.HighScoreData value = pair.Value;
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    key = reader.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        BeltaZo.Domain.Entities.UserData.HighScoreData value2 = Read(value, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if (value2 != null)
+                        {
+                            value = value2;
+                        }
+                        break;
+                    }
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        pair = new KeyValuePair<int, BeltaZo.Domain.Entities.UserData.HighScoreData>(key, value);
+        return pair;
+    }
+
+    /// <summary>
+    /// Field 1 is the key as a varint and field 2 the progress as a sub-message. A null progress
+    /// writes no field 2.
+    /// </summary>
+    static void Write(KeyValuePair<int, BeltaZo.Domain.Entities.GameplayData.RecipeProgress> pair, ProtoBuf.ProtoWriter writer)
+    {
+        int key = pair.Key;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(key, writer);
+        BeltaZo.Domain.Entities.GameplayData.RecipeProgress value = pair.Value;
+        if (value != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, writer);
+            Write(value, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+    }
+
+    /// <summary>
+    /// The progress in field 2 is read into the value from pair; a null result keeps that value.
+    /// </summary>
+    static KeyValuePair<int, BeltaZo.Domain.Entities.GameplayData.RecipeProgress> Read(KeyValuePair<int, BeltaZo.Domain.Entities.GameplayData.RecipeProgress> pair, ProtoBuf.ProtoReader reader)
+    {
+        int key = pair.Key;
+        BeltaZo.Domain.Entities.GameplayData.RecipeProgress value = pair.Value;
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    key = reader.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        BeltaZo.Domain.Entities.GameplayData.RecipeProgress value2 = Read(value, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        if (value2 != null)
+                        {
+                            value = value2;
+                        }
+                        break;
+                    }
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        pair = new KeyValuePair<int, BeltaZo.Domain.Entities.GameplayData.RecipeProgress>(key, value);
+        return pair;
+    }
+
+    /// <summary>
+    /// Field 1 is the key and field 2 the amount as a varint. A null key writes no field 1.
+    /// </summary>
+    static void Write(KeyValuePair<string, long> pair, ProtoBuf.ProtoWriter writer)
+    {
+        string key = pair.Key;
+        if (key != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(key, writer);
+        }
+        long value = pair.Value;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt64(value, writer);
+    }
+
+    /// <summary>
+    /// Either field may be absent, in which case the value from pair is kept.
+    /// </summary>
+    static KeyValuePair<string, long> Read(KeyValuePair<string, long> pair, ProtoBuf.ProtoReader reader)
+    {
+        string key = pair.Key;
+        long value = pair.Value;
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    {
+                        string text = reader.ReadString();
+                        if (text != null)
+                        {
+                            key = text;
+                        }
+                        break;
+                    }
+                case 2:
+                    value = reader.ReadInt64();
+                    break;
+                default:
+                    reader.SkipField();
+                    break;
+            }
+        }
+        pair = new KeyValuePair<string, long>(key, value);
+        return pair;
+    }
+
+    /// <summary>
+    /// Field 1 is the key; field 2 repeats once per status, each written through the IUserStatus
+    /// overload as its own sub-message. A null key or list writes nothing for that field.
+    /// </summary>
+    static void Write(KeyValuePair<string, List<IUserStatus>> pair, ProtoBuf.ProtoWriter writer)
+    {
+        string key = pair.Key;
+        if (key != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(key, writer);
+        }
+        List<IUserStatus> list = pair.Value;
+        if (list != null)
+        {
+            foreach (IUserStatus item in list)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+                Write(item, writer);
+                ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+            }
+        }
+    }
+
+    /// <summary>
     /// Decodes a string-keyed list of statuses: field 1 is the key, field 2 repeats one status per
     /// element, and any other field is skipped.
     /// </summary>

@@ -483,6 +483,92 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 		return value;
 	}
 	/// <summary>
+	/// One DictIntInt entry: the key in field 1 and the value in field 2, both as varints and
+	/// always written.
+	/// </summary>
+	private static void Write(global::System.Collections.Generic.KeyValuePair<int, int> value, global::ProtoBuf.ProtoWriter writer)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+		global::ProtoBuf.ProtoWriter.WriteInt32(value.Key, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+		global::ProtoBuf.ProtoWriter.WriteInt32(value.Value, writer);
+	}
+	/// <summary>
+	/// A field missing from the entry keeps the part from the pair passed in.
+	/// </summary>
+	private static global::System.Collections.Generic.KeyValuePair<int, int> Read(global::System.Collections.Generic.KeyValuePair<int, int> value, global::ProtoBuf.ProtoReader reader)
+	{
+		int key = value.Key;
+		int item = value.Value;
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
+		{
+			switch (field)
+			{
+				case 1:
+					key = reader.ReadInt32();
+					break;
+				case 2:
+					item = reader.ReadInt32();
+					break;
+				default:
+					reader.SkipField();
+					break;
+			}
+		}
+		return new global::System.Collections.Generic.KeyValuePair<int, int>(key, item);
+	}
+	/// <summary>
+	/// One DictIntListInt entry: the key in field 1 as a varint and the ListInt in field 2 as a
+	/// nested message. A null ListInt writes no field 2.
+	/// </summary>
+	private static void Write(global::System.Collections.Generic.KeyValuePair<int, global::BeltaZo.Domain.Utilities.ListInt> value, global::ProtoBuf.ProtoWriter writer)
+	{
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+		global::ProtoBuf.ProtoWriter.WriteInt32(value.Key, writer);
+		global::BeltaZo.Domain.Utilities.ListInt list = value.Value;
+		if (list != null)
+		{
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+			global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(list, writer);
+			Write(list, writer);
+			global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+		}
+	}
+	/// <summary>
+	/// The ListInt in field 2 is read into the one from the pair passed in; a null result keeps it.
+	/// </summary>
+	private static global::System.Collections.Generic.KeyValuePair<int, global::BeltaZo.Domain.Utilities.ListInt> Read(global::System.Collections.Generic.KeyValuePair<int, global::BeltaZo.Domain.Utilities.ListInt> value, global::ProtoBuf.ProtoReader reader)
+	{
+		int key = value.Key;
+		global::BeltaZo.Domain.Utilities.ListInt list = value.Value;
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
+		{
+			switch (field)
+			{
+				case 1:
+					key = reader.ReadInt32();
+					break;
+				case 2:
+				{
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+					global::BeltaZo.Domain.Utilities.ListInt read = Read(list, reader);
+					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					if (read != null)
+					{
+						list = read;
+					}
+					break;
+				}
+				default:
+					reader.SkipField();
+					break;
+			}
+		}
+		return new global::System.Collections.Generic.KeyValuePair<int, global::BeltaZo.Domain.Utilities.ListInt>(key, list);
+	}
+	/// <summary>
 	/// PromoData fields are 1 for promo items, 2 for quick sales and 3 for the quick sale id, in
 	/// that wire order.
 	/// </summary>

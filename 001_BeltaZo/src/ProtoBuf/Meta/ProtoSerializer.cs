@@ -953,5 +953,908 @@ using ProtoBuf.Meta;
                 }
             }
         }
+        /// <summary>
+        /// Reads a User written by the Write above, field by field. Fields that are absent keep the
+        /// instance's current values; lists and dictionaries are added to, not replaced.
+        /// </summary>
+        private static global::BeltaZo.Domain.Entities.UserData.User Read(global::BeltaZo.Domain.Entities.UserData.User obj, ProtoBuf.ProtoReader source)
+        {
+            int field;
+            while ((field = source.ReadFieldHeader()) > 0)
+            {
+                if (obj == null)
+                {
+                    obj = new global::BeltaZo.Domain.Entities.UserData.User();
+                    ProtoReader.NoteObject(obj, source);
+                }
+                switch (field)
+                {
+                    case 3:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.Id = tmp;
+                        }
+                        break;
+                    case 4:
+                        obj.UserCode = source.ReadInt32();
+                        break;
+                    case 5:
+                        obj.EffectsVolume = source.ReadSingle();
+                        break;
+                    case 6:
+                        obj.MusicVolume = source.ReadSingle();
+                        break;
+                    case 7:
+                        obj.PlayerCredits = source.ReadInt64();
+                        break;
+                    case 8:
+                        obj.Tokens = source.ReadInt64();
+                        break;
+                    case 9:
+                        obj.PlayerRank = source.ReadInt32();
+                        break;
+                    case 10:
+                        obj.PlayerLevel = source.ReadInt32();
+                        break;
+                    case 11:
+                        obj.PlayerExperience = source.ReadInt64();
+                        break;
+                    case 12:
+                        obj.MaxBetTier = source.ReadInt32();
+                        break;
+                    case 13:
+                        obj.HasUsedChatSubmit = source.ReadBoolean();
+                        break;
+                    case 14:
+                        obj.CurrentBetTier = source.ReadInt32();
+                        break;
+                    case 15:
+                        obj.PlayerLosingStreak = source.ReadInt32();
+                        break;
+                    case 16:
+                        obj.PromoLastShownTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 17:
+                        obj.PlayerLastPlayTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 18:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.SessionId = tmp;
+                        }
+                        break;
+                    case 19:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.FacebookThirdPartyId = tmp;
+                        }
+                        break;
+                    case 20:
+                        {
+                            int tmp = source.ReadInt32();
+                            switch (tmp) {
+                                case 0: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_NONE; break;
+                                case 1: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TOP; break;
+                                case 2: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_WIN; break;
+                                case 3: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_BETTIER; break;
+                                case 4: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_TOP; break;
+                                case 5: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_WIN; break;
+                                case 6: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TEAM_SPIRIT; break;
+                                case 7: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_COMMUNITY; break;
+                                case 8: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_RECENT; break;
+                                default: source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.LuckType), tmp); break;
+                            }
+                        }
+                        break;
+                    case 21:
+                        obj.LuckActivatedDate = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 22:
+                        obj.PlayerLuckLastCardCooldown = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 23:
+                        obj.PlayerLuckLosingstreakCooldown = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 24:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.PlayerLuckNewPackCooldown = tmp;
+                        }
+                        break;
+                    case 25:
+                        obj.LuckCardsPlayable = source.ReadInt32();
+                        break;
+                    case 26:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.PlayerLuckLuckNewPackCooldown = tmp;
+                        }
+                        break;
+                    case 27:
+                        obj.PlayerActiveCoinID = source.ReadInt32();
+                        break;
+                    case 28:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> tmp = obj.PlayerCoins;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerCoins = tmp;
+                        }
+                        break;
+                    case 29:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> tmp = obj.PlayerCoinPieces;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerCoinPieces = tmp;
+                        }
+                        break;
+                    case 30:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32> tmp = obj.PlayerCardFreePlays;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerCardFreePlays = tmp;
+                        }
+                        break;
+                    case 31:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32> tmp = obj.PlayerCardsOnFire;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerCardsOnFire = tmp;
+                        }
+                        break;
+                    case 32:
+                        obj.PlayerLastCollectTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 33:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int64> tmp = obj.CardGems;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int64> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Int64>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int64> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int64>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Int64>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.CardGems = tmp;
+                        }
+                        break;
+                    case 34:
+                        obj.LastTimeOpenInventory = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 35:
+                        obj.IsConnectedToFacebook = source.ReadBoolean();
+                        break;
+                    case 36:
+                        obj.LastSMSInviteSent = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 37:
+                        obj.LastEmailInviteSent = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 38:
+                        obj.LastFacebookInviteSent = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 39:
+                        obj.HasCompletedFacebookConnectIncentive = source.ReadBoolean();
+                        break;
+                    case 40:
+                        obj.HasLikedFanPage = source.ReadBoolean();
+                        break;
+                    case 41:
+                        obj.HasPurchasedCredits = source.ReadBoolean();
+                        break;
+                    case 42:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.UnclaimedLobbyRewards;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.UnclaimedLobbyRewards = tmp;
+                        }
+                        break;
+                    case 43:
+                        obj.PlayerExtraBonusCredits = source.ReadInt32();
+                        break;
+                    case 44:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase> tmp = obj.PlayerPackPurchases;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.PackPurchase)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerPackPurchases = tmp;
+                        }
+                        break;
+                    case 45:
+                        {
+                            global::System.Collections.Generic.List<global::System.String> tmp = obj.PlayerViewedPacks;
+                            global::System.Collections.Generic.List<global::System.String> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.String>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                tmp.Add(source.ReadString());
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerViewedPacks = tmp;
+                        }
+                        break;
+                    case 46:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase> tmp = obj.PlayerUnopenedPacks;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.PackPurchase>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.PackPurchase)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.PlayerUnopenedPacks = tmp;
+                        }
+                        break;
+                    case 47:
+                        obj.PlayerLastBoughtQuickPickCredits = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 48:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> tmp = obj.CharmGroupCount;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.CharmGroupCount = tmp;
+                        }
+                        break;
+                    case 49:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.HasGatheredFirstCharmGroup;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.HasGatheredFirstCharmGroup = tmp;
+                        }
+                        break;
+                    case 50:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> tmp = obj.CardCollectedBonusCredits;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.CardCollectedBonusCredits = tmp;
+                        }
+                        break;
+                    case 51:
+                        obj.PlayerCurrentVIPLevel = source.ReadInt32();
+                        break;
+                    case 52:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> tmp = obj.HiddenPopups;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.HiddenPopups = tmp;
+                        }
+                        break;
+                    case 53:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> tmp = obj.BlockedChatUsers;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Boolean>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Boolean>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.BlockedChatUsers = tmp;
+                        }
+                        break;
+                    case 54:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.BlockedChatUser> tmp = obj.MuteChatUsers;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.BlockedChatUser> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.BlockedChatUser>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.UserData.BlockedChatUser)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.MuteChatUsers = tmp;
+                        }
+                        break;
+                    case 55:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.ScheduledPushNotification> tmp = obj.ScheduledPushNotifications;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.ScheduledPushNotification> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.ScheduledPushNotification>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.ScheduledPushNotification)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.ScheduledPushNotifications = tmp;
+                        }
+                        break;
+                    case 56:
+                        obj.PlayerHasGatheredFirstDailyBonus = source.ReadBoolean();
+                        break;
+                    case 57:
+                        obj.TotalCardsPlayed = source.ReadInt32();
+                        break;
+                    case 58:
+                        obj.TotalScratchCardsPlayed = source.ReadInt32();
+                        break;
+                    case 59:
+                        obj.TotalSlotsCardsPlayed = source.ReadInt32();
+                        break;
+                    case 60:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> tmp = obj.AllTimeBestHighScores;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.AllTimeBestHighScores = tmp;
+                        }
+                        break;
+                    case 61:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> tmp = obj.AllTimeBestHighScoresAmongFriends;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.UserData.HighScoreData>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.AllTimeBestHighScoresAmongFriends = tmp;
+                        }
+                        break;
+                    case 62:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress> tmp = obj.RecipeProgresses;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::BeltaZo.Domain.Entities.GameplayData.RecipeProgress>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.RecipeProgresses = tmp;
+                        }
+                        break;
+                    case 63:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> tmp = obj.RecipeIngredients;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.RecipeIngredients = tmp;
+                        }
+                        break;
+                    case 64:
+                        obj.UserVersion = source.ReadInt32();
+                        break;
+                    case 65:
+                        obj.LastBackupDate = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 66:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.Gift> tmp = obj.Gifts;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.Gift> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.Gift>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.Gift)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.Gifts = tmp;
+                        }
+                        break;
+                    case 67:
+                        {
+                            var token = ProtoReader.StartSubItem(source);
+                            global::BeltaZo.Domain.Entities.UserData.UserGiftStatus tmp = Read(obj.GiftStatus, source);
+                            ProtoReader.EndSubItem(token, source);
+                            if (tmp != null) obj.GiftStatus = tmp;
+                        }
+                        break;
+                    case 68:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.QuickSalesBought;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.QuickSalesBought = tmp;
+                        }
+                        break;
+                    case 69:
+                        obj.CurrentCardType = (global::BeltaZo.Domain.Entities.Enums.CardTypes)source.ReadInt32();
+                        break;
+                    case 70:
+                        obj.FriendCount = source.ReadInt32();
+                        break;
+                    case 71:
+                        {
+                            var token = ProtoReader.StartSubItem(source);
+                            global::BeltaZo.Domain.Entities.UserData.TournamentData tmp = Read(obj.Tournament, source);
+                            ProtoReader.EndSubItem(token, source);
+                            if (tmp != null) obj.Tournament = tmp;
+                        }
+                        break;
+                    case 72:
+                        obj.CurrentRetentionCalendarLevel = source.ReadInt32();
+                        break;
+                    case 73:
+                        obj.CurrentRetentionCalendarDay = source.ReadInt32();
+                        break;
+                    case 74:
+                        obj.RentionCalendarCreditsBonus = source.ReadInt32();
+                        break;
+                    case 75:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Enums.CardTypes> tmp = obj.UnlockedCards;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Enums.CardTypes> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Enums.CardTypes>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add((global::BeltaZo.Domain.Entities.Enums.CardTypes)source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add((global::BeltaZo.Domain.Entities.Enums.CardTypes)source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.UnlockedCards = tmp;
+                        }
+                        break;
+                    case 76:
+                        obj.RetentionCalendarCollected = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 77:
+                        obj.ViewedVideoAd = source.ReadBoolean();
+                        break;
+                    case 78:
+                        obj.SeenParrot = source.ReadBoolean();
+                        break;
+                    case 79:
+                        obj.VideoAdsSeen = source.ReadInt32();
+                        break;
+                    case 80:
+                        obj.VideoAdViewTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 81:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry> tmp = obj.RedeemedRewardTickets;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.GameplayData.RedeemedTicketEntry)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.RedeemedRewardTickets = tmp;
+                        }
+                        break;
+                    case 82:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus> tmp = obj.ProgressiveJackpotStatuses;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.ProgJackpot.ProgressiveJackpotStatus)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.ProgressiveJackpotStatuses = tmp;
+                        }
+                        break;
+                    case 83:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CompletedFTUESteps;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.CompletedFTUESteps = tmp;
+                        }
+                        break;
+                    case 84:
+                        obj.LastExtraSpinPurchaseTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 85:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.UserCollectionSet> tmp = obj.CollectionSets;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.UserCollectionSet> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.UserData.UserCollectionSet>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.UserData.UserCollectionSet)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.CollectionSets = tmp;
+                        }
+                        break;
+                    case 86:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> tmp = obj.QuickSaleShownCounts;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Int32>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Int32>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.QuickSaleShownCounts = tmp;
+                        }
+                        break;
+                    case 87:
+                        obj.KeysCollected = source.ReadInt64();
+                        break;
+                    case 88:
+                        obj.CurrentSlotId = source.ReadInt32();
+                        break;
+                    case 89:
+                        obj.ChatBanned = source.ReadBoolean();
+                        break;
+                    case 90:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.FTUELoadType = tmp;
+                        }
+                        break;
+                    case 91:
+                        {
+                            string tmp = source.ReadString();
+                            if (tmp != null) obj.FTUEChoiceType = tmp;
+                        }
+                        break;
+                    case 92:
+                        obj.CompletedLoadFTUE = source.ReadBoolean();
+                        break;
+                    case 100:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Single> tmp = obj.TimeToCompleteCollectionSet;
+                            global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Single> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.Int32, global::System.Single>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Single> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Single>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Int32, global::System.Single>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.TimeToCompleteCollectionSet = tmp;
+                        }
+                        break;
+                    case 101:
+                        obj.IsLowPowerModeActive = source.ReadBoolean();
+                        break;
+                    case 102:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.NewCharmIds;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.NewCharmIds = tmp;
+                        }
+                        break;
+                    case 103:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend> tmp = obj.FacebookFriends;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.Facebook.FacebookFriend)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.FacebookFriends = tmp;
+                        }
+                        break;
+                    case 104:
+                        {
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend> tmp = obj.InvitableFacebookFriends;
+                            global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Facebook.FacebookFriend>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                tmp.Add(Read((global::BeltaZo.Domain.Entities.Facebook.FacebookFriend)null, source));
+                                ProtoReader.EndSubItem(token, source);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.InvitableFacebookFriends = tmp;
+                        }
+                        break;
+                    case 105:
+                        {
+                            global::System.Collections.Generic.List<global::System.String> tmp = obj.FTUEStepsCompleted;
+                            global::System.Collections.Generic.List<global::System.String> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.String>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                tmp.Add(source.ReadString());
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.FTUEStepsCompleted = tmp;
+                        }
+                        break;
+                    case 106:
+                        {
+                            global::System.Collections.Generic.List<global::System.String> tmp = obj.FTUEStepsToRepeat;
+                            global::System.Collections.Generic.List<global::System.String> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.String>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                tmp.Add(source.ReadString());
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.FTUEStepsToRepeat = tmp;
+                        }
+                        break;
+                    case 107:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState> tmp = obj.FTUEGroups;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::BeltaZo.Domain.Entities.Enums.FTUEStepState>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.FTUEGroups = tmp;
+                        }
+                        break;
+                    case 108:
+                        obj.IsFTUELobby = source.ReadBoolean();
+                        break;
+                    case 109:
+                        obj.FastSlotsSpin = source.ReadBoolean();
+                        break;
+                    case 110:
+                        obj.HasCompletedPushNotifIncentive = source.ReadBoolean();
+                        break;
+                    case 111:
+                        obj.HasAcceptedPushNotifications = source.ReadBoolean();
+                        break;
+                    case 112:
+                        obj.IsFirstTimeUser = source.ReadBoolean();
+                        break;
+                    case 113:
+                        obj.AmountSpent = source.ReadDouble();
+                        break;
+                    case 114:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CollectedLobbyRewards;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.CollectedLobbyRewards = tmp;
+                        }
+                        break;
+                    case 115:
+                        obj.FirstActionsCount = source.ReadInt32();
+                        break;
+                    case 120:
+                        {
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>> tmp = obj.SlotsCraftData;
+                            global::System.Collections.Generic.Dictionary<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.Dictionary<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>>();
+                            int fieldNumber = source.FieldNumber;
+                            do {
+                                var token = ProtoReader.StartSubItem(source);
+                                global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>> tmpItem = Read(default(global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>>), source);
+                                ProtoReader.EndSubItem(token, source);
+                                ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.String, global::System.Collections.Generic.List<global::BeltaZo.Domain.Entities.Slotscraft.IUserStatus>>>)tmp).Add(tmpItem);
+                            } while (source.TryReadFieldHeader(fieldNumber));
+                            if ((object)original != (object)tmp) obj.SlotsCraftData = tmp;
+                        }
+                        break;
+                    case 122:
+                        {
+                            global::System.Collections.Generic.List<global::System.Int32> tmp = obj.CurrentHeroes;
+                            global::System.Collections.Generic.List<global::System.Int32> original = tmp;
+                            if (tmp == null) tmp = new global::System.Collections.Generic.List<global::System.Int32>();
+                            if (source.WireType == WireType.String) {
+                                var token = ProtoReader.StartSubItem(source);
+                                while (ProtoReader.HasSubValue(WireType.Variant, source)) {
+                                    tmp.Add(source.ReadInt32());
+                                }
+                                ProtoReader.EndSubItem(token, source);
+                            } else {
+                                int fieldNumber = source.FieldNumber;
+                                do {
+                                    tmp.Add(source.ReadInt32());
+                                } while (source.TryReadFieldHeader(fieldNumber));
+                            }
+                            if ((object)original != (object)tmp) obj.CurrentHeroes = tmp;
+                        }
+                        break;
+                    case 123:
+                        obj.CurrentMonsterId = source.ReadInt32();
+                        break;
+                    case 124:
+                        obj.CurrentZoneTypeId = source.ReadInt32();
+                        break;
+                    case 125:
+                        obj.CurrentZoneLocationId = source.ReadInt32();
+                        break;
+                    case 126:
+                        {
+                            var token = ProtoReader.StartSubItem(source);
+                            global::BeltaZo.Domain.Utilities.CloudyVector3 tmp = Read(obj.ZoneCameraPosition, source);
+                            ProtoReader.EndSubItem(token, source);
+                            if (tmp != null) obj.ZoneCameraPosition = tmp;
+                        }
+                        break;
+                    case 127:
+                        obj.LastQuestRefreshTime = ProtoBuf.BclHelpers.ReadDateTime(source);
+                        break;
+                    case 128:
+                        obj.HeroAppearanceId = source.ReadInt32();
+                        break;
+                    case 129:
+                        obj.AutoCast = source.ReadBoolean();
+                        break;
+                    case 130:
+                        obj.CurrentInstanceZoneId = source.ReadInt32();
+                        break;
+                    default:
+                        source.SkipField();
+                        break;
+                }
+            }
+            if (obj == null)
+            {
+                obj = new global::BeltaZo.Domain.Entities.UserData.User();
+                ProtoReader.NoteObject(obj, source);
+            }
+            return obj;
+        }
     }
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

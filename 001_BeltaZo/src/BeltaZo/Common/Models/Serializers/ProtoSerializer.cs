@@ -393,6 +393,58 @@ using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 			return (CardTypes)source.ReadInt32();
 		}
 
+		private static void Write(FlashSaleScreenType obj, ProtoWriter dest)
+		{
+			// Written like CardTypes: its own field 1 header, then the raw integer.
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32((int)obj, dest);
+		}
+
+		private static FlashSaleScreenType Read(FlashSaleScreenType obj, ProtoReader source)
+		{
+			// The value is cast without validation; any integer is accepted.
+			return (FlashSaleScreenType)source.ReadInt32();
+		}
+
+		private static void Write(SaleButtonColor obj, ProtoWriter dest)
+		{
+			// Written like CardTypes: its own field 1 header, then the raw integer.
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32((int)obj, dest);
+		}
+
+		private static SaleButtonColor Read(SaleButtonColor obj, ProtoReader source)
+		{
+			// The value is cast without validation; any integer is accepted.
+			return (SaleButtonColor)source.ReadInt32();
+		}
+
+		private static void Write(RewardType obj, ProtoWriter dest)
+		{
+			// Written like CardTypes: its own field 1 header, then the raw integer.
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32((int)obj, dest);
+		}
+
+		private static RewardType Read(RewardType obj, ProtoReader source)
+		{
+			// The value is cast without validation; any integer is accepted.
+			return (RewardType)source.ReadInt32();
+		}
+
+		private static void Write(LuckType obj, ProtoWriter dest)
+		{
+			// Written like CardTypes: its own field 1 header, then the raw integer.
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32((int)obj, dest);
+		}
+
+		private static LuckType Read(LuckType obj, ProtoReader source)
+		{
+			// The value is cast without validation; any integer is accepted.
+			return (LuckType)source.ReadInt32();
+		}
+
 		private static void Write(DeepLinkData obj, ProtoWriter dest)
 		{
 			if (obj.GetType() != typeof(BeltaZo.Domain.Entities.DeepLinks.DeepLinkData))
