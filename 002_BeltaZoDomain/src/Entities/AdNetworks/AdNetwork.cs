@@ -27,7 +27,12 @@ namespace BeltaZo.Domain.Entities.AdNetworks
             AppLovin = 0,
             Chartboost = 1,
             Playhaven = 2,
-            Vungle = 3
+            Vungle = 3,
+            // Names the serializer uses for the same values.
+            Undefined = AppLovin,
+            VungleRewarded = Chartboost,
+            AdMobRewarded = Playhaven,
+            SuperRewardRewarded = Vungle
         }
     }
 }

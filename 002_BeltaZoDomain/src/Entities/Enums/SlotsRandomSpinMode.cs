@@ -11,6 +11,14 @@ namespace BeltaZo.Domain.Entities.Enums
         FreeSpinsNoneBack,
         FreeSpinsOddBack,
         FreeSpinsEvenBack,
-        AlwaysBack
+        AlwaysBack,
+        // Names the serializer uses for the same values.
+        Default = FreeSpinsAllBack,
+        ForceWin = FreeSpinsRandom,
+        ForceWinExtra = RandomAll,
+        ForceLostExtra = FreeSpinsNoneBack,
+        ForceWinBonus = FreeSpinsOddBack,
+        ForceWinGiant = FreeSpinsEvenBack,
+        ForceWinBonusVegas = AlwaysBack
     }
 }

@@ -25,6 +25,28 @@ namespace BeltaZo.Domain.Entities.Enums
         Shield,
         Root,
         Silence,
-        InitialReelSymbol
+        InitialReelSymbol,
+        // Names the serializer uses for the same values.
+        AttackEvaded = None,
+        AttackMiss = ResistMult,
+        AutoAttack = AttackMult,
+        BuffAddAttSpeed = BurstData,
+        BuffAddDef = LockReel,
+        BuffAddDmg = Heal,
+        BuffAddHp = Damage,
+        BuffAddMp = ReelSymbol,
+        BuffAddMpRegen = RegenSpeed,
+        BuffAddRegen = BurstSpawn,
+        BuffAddSplash = Steal,
+        BuffPartyAddAtt = TriggerBurst,
+        BuffPartyAddMp = TriggerSymbol,
+        BuffSubAttSpeed = UnlockSymbols,
+        BuffSubDef = ReplaceMonster,
+        BuffSubMp = ComboMeter,
+        BuffSubMpRegen = Invulnerable,
+        BuffSubRange = Shield,
+        BuffSubSplash = Root,
+        DamageEnvPassive = Silence,
+        HealPassive = InitialReelSymbol
     }
 }

@@ -6,6 +6,11 @@ namespace BeltaZo.Domain.Entities.Enums
     public enum SymbolPoolType
     {
         RandomNumber,
-        Icon
+        Icon,
+        // Names the serializer uses for the same values.
+        Regular = RandomNumber,
+        Elegant = Icon,
+        FullPool = RandomNumber,
+        ShowedInMachine = Icon
     }
 }

@@ -9,6 +9,12 @@ namespace BeltaZo.Domain.Entities.Enums
         ExtraPurchaseMultiplier,
         ExtraConversionMultiplier,
         StatusPointsMultiplier,
-        ResourceCollectionMultiplier
+        ResourceCollectionMultiplier,
+        // Names the serializer uses for the same values.
+        Bonus = None,
+        FreeSpin = ExtraPurchaseMultiplier,
+        Respin = ExtraConversionMultiplier,
+        Silent = StatusPointsMultiplier,
+        Reward = ResourceCollectionMultiplier
     }
 }

@@ -7,6 +7,10 @@ namespace BeltaZo.Domain.Entities.Enums
    {
       Lobby,
       Instance,
-      DailyInstance
+      DailyInstance,
+      // Names the serializer uses for the same values.
+      None = Lobby,
+      Questing = Instance,
+      Farming = DailyInstance
    }
 }

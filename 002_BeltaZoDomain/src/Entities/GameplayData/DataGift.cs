@@ -92,7 +92,12 @@ namespace BeltaZo.Domain.Entities.GameplayData
             /// Spelling is part of the enum name; protobuf stores the number, but code and logs
             /// match on the name.
             /// </summary>
-            Recieve = 1
+            Recieve = 1,
+            // Names the serializer uses for the same values.
+            SendToFriend = Send,
+            PooledGift = Recieve,
+            Both = Send,
+            Gift = Recieve
         }
 
         [ProtoMember(1)]

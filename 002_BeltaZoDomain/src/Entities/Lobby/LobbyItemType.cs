@@ -11,6 +11,14 @@ namespace BeltaZo.Domain.Entities.Lobby
         ComingSoonScratchCard,
         ComingSoonSlotMachine, 
         FeaturedItem,
-        ZoneLocation
+        ZoneLocation,
+        // Names the serializer uses for the same values.
+        Button = None,
+        ProgJackpot = ScratchCard,
+        MoneyRoad = SlotMachine,
+        BlackjackTournament = ComingSoonScratchCard,
+        CardRace = ComingSoonSlotMachine,
+        NoAction = FeaturedItem,
+        VoteOption = ZoneLocation
     }
 }

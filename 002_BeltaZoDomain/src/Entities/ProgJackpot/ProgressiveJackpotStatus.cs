@@ -53,7 +53,14 @@ namespace BeltaZo.Domain.Entities.ProgJackpot
         {
             None,
             Card,
-            Slot
+            Slot,
+            // Names the serializer uses for the same values.
+            SingleSlot = None,
+            Independent = Card,
+            Shared = Slot,
+            Webview = None,
+            Window = Card,
+            WindowType2 = Slot
         }
 
         public void Complete() {

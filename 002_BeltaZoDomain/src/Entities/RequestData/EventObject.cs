@@ -73,7 +73,16 @@ namespace BeltaZo.Domain.Entities.RequestData
 			Dynamic,
 			Int,
 			Long,
-			Float
+			Float,
+			// Names the serializer uses for the same values.
+			None = Dynamic,
+			UserId = Int,
+			FacebookId = Long,
+			IpAddress = Float,
+			Facility = Dynamic,
+			Hero = Int,
+			Quest = Long,
+			RisingStar = Float
 		}
 	}
 }

@@ -20,7 +20,14 @@ namespace BeltaZo.Domain.Entities.Slotscraft
         {
             None = 0,
             Simple = 1,
-            Battle = 2
+            Battle = 2,
+            // Names the serializer uses for the same values.
+            PlayerToAI = None,
+            PlayerToAIIllustrated = Simple,
+            AIToPlayerIllustrated = Battle,
+            General = None,
+            IntroRole = Simple,
+            IntroMission = Battle
         }
     }
 }
