@@ -1,7 +1,7 @@
 // Stand-in for the shared infrastructure's math helpers (CalvaDex.Shared.Infrastructure.Utilities),
 // which are not in this repository.
+using System;
 using System.Collections.Generic;
-using BeltaZo.Domain;
 
 namespace CalvaDex.Shared.Infrastructure.Utilities
 {
@@ -15,7 +15,7 @@ namespace CalvaDex.Shared.Infrastructure.Utilities
 		}
 
 		/// <summary>A random int from min to max, both included.</summary>
-		public static int IntRange(int min, int max, MersenneTwister random)
+		public static int IntRange(int min, int max, Random random)
 		{
 			return random.Next(min, max + 1);
 		}

@@ -13,6 +13,12 @@ namespace BeltaZo.Domain
 		{
 		}
 
+		/// <summary>A float in [0, 1], or in [0, 1) when includeOne is false.</summary>
+		public float NextFloat(bool includeOne)
+		{
+			return includeOne ? (float)(Next() / (double)(int.MaxValue - 1)) : (float)NextDouble();
+		}
+
 		/// <summary>A float in [min, max).</summary>
 		public float NextFloat(float min, float max)
 		{
