@@ -3,20 +3,8 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 using CalvaDex.Shared.Infrastructure;
-using BeltaZo.Domain.Entities.Adapters;
-using BeltaZo.Domain.Entities.BuffTowers;
-using BeltaZo.Domain.Entities.BossBattle;
 using BeltaZo.Domain.Entities.Enums;
-using BeltaZo.Domain.Entities.MonsterGame;
-using BeltaZo.Domain.Entities.QA.Entities.Requests;
-using BeltaZo.Domain.Entities.QA.Entities.Responses;
-using BeltaZo.Domain.Entities.Redpanda;
-using BeltaZo.Domain.Entities.RituOnline;
 using BeltaZo.Domain.Entities.Slotscraft;
-using BeltaZo.Domain.Entities.User;
-using BeltaZo.Domain.Entities.UserLoading;
-using BeltaZo.Domain.Requests;
-using BeltaZo.Domain.Responses;
 
 
 public sealed partial class ProtoSerializer : TypeModel {

@@ -4,7 +4,6 @@ using BeltaZo.Domain.Entities.GameplayData;
 using ProtoBuf;
 using System.Collections.Generic;
 using BeltaZo.Domain.Entities.Enums;
-using BeltaZo.Domain.Entities.PlayerAccounts;
 
     
     public sealed partial class ProtoSerializer : TypeModel

@@ -7,8 +7,6 @@ using System.ComponentModel;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using CalvaDex.Shared.Infrastructure;
-using CalvaDex.Shared.Infrastructure.Enums;
-using CalvaDex.Shared.Infrastructure.Structs;
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
   /// <summary>
   /// Writes a BakedLevel as two optional varint fields. The field numbers 1 and 2 are the stored

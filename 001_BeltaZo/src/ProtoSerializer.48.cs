@@ -1,15 +1,7 @@
 using CalvaDex.Shared.Infrastructure;
-using CalvaDex.Shared.Infrastructure.Proto;
 using ProtoBuf.Meta;
-using BeltaZo.Domain.Entities.Events;
-using BeltaZo.Domain.Entities.Events.CharmAdventureEventData;
 using BeltaZo.Domain.Entities.GameplayData;
-using BeltaZo.Domain.Entities.PlayerCollectionsData;
-using BeltaZo.Domain.Entities.Shop.ValueObjects;
 using BeltaZo.Domain.Entities.UserData;
-using BeltaZo.Domain.Enums.PlayerCollectionData;
-using BeltaZo.Domain.Enums.ShopNamespace;
-using BeltaZo.Domain.ValueObjects;
 using System;
 using System.Collections.Generic;
 

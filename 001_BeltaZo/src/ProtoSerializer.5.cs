@@ -4,7 +4,6 @@ using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Enums;
 using System.Collections.Generic;
 using ProtoBuf;
-using CalvaDex.Shared.Infrastructure.Serialization;
 using BeltaZo.Domain.Entities.ProgJackpot;
 
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel

@@ -1,4 +1,3 @@
-using CloudyShark.Shared.Infrastructure.Protocol;
 using ProtoBuf.Meta;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.Slotscraft;

@@ -1,6 +1,5 @@
 using BeltaZo.Domain.Entities;
 using ProtoBuf.Meta;
-using BeltaZo.Domain.Entities.SlotGames;
 using BeltaZo.Domain.Entities.Enums;
 using ProtoBuf;
 

@@ -3,22 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using ProtoBuf.Meta;
 using ProtoBuf;
-using BeltaZo.Domain.Entities.Common;
 using BeltaZo.Domain.Entities.GameplayData;
-using BeltaZo.Domain.Entities.Weather;
-using BeltaZo.Domain.Entities.Tutorial;
-using BeltaZo.Domain.Entities.Proposal;
-using BeltaZo.Domain.Entities.Quest;
-using BeltaZo.Domain.Entities.Crafting;
-using BeltaZo.Domain.Entities.Questlines;
-using BeltaZo.Domain.Entities.Subscription;
-using BeltaZo.Domain.Entities.Leaderboard;
-using BeltaZo.Domain.Entities.Achievements;
 using BeltaZo.Domain.Entities.Slots;
 using BeltaZo.Domain.Entities.Enums;
-using CalvaDex.Shared.Infrastructure.Realtime;
-using CalvaDex.Shared.Infrastructure.Realtime.Events;
-using BeltaZo.Domain.Entities.Tournament;
 using ProtoBuf.Serializers;
 
     public sealed partial class ProtoSerializer : TypeModel

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using BeltaZo.Domain.Entities.Api.AB;
-using BeltaZo.Domain.Entities.Data;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.Facebook;
 using BeltaZo.Domain.Entities.FTUE;
 using BeltaZo.Domain.Entities.BundleManager;
 using BeltaZo.Domain.Entities.DeepLinks;
 
-using GetFriendsResult = BeltaZo.Domain.Entities.Facebook.GetFriendsResult;
-using Quest = BeltaZo.Domain.Entities.Quest;
-using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 
 
 	public sealed partial class ProtoSerializer : TypeModel

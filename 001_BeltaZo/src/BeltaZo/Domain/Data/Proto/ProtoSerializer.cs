@@ -1,7 +1,6 @@
 	using System;
 	using ProtoBuf;
 	using ProtoBuf.Meta;
-	using CalvaDex.Shared.Infrastructure.Data.Proto;
 	using BeltaZo.Domain.Entities.Slotscraft;
 	
 	
