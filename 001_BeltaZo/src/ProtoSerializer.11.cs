@@ -84,7 +84,7 @@ public sealed partial class ProtoSerializer : TypeModel
       BeltaZo.Domain.Entities.Enums.SlotsAnimationType beltaZo_Domain_Entities_Slots_SlotsSymbolData_WinAnim = value.WinAnim;
       // The enum is compared with its default before the switch runs. A WinAnim equal to
       // default(SlotsAnimationType) is therefore never written, whichever member that default
-      // turns out to be. If the default is a member mapped below, such as Low to 0, that member's
+      // turns out to be. If the default is a member mapped below, such as None to 0, that member's
       // case can never be reached from this guard.
       if(beltaZo_Domain_Entities_Slots_SlotsSymbolData_WinAnim != default(BeltaZo.Domain.Entities.Enums.SlotsAnimationType)) {
         // The header is written before the switch. If the value matches no case, the default
@@ -97,7 +97,7 @@ public sealed partial class ProtoSerializer : TypeModel
         switch (beltaZo_Domain_Entities_Slots_SlotsSymbolData_WinAnim
 ) {
           // Wire numbers are consecutive from 0 up to 88 for Water.
-          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Low:
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None:
             ProtoWriter.WriteInt32(0, dest);
             break;
           case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Great:
@@ -491,7 +491,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // 89 to 98, must match entry for entry.
         switch (beltaZo_Domain_Entities_Slots_SlotsSymbolData_HitAnim
 ) {
-          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Low:
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None:
             ProtoWriter.WriteInt32(0, dest);
             break;
           case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Great:

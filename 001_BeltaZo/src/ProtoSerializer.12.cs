@@ -147,7 +147,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				switch (enumValue)
 				{
 				case 0:
-					winAnim = SlotsAnimationType.none;
+					winAnim = SlotsAnimationType.None;
 					break;
 				case 1:
 					winAnim = SlotsAnimationType.blinkCross;
@@ -545,7 +545,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				switch (enumValue)
 				{
 				case 0:
-					winAnim = SlotsAnimationType.none;
+					winAnim = SlotsAnimationType.None;
 					break;
 				case 1:
 					winAnim = SlotsAnimationType.blinkCross;

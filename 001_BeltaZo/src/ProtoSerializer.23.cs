@@ -556,15 +556,15 @@ public sealed partial class ProtoSerializer : TypeModel {
                 // 2 are the contract, and unnamed values throw on write.
                 switch (val)
                 {
-                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.Other:
-                        // Member Other maps to 0. If it is also the enum's default, it is skipped
+                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.Lobby:
+                        // Member Lobby maps to 0. If it is also the enum's default, it is skipped
                         // by the check above and never reaches this branch.
                         ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.Mining:
+                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.Instance:
                         ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.Slots:
+                    case global::BeltaZo.Domain.Entities.Enums.ZonePurpose.DailyInstance:
                         ProtoWriter.WriteInt32((int)2, dest);
                         break;
                     default:

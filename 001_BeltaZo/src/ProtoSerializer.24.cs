@@ -95,13 +95,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch (int32_1)
                     {
                         case 0:
-                            zonePurpose = ZonePurpose.QuestReward;
+                            zonePurpose = ZonePurpose.Lobby;
                             break;
                         case 1:
-                            zonePurpose = ZonePurpose.WheelReward;
+                            zonePurpose = ZonePurpose.Instance;
                             break;
                         case 2:
-                            zonePurpose = ZonePurpose.CommonZoneAction;
+                            zonePurpose = ZonePurpose.DailyInstance;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(ZonePurpose), int32_1);

@@ -121,7 +121,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				case BeltaZo.Domain.Entities.Enums.MonetizationNetwork.AppStore:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case BeltaZo.Domain.Entities.Enums.MonetizationNetwork.Facebook:
+				case BeltaZo.Domain.Entities.Enums.MonetizationNetwork.Yandex:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
 				default:
@@ -200,7 +200,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							monetizationNetwork = BeltaZo.Domain.Entities.Enums.MonetizationNetwork.AppStore;
 							break;
 						case 4:
-							monetizationNetwork = BeltaZo.Domain.Entities.Enums.MonetizationNetwork.Facebook;
+							monetizationNetwork = BeltaZo.Domain.Entities.Enums.MonetizationNetwork.Yandex;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.MonetizationNetwork), num);
@@ -394,9 +394,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteBoolean(isRandomlyPlaced, writer);
 		}
 		BeltaZo.Domain.Entities.Enums.CardTypes cardPlacement = obj.CardPlacement;
-		// Basic is the value treated as the default here and is omitted; every other CardTypes
+		// Unknown is the value treated as the default here and is omitted; every other CardTypes
 		// value is cast to int and written unchecked.
-		if (cardPlacement != BeltaZo.Domain.Entities.Enums.CardTypes.Basic)
+		if (cardPlacement != BeltaZo.Domain.Entities.Enums.CardTypes.Unknown)
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32((int)cardPlacement, writer);

@@ -624,25 +624,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			// at 6. Any other value throws instead of writing an unmapped number.
 			switch (charmType)
 			{
-				case BeltaZo.Domain.Entities.Enums.CharmType.NotSet:
+				case BeltaZo.Domain.Entities.Enums.CharmType.None:
 					ProtoWriter.WriteInt32(0, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.MatchingPair:
+				case BeltaZo.Domain.Entities.Enums.CharmType.DoubleCollector:
 					ProtoWriter.WriteInt32(1, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.ProgressiveBonus:
+				case BeltaZo.Domain.Entities.Enums.CharmType.TripleExpIntoCoins:
 					ProtoWriter.WriteInt32(2, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.Free:
+				case BeltaZo.Domain.Entities.Enums.CharmType.DoubleLaser:
 					ProtoWriter.WriteInt32(3, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.MoneyMultiplier:
+				case BeltaZo.Domain.Entities.Enums.CharmType.DoubleX2:
 					ProtoWriter.WriteInt32(4, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.SwitchCard:
+				case BeltaZo.Domain.Entities.Enums.CharmType.LowTournamentStakes:
 					ProtoWriter.WriteInt32(5, dest);
 					break;
-				case BeltaZo.Domain.Entities.Enums.CharmType.ItemReward:
+				case BeltaZo.Domain.Entities.Enums.CharmType.DoubleTournamentPoints:
 					ProtoWriter.WriteInt32(6, dest);
 					break;
 				default:

@@ -13,7 +13,7 @@ public sealed partial class ProtoSerializer : TypeModel
         if ((object) instance.GetType() != (object) typeof (ScratchCardData))
             TypeModel.ThrowUnexpectedSubtype(typeof (ScratchCardData), instance.GetType());
         BeltaZo.Domain.Entities.Enums.CardTypes val1 = instance.CardType;
-        if (val1 != BeltaZo.Domain.Entities.Enums.CardTypes.RegularCard)
+        if (val1 != BeltaZo.Domain.Entities.Enums.CardTypes.Unknown)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int) val1, writer);

@@ -360,88 +360,88 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 // it with the next header before it is tested again.
                                                 num = source.ReadInt32();
                                                 // Wire values 0–25 map one-to-one onto
-                                                // ONE…TWENTY_SIX. Any other integer, negative ones
+                                                // Line100…Line200. Any other integer, negative ones
                                                 // included, is rejected through ThrowEnumException
                                                 // rather than stored.
                                                 switch (num)
                                                 {
                                                     case 0:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.ONE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line100;
                                                         break;
                                                     case 1:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWO;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line95;
                                                         break;
                                                     case 2:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.THREE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line90;
                                                         break;
                                                     case 3:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.FOUR;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line85;
                                                         break;
                                                     case 4:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.FIVE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line80;
                                                         break;
                                                     case 5:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.SIX;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line75;
                                                         break;
                                                     case 6:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.SEVEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line70;
                                                         break;
                                                     case 7:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.EIGHT;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line65;
                                                         break;
                                                     case 8:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.NINE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line60;
                                                         break;
                                                     case 9:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line55;
                                                         break;
                                                     case 10:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.ELEVEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line50;
                                                         break;
                                                     case 11:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWELVE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line40;
                                                         break;
                                                     case 12:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.THIRTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line30;
                                                         break;
                                                     case 13:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.FOURTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line105;
                                                         break;
                                                     case 14:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.FIFTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line110;
                                                         break;
                                                     case 15:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.SIXTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line115;
                                                         break;
                                                     case 16:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.SEVENTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line120;
                                                         break;
                                                     case 17:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.EIGHTEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line125;
                                                         break;
                                                     case 18:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.NINETEEN;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line130;
                                                         break;
                                                     case 19:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line135;
                                                         break;
                                                     case 20:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_ONE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line140;
                                                         break;
                                                     case 21:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_TWO;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line145;
                                                         break;
                                                     case 22:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_THREE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line150;
                                                         break;
                                                     case 23:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_FOUR;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line180;
                                                         break;
                                                     case 24:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_FIVE;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line190;
                                                         break;
                                                     case 25:
-                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.TWENTY_SIX;
+                                                        value2 = global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line200;
                                                         break;
                                                     default:
                                                         source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsLineAmount), num);
@@ -468,25 +468,25 @@ public sealed partial class ProtoSerializer : TypeModel
                                             switch (num)
                                             {
                                                 case 0:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.NONE;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsAllBack;
                                                     break;
                                                 case 1:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.EASY;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsRandom;
                                                     break;
                                                 case 2:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.NORMAL;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.RandomAll;
                                                     break;
                                                 case 3:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.HARD;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsNoneBack;
                                                     break;
                                                 case 4:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.ANYMODE;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsOddBack;
                                                     break;
                                                 case 5:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.SMARTSPIN;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsEvenBack;
                                                     break;
                                                 case 6:
-                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.MOMENTUM;
+                                                    value = global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.AlwaysBack;
                                                     break;
                                                 default:
                                                     source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode), num);

@@ -303,7 +303,7 @@ public sealed partial class ProtoSerializer : TypeModel
         RewardType rewardType = obj.RewardType;
         // RewardType is written as its raw integer, so renumbering enum members changes what
         // stored data means.
-        if (rewardType != RewardType.Undefined)
+        if (rewardType != RewardType.None)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int) rewardType, writer);

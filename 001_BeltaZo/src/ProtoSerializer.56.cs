@@ -611,7 +611,7 @@ public sealed partial class ProtoSerializer : TypeModel
 
 
     /// <summary>
-    /// Writes the lobby kind as field 1, varint 0..6, with none as 0 and Tournament as 6; values
+    /// Writes the lobby kind as field 1, varint 0..6, with None as 0 and ZoneLocation as 6; values
     /// beyond these names throw, and a matching reader must use the same numbering.
     /// </summary>
     private static void Write(LobbyItemType value, ProtoBuf.ProtoWriter dest)
@@ -619,25 +619,25 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case LobbyItemType.none:
+            case LobbyItemType.None:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case LobbyItemType.Lobby:
+            case LobbyItemType.ScratchCard:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case LobbyItemType.HotGames:
+            case LobbyItemType.SlotMachine:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case LobbyItemType.Games:
+            case LobbyItemType.ComingSoonScratchCard:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case LobbyItemType.NewGames:
+            case LobbyItemType.ComingSoonSlotMachine:
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case LobbyItemType.Web:
+            case LobbyItemType.FeaturedItem:
                 ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case LobbyItemType.Tournament:
+            case LobbyItemType.ZoneLocation:
                 ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
             default:

@@ -52,25 +52,25 @@ public sealed partial class ProtoSerializer : TypeModel
 		switch (raw)
 		{
 		case 0:
-			result = LobbyItemType.GenericItem;
+			result = LobbyItemType.None;
 			break;
 		case 1:
-			result = LobbyItemType.LeftLobbyMap;
+			result = LobbyItemType.ScratchCard;
 			break;
 		case 2:
-			result = LobbyItemType.TournamentMap;
+			result = LobbyItemType.SlotMachine;
 			break;
 		case 3:
-			result = LobbyItemType.VegasMap;
+			result = LobbyItemType.ComingSoonScratchCard;
 			break;
 		case 4:
-			result = LobbyItemType.RocketTourney;
+			result = LobbyItemType.ComingSoonSlotMachine;
 			break;
 		case 5:
-			result = LobbyItemType.RightLobbyMap;
+			result = LobbyItemType.FeaturedItem;
 			break;
 		case 6:
-			result = LobbyItemType.SoftUltraRush;
+			result = LobbyItemType.ZoneLocation;
 			break;
 		// Any other number throws through the reader instead of producing an undefined enum value.
 		default:

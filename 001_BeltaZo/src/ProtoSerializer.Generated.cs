@@ -44,40 +44,40 @@ public sealed partial class ProtoSerializer : TypeModel
 					obj = vIPLevel;
 				}
 				num2 = source.ReadInt32();
-				// The wire value maps to VIPLevelName one to one, 0 through 9, from Bronze to
-				// Ultimate. If the enum is reordered or renumbered, this table must change with
+				// The wire value maps to VIPLevelName one to one, 0 through 9, from None to
+				// DiamondIV. If the enum is reordered or renumbered, this table must change with
 				// it, or stored data will decode to the wrong tier.
 				switch (num2)
 				{
 				case 0:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Bronze;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.None;
 					break;
 				case 1:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Silver;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Wood;
 					break;
 				case 2:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Gold;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Silver;
 					break;
 				case 3:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Platinum;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Gold;
 					break;
 				case 4:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Diamond;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Platinum;
 					break;
 				case 5:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Executive;
-					break;
-				case 6:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Royal;
-					break;
-				case 7:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Obsidian;
-					break;
-				case 8:
 					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Titanium;
 					break;
+				case 6:
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Diamond;
+					break;
+				case 7:
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.DiamondII;
+					break;
+				case 8:
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.DiamondIII;
+					break;
 				case 9:
-					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.Ultimate;
+					vipLevelName = global::BeltaZo.Domain.Entities.Enums.VIPLevelName.DiamondIV;
 					break;
 				default:
 					// Any value outside 0..9 throws instead of being cast. An unknown tier in the

@@ -42,7 +42,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     // Enums travel as plain int32 numbers, not names. Renaming a member is
                     // harmless, but changing the number behind a case changes what existing data
-                    // decodes to. For example, the bytes 0x08 0x03 set BurstType to ClearBoard.
+                    // decodes to. For example, the bytes 0x08 0x03 set BurstType to PRIZE_ON_THE_WAY.
                     var __value4 = reader.ReadInt32();
                     // This default is only a placeholder. Every path through the switch below
                     // either assigns a listed member or reaches ThrowEnumException, so BurstType
@@ -51,9 +51,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     switch (__value4)
                     {
                         case 0:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.None;break;
-                        case 1:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Match;break;
-                        case 2:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Stack;break;
-                        case 3:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.ClearBoard;break;
+                        case 1:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE;break;
+                        case 2:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.NO_PRIZE;break;
+                        case 3:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE_ON_THE_WAY;break;
                         // Any number outside 0 to 3 ends the read here instead of being stored as
                         // a raw integer. A stream written with an extra burst kind therefore fails
                         // at this field.
@@ -113,7 +113,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 22:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Hook;break;
                         case 23:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Cannon;break;
                         case 24:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.ChineseNewYearBonusSummon;break;
-                        case 25:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Horse;break;
+                        case 25:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel3;break;
                         case 26:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OniBonusSummon;break;
                         case 27:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bazooka;break;
                         case 28:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Godzilla;break;
@@ -261,7 +261,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 22:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Hook;break;
                         case 23:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Cannon;break;
                         case 24:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.ChineseNewYearBonusSummon;break;
-                        case 25:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Horse;break;
+                        case 25:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel3;break;
                         case 26:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OniBonusSummon;break;
                         case 27:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bazooka;break;
                         case 28:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Godzilla;break;
@@ -467,11 +467,11 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern __value20 = default;
                     switch (__value19)
                     {
-                        case 0:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None;break;
-                        case 1:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutTopEdges;break;
-                        case 2:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutBottomEdges;break;
-                        case 3:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutBothEdges;break;
-                        case 4:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutHalves;break;
+                        case 0:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TwoBurst;break;
+                        case 1:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourBurst;break;
+                        case 2:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst;break;
+                        case 3:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst;break;
+                        case 4:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None;break;
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern), __value19);break;
                     }
                     // This assignment happens only after the switch accepts the number, so a

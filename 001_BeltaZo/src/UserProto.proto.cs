@@ -121,31 +121,31 @@ static void Write(BeltaZo.Domain.Entities.UserData.User2 obj, ProtoWriter dest) 
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(1, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.LosingStreak:
+					case BeltaZo.Domain.Entities.Enums.LuckType.LosingStreakXCards:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(2, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.NewPack:
+					case BeltaZo.Domain.Entities.Enums.LuckType.NewPackPurchase:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(3, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.MiniReward:
+					case BeltaZo.Domain.Entities.Enums.LuckType.DaysIdle:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(4, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.StarterPocketDoublePayout:
+					case BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin1:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(5, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.StarterPocketSpecialOffer:
+					case BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin2:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(6, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.StarterPocketToken:
+					case BeltaZo.Domain.Entities.Enums.LuckType.Unknown:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(7, dest);
 						break;
-					case BeltaZo.Domain.Entities.Enums.LuckType.StarterPocketNewPack:
+					case BeltaZo.Domain.Entities.Enums.LuckType.Luck1X:
 						ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
 						ProtoWriter.WriteInt32(8, dest);
 						break;

@@ -154,25 +154,25 @@ using ProtoBuf.Serializers;
                 // listed members throws.
                 switch (tmp7)
                 {
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.None:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsAllBack:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.Full:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsRandom:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FullExcludingPayline:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.RandomAll:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.OnePayline:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsNoneBack:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.OnePaylineIncludingWin:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsOddBack:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.OnePaylineExcludingWin:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FreeSpinsEvenBack:
                         ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.FullExcludingWin:
+                    case BeltaZo.Domain.Entities.Enums.SlotsRandomSpinMode.AlwaysBack:
                         ProtoWriter.WriteInt32(6, dest);
                         break;
                     default:
@@ -185,85 +185,85 @@ using ProtoBuf.Serializers;
             {
                 ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                 // Same rule as RandomSpin: the wire number matches the member, and any value
-                // outside Default through Line25 throws.
+                // outside Line100 through Line200 throws.
                 switch (tmp8)
                 {
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Default:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line100:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line1:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line95:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line2:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line90:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line3:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line85:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line4:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line80:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line5:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line75:
                         ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line6:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line70:
                         ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line7:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line65:
                         ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line8:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line60:
                         ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line9:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line55:
                         ProtoWriter.WriteInt32(9, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line10:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line50:
                         ProtoWriter.WriteInt32(10, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line11:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line40:
                         ProtoWriter.WriteInt32(11, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line12:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line30:
                         ProtoWriter.WriteInt32(12, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line13:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line105:
                         ProtoWriter.WriteInt32(13, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line14:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line110:
                         ProtoWriter.WriteInt32(14, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line15:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line115:
                         ProtoWriter.WriteInt32(15, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line16:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line120:
                         ProtoWriter.WriteInt32(16, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line17:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line125:
                         ProtoWriter.WriteInt32(17, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line18:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line130:
                         ProtoWriter.WriteInt32(18, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line19:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line135:
                         ProtoWriter.WriteInt32(19, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line20:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line140:
                         ProtoWriter.WriteInt32(20, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line21:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line145:
                         ProtoWriter.WriteInt32(21, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line22:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line150:
                         ProtoWriter.WriteInt32(22, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line23:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line180:
                         ProtoWriter.WriteInt32(23, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line24:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line190:
                         ProtoWriter.WriteInt32(24, dest);
                         break;
-                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line25:
+                    case BeltaZo.Domain.Entities.Enums.SlotsLineAmount.Line200:
                         ProtoWriter.WriteInt32(25, dest);
                         break;
                     default:

@@ -21,7 +21,7 @@ using BeltaZo.Domain.Entities.Slotscraft;
             int wireValue = source.ReadInt32();
             switch (wireValue)
             {
-                case 0: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier4WeaponUpgradeOpen; break;
+                case 0: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None; break;
                 case 1: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier5WeaponUpgradeOpen; break;
                 case 2: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier4ArmorUpgradeOpen; break;
                 case 3: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier5ArmorUpgradeOpen; break;
@@ -285,27 +285,27 @@ using BeltaZo.Domain.Entities.Slotscraft;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case SpellEffectType.FireStormDamage: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-                case SpellEffectType.SpecialAttackMeleeOcta: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case SpellEffectType.SpecialAttackMeleeBow: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case SpellEffectType.SpecialAttackMeleeUnique: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case SpellEffectType.SpecialAttackMeleeWand: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                case SpellEffectType.SpecialAttackMeleeStaff: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-                case SpellEffectType.SpecialAttackMeleeBeembleadeStaff: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmbrasileMaul: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
-                case SpellEffectType.SpecialAttackMeleeSpear: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
-                case SpellEffectType.SpellEffectForgeTime: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmovigiliaScepter: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmbramountPolearm: ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmovarialStaff: ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
-                case SpellEffectType.PlayerDrainExpOnKill: ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); break;
-                case SpellEffectType.PlayerDrainExpPlusGoldMult: ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); break;
-                case SpellEffectType.DamageVampireEffect: ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); break;
-                case SpellEffectType.PlayerTakeDamage: ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); break;
-                case SpellEffectType.PlayerHitPointMore: ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); break;
-                case SpellEffectType.MiscParryDamageIncrease: ProtoBuf.ProtoWriter.WriteInt32((int)18, dest); break;
-                case SpellEffectType.CursorHitsAllEnemies: ProtoBuf.ProtoWriter.WriteInt32((int)19, dest); break;
-                case SpellEffectType.MiscNumberOfEnemiesEffect: ProtoBuf.ProtoWriter.WriteInt32((int)20, dest); break;
+                case SpellEffectType.None: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+                case SpellEffectType.ResistMult: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case SpellEffectType.AttackMult: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case SpellEffectType.BurstData: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case SpellEffectType.LockReel: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case SpellEffectType.Heal: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case SpellEffectType.Damage: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case SpellEffectType.ReelSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case SpellEffectType.RegenSpeed: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case SpellEffectType.BurstSpawn: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                case SpellEffectType.Steal: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+                case SpellEffectType.TriggerBurst: ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
+                case SpellEffectType.TriggerSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
+                case SpellEffectType.UnlockSymbols: ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); break;
+                case SpellEffectType.ReplaceMonster: ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); break;
+                case SpellEffectType.ComboMeter: ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); break;
+                case SpellEffectType.Invulnerable: ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); break;
+                case SpellEffectType.Shield: ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); break;
+                case SpellEffectType.Root: ProtoBuf.ProtoWriter.WriteInt32((int)18, dest); break;
+                case SpellEffectType.Silence: ProtoBuf.ProtoWriter.WriteInt32((int)19, dest); break;
+                case SpellEffectType.InitialReelSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)20, dest); break;
                 
                 // Values with no case throw, so a newly added enum member must get its own wire
                 // number here before it can be written.

@@ -147,15 +147,15 @@ using ProtoBuf.Meta;
                 {
                     ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
                     switch (tmp) {
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_NONE: ProtoWriter.WriteInt32(0, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TOP: ProtoWriter.WriteInt32(1, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_WIN: ProtoWriter.WriteInt32(2, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_BETTIER: ProtoWriter.WriteInt32(3, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_TOP: ProtoWriter.WriteInt32(4, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_WIN: ProtoWriter.WriteInt32(5, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TEAM_SPIRIT: ProtoWriter.WriteInt32(6, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_COMMUNITY: ProtoWriter.WriteInt32(7, dest); break;
-                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_RECENT: ProtoWriter.WriteInt32(8, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.NewUser: ProtoWriter.WriteInt32(0, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LastCard: ProtoWriter.WriteInt32(1, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LosingStreakXCards: ProtoWriter.WriteInt32(2, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.NewPackPurchase: ProtoWriter.WriteInt32(3, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.DaysIdle: ProtoWriter.WriteInt32(4, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin1: ProtoWriter.WriteInt32(5, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin2: ProtoWriter.WriteInt32(6, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.Unknown: ProtoWriter.WriteInt32(7, dest); break;
+                        case global::BeltaZo.Domain.Entities.Enums.LuckType.Luck1X: ProtoWriter.WriteInt32(8, dest); break;
                         default: ProtoWriter.ThrowEnumException(dest, tmp); break;
                     }
                 }

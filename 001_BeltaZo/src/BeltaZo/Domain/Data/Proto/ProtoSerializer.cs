@@ -40,52 +40,52 @@
 						{
 							case ((int)0):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.RESOURCE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Farm;
 								break;
 							}
 							case ((int)1):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.SLOT_MACHINE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Lumberjack;
 								break;
 							}
 							case ((int)2):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.TABLE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Quarry;
 								break;
 							}
 							case ((int)3):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.VIP_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Gold;
 								break;
 							}
 							case ((int)4):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.UPGRADE_MACHINE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Resource;
 								break;
 							}
 							case ((int)5):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.STUDY_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Trade;
 								break;
 							}
 							case ((int)6):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.ZOO;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Mail;
 								break;
 							}
 							case ((int)7):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.PARKING;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Wall;
 								break;
 							}
 							case ((int)8):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.MERCHANDISE_STORE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Resting;
 								break;
 							}
 							case ((int)9):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.RESURRECT_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Inn;
 								break;
 							}
 							default:
