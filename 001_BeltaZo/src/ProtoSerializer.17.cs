@@ -110,6 +110,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			case global::BeltaZo.Domain.Entities.Enums.LinkedActionType.RevealAll:
 				global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 				break;
+			case global::BeltaZo.Domain.Entities.Enums.LinkedActionType.Quest:
+				global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
+				break;
 			// A value outside the named members throws. An unknown action can never be serialized.
 			default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, completeAction);
@@ -310,7 +313,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					obj = created;
 				}
 				int value = source.ReadInt32();
-				// Codes other than 0–8 throw instead of producing an undefined LinkedActionType.
+				// Codes other than 0–9 throw instead of producing an undefined LinkedActionType.
 				// This mirrors the writer's check.
 				switch (value)
 				{
@@ -340,6 +343,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					break;
 				case 8:
 					completeAction = global::BeltaZo.Domain.Entities.Enums.LinkedActionType.RevealAll;
+					break;
+				case 9:
+					completeAction = global::BeltaZo.Domain.Entities.Enums.LinkedActionType.Quest;
 					break;
 				default:
 					source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.LinkedActionType), value);

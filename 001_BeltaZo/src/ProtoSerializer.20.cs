@@ -20,7 +20,7 @@ if(__schema_TimesCompleted) {
     global::ProtoBuf.ProtoWriter.WriteBoolean(__schema_TimesCompleted, writer);
 }
 global::BeltaZo.Domain.Entities.Enums.QuestGroup __schema_QuestGroup = obj.QuestGroup;
-// None maps to 0 and is skipped like any other default; only the four named groups reach the wire.
+// None maps to 0 and is skipped like any other default; only the other named groups reach the wire.
 if(__schema_QuestGroup != default(global::BeltaZo.Domain.Entities.Enums.QuestGroup)) {
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(51, global::ProtoBuf.WireType.Variant, writer);
     // Each enum member is mapped to a fixed wire number one by one, so renumbering the C# enum
@@ -33,6 +33,11 @@ if(__schema_QuestGroup != default(global::BeltaZo.Domain.Entities.Enums.QuestGro
     case global::BeltaZo.Domain.Entities.Enums.QuestGroup.WorldQuestGroup: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
     case global::BeltaZo.Domain.Entities.Enums.QuestGroup.RaidQuestGroup: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
     case global::BeltaZo.Domain.Entities.Enums.QuestGroup.LocationQuestGroup: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Story: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.NormalQuest: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Timed: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
+    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Daily: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
+    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.CompleteDaily: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;
     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)__schema_QuestGroup); break;
     }
 }
@@ -76,7 +81,7 @@ if(__schema_ZoneId != default(int)) {
             case 51: {
                 if(obj is null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::BeltaZo.Domain.Entities.Slotscraft.QuestStatus(), reader);
                 int __schema_QuestGroup_raw = reader.ReadInt32();
-                // Mirrors the write mapping: wire 0 to 4 back to the named groups; any other
+                // Mirrors the write mapping: wire 0 to 9 back to the named groups; any other
                 // number throws instead of producing an undefined enum value.
                 switch (__schema_QuestGroup_raw)
                 {
@@ -85,6 +90,11 @@ if(__schema_ZoneId != default(int)) {
                     case 2: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.WorldQuestGroup; break;
                     case 3: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.RaidQuestGroup; break;
                     case 4: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.LocationQuestGroup; break;
+                    case 5: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Story; break;
+                    case 6: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.NormalQuest; break;
+                    case 7: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Timed; break;
+                    case 8: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Daily; break;
+                    case 9: __schema_QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.CompleteDaily; break;
                     default: reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.QuestGroup), __schema_QuestGroup_raw); break;
                 }
                 var val = __schema_QuestGroup;

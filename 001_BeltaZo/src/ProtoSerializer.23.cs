@@ -243,6 +243,21 @@ public sealed partial class ProtoSerializer : TypeModel {
                     case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Main:
                         ProtoWriter.WriteInt32((int)4, dest);
                         break;
+                    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Story:
+                        ProtoWriter.WriteInt32((int)5, dest);
+                        break;
+                    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.NormalQuest:
+                        ProtoWriter.WriteInt32((int)6, dest);
+                        break;
+                    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Timed:
+                        ProtoWriter.WriteInt32((int)7, dest);
+                        break;
+                    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.Daily:
+                        ProtoWriter.WriteInt32((int)8, dest);
+                        break;
+                    case global::BeltaZo.Domain.Entities.Enums.QuestGroup.CompleteDaily:
+                        ProtoWriter.WriteInt32((int)9, dest);
+                        break;
                     default:
                         ProtoWriter.ThrowEnumException(dest, val);
                         break;
@@ -347,6 +362,21 @@ public sealed partial class ProtoSerializer : TypeModel {
                             break;
                         case 4: 
                             value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Main;
+                            break;
+                        case 5: 
+                            value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Story;
+                            break;
+                        case 6: 
+                            value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.NormalQuest;
+                            break;
+                        case 7: 
+                            value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Timed;
+                            break;
+                        case 8: 
+                            value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.Daily;
+                            break;
+                        case 9: 
+                            value.QuestGroup = global::BeltaZo.Domain.Entities.Enums.QuestGroup.CompleteDaily;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.QuestGroup), tmp55);

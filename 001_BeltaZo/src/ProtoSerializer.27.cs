@@ -349,6 +349,9 @@ public sealed partial class ProtoSerializer : TypeModel
             case LinkedActionType.OpenHubLocations:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
+            case LinkedActionType.Quest:
+                ProtoWriter.WriteInt32(9, dest);
+                break;
             default:
                 // Any member not listed above throws here instead of writing an unmapped number.
                 ProtoWriter.ThrowEnumException(dest, linkedAction);
@@ -419,7 +422,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     obj = newObj4;
                 }
                 int linkedActionValue = source.ReadInt32();
-                // Wire numbers 0 to 8 map back to members exactly as in Write. Any other number
+                // Wire numbers 0 to 9 map back to members exactly as in Write. Any other number
                 // throws, so data from a writer with more actions cannot be read here.
                 switch (linkedActionValue)
                 {
@@ -449,6 +452,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     break;
                 case 8:
                     linkedActionType = LinkedActionType.OpenHubLocations;
+                    break;
+                case 9:
+                    linkedActionType = LinkedActionType.Quest;
                     break;
                 default:
                     source.ThrowEnumException(typeof(LinkedActionType), linkedActionValue);

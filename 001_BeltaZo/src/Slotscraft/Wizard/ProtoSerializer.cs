@@ -132,13 +132,15 @@ using BeltaZo.Domain.Entities;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Request: ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Response: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Both: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Schedule: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Clear: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
                         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, typedValue); break;
                     }
                 }
             }
             {
                 var typedValue = instance.TriggerCondition;
-                // Wire numbers 0 to 9 must match case for case with the mapping in Read.
+                // Wire numbers 0 to 16 must match case for case with the mapping in Read.
                 if (typedValue != default(BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition)) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(51, ProtoBuf.WireType.Variant, dest);
                     switch (typedValue) {
@@ -152,6 +154,13 @@ using BeltaZo.Domain.Entities;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.SpecificBonusBuild: ProtoBuf.ProtoWriter.WriteInt32(7, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.NormalWheelSpinCount: ProtoBuf.ProtoWriter.WriteInt32(8, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.EntryCount: ProtoBuf.ProtoWriter.WriteInt32(9, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.DailyQuestReady: ProtoBuf.ProtoWriter.WriteInt32(10, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.AllResourcePlotReadyToCollect: ProtoBuf.ProtoWriter.WriteInt32(11, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.CommunityChestIsReady: ProtoBuf.ProtoWriter.WriteInt32(12, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.ChestSlotIsReady: ProtoBuf.ProtoWriter.WriteInt32(13, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.MonsterHasSpawned: ProtoBuf.ProtoWriter.WriteInt32(14, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.GameOpen: ProtoBuf.ProtoWriter.WriteInt32(15, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.GameClosed: ProtoBuf.ProtoWriter.WriteInt32(16, dest); break;
                         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, typedValue); break;
                     }
                 }
@@ -197,6 +206,7 @@ using BeltaZo.Domain.Entities;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Referral: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Vip: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
                         case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Promo: ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+                        case BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Any: ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
                         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, typedValue); break;
                     }
                 }
@@ -222,6 +232,8 @@ using BeltaZo.Domain.Entities;
                         case 0: typedValue = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Request; break;
                         case 1: typedValue = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Response; break;
                         case 2: typedValue = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Both; break;
+                        case 3: typedValue = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Schedule; break;
+                        case 4: typedValue = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction.Clear; break;
                         default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.PushNotificationTriggerTypeAction), rawValue); break;
                     }
                     instance.Type = typedValue;
@@ -244,6 +256,13 @@ using BeltaZo.Domain.Entities;
                         case 7: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.SpecificBonusBuild; break;
                         case 8: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.NormalWheelSpinCount; break;
                         case 9: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.EntryCount; break;
+                        case 10: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.DailyQuestReady; break;
+                        case 11: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.AllResourcePlotReadyToCollect; break;
+                        case 12: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.CommunityChestIsReady; break;
+                        case 13: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.ChestSlotIsReady; break;
+                        case 14: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.MonsterHasSpawned; break;
+                        case 15: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.GameOpen; break;
+                        case 16: typedValue1 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition.GameClosed; break;
                         default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.PushNotificationTriggerCondition), rawValue1); break;
                     }
                     instance.TriggerCondition = typedValue1;
@@ -276,6 +295,7 @@ using BeltaZo.Domain.Entities;
                         case 1: typedValue2 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Referral; break;
                         case 2: typedValue2 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Vip; break;
                         case 3: typedValue2 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Promo; break;
+                        case 4: typedValue2 = BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation.Any; break;
                         default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.PushNotificationTriggerLocation), rawValue2); break;
                     }
                     instance.TriggerLocation = typedValue2;
