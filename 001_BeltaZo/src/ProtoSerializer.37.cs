@@ -620,8 +620,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		if (charmType != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			// The explicit switch fixes each member's wire number from NotSet at 0 to ItemReward
-			// at 6. Any other value throws instead of writing an unmapped number.
+			// The explicit switch fixes each member's wire number from None at 0 to Calendar
+			// at 12. Any other value throws instead of writing an unmapped number.
 			switch (charmType)
 			{
 				case BeltaZo.Domain.Entities.Enums.CharmType.None:
@@ -644,6 +644,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					break;
 				case BeltaZo.Domain.Entities.Enums.CharmType.DoubleTournamentPoints:
 					ProtoWriter.WriteInt32(6, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.Card:
+					ProtoWriter.WriteInt32(7, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.Golden:
+					ProtoWriter.WriteInt32(8, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.Pack:
+					ProtoWriter.WriteInt32(9, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.Special:
+					ProtoWriter.WriteInt32(10, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.VIP:
+					ProtoWriter.WriteInt32(11, dest);
+					break;
+				case BeltaZo.Domain.Entities.Enums.CharmType.Calendar:
+					ProtoWriter.WriteInt32(12, dest);
 					break;
 				default:
 					ProtoWriter.ThrowEnumException(dest, charmType);

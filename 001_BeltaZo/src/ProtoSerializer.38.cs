@@ -31,7 +31,7 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                         int value = source.ReadInt32();
                         switch (value){
                             default:
-                                // Only wire values 0 to 6 map to a CharmType. Any other number
+                                // Only wire values 0 to 12 map to a CharmType. Any other number
                                 // goes to ThrowEnumException, so the case numbers here must stay
                                 // in step with the enum's wire values.
                                 source.ThrowEnumException(typeof(CharmType), value);
@@ -57,6 +57,24 @@ using BeltaZo.Domain.Entities.PlayerAccounts;
                             	break;
                             case 6:
                             	instance.CharmType = CharmType.PERMA;
+                            	break;
+                            case 7:
+                            	instance.CharmType = CharmType.Card;
+                            	break;
+                            case 8:
+                            	instance.CharmType = CharmType.Golden;
+                            	break;
+                            case 9:
+                            	instance.CharmType = CharmType.Pack;
+                            	break;
+                            case 10:
+                            	instance.CharmType = CharmType.Special;
+                            	break;
+                            case 11:
+                            	instance.CharmType = CharmType.VIP;
+                            	break;
+                            case 12:
+                            	instance.CharmType = CharmType.Calendar;
                             	break;
                         }
                         }

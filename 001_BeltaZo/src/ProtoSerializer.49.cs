@@ -84,7 +84,7 @@ public sealed partial class ProtoSerializer : TypeModel{
         }
         GameName gameName=obj.GameName;
         // The enum's default member is not written, and on read the field's absence leaves
-        // GameName at the object's own default; any value outside the three listed members throws
+        // GameName at the object's own default; any value outside the four listed members throws
         // rather than being written as a raw number.
         if(gameName!=default){
             ProtoWriter.WriteFieldHeader(15,WireType.Variant,dest);
@@ -97,6 +97,9 @@ public sealed partial class ProtoSerializer : TypeModel{
             break;
             case GameName.Dev:
                 ProtoWriter.WriteInt32((int)GameName.Dev,dest);
+            break;
+            case GameName.PanSlots:
+                ProtoWriter.WriteInt32((int)GameName.PanSlots,dest);
             break;
             default:
                 ProtoWriter.ThrowEnumException(dest,gameName);
@@ -201,6 +204,9 @@ public sealed partial class ProtoSerializer : TypeModel{
                 break;
                 case (int)GameName.Dev:
                     gameName=GameName.Dev;
+                break;
+                case (int)GameName.PanSlots:
+                    gameName=GameName.PanSlots;
                 break;
                 default:
                     reader.ThrowEnumException(typeof(GameName),number);

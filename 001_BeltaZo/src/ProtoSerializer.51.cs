@@ -143,6 +143,15 @@ public sealed partial class ProtoSerializer : TypeModel
             case FTUEStepState.COMPLETED:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
+            case FTUEStepState.Show:
+                ProtoBuf.ProtoWriter.WriteInt32(4, writer);
+                break;
+            case FTUEStepState.DontShow:
+                ProtoBuf.ProtoWriter.WriteInt32(5, writer);
+                break;
+            case FTUEStepState.Inactive:
+                ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+                break;
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, fTUEStepState);
                 break;
@@ -173,8 +182,8 @@ public sealed partial class ProtoSerializer : TypeModel
                     }
                 case 2:
                     {
-                        // Wire numbers 0 to 3 map to LOCKED, AVAILABLE, IN_PROGRESS and COMPLETED;
-                        // any other number is rejected rather than cast.
+                        // Wire numbers 0 to 6 map to LOCKED, AVAILABLE, IN_PROGRESS, COMPLETED, Show,
+                        // DontShow and Inactive; any other number is rejected rather than cast.
                         int num2 = reader.ReadInt32();
                         FTUEStepState value2;
                         if (num2 != 0)
@@ -183,7 +192,19 @@ public sealed partial class ProtoSerializer : TypeModel
                             {
                                 if (num2 != 2)
                                 {
-                                    if (num2 != 3)
+                                    if (num2 == 4)
+                                    {
+                                        value2 = FTUEStepState.Show;
+                                    }
+                                    else if (num2 == 5)
+                                    {
+                                        value2 = FTUEStepState.DontShow;
+                                    }
+                                    else if (num2 == 6)
+                                    {
+                                        value2 = FTUEStepState.Inactive;
+                                    }
+                                    else if (num2 != 3)
                                     {
                                         reader.ThrowEnumException(typeof(FTUEStepState), num2);
                                         // Reached only if ThrowEnumException returns; keeps the
@@ -222,7 +243,8 @@ public sealed partial class ProtoSerializer : TypeModel
     }
 
     /// <summary>
-    /// Wire numbers must match Read below: GOLDEN 0, PRIZE 1, NO_PRIZE 2, PRIZE_ON_THE_WAY 3.
+    /// Wire numbers must match Read below: GOLDEN 0, PRIZE 1, NO_PRIZE 2, PRIZE_ON_THE_WAY 3,
+    /// Chance 4, Symbol 5, Trigger 6.
     /// </summary>
     static void Write(SlotsBurstType value, ProtoBuf.ProtoWriter writer)
     {
@@ -241,6 +263,15 @@ public sealed partial class ProtoSerializer : TypeModel
                 break;
             case SlotsBurstType.PRIZE_ON_THE_WAY:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+                break;
+            case SlotsBurstType.Chance:
+                ProtoBuf.ProtoWriter.WriteInt32(4, writer);
+                break;
+            case SlotsBurstType.Symbol:
+                ProtoBuf.ProtoWriter.WriteInt32(5, writer);
+                break;
+            case SlotsBurstType.Trigger:
+                ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -269,6 +300,15 @@ public sealed partial class ProtoSerializer : TypeModel
                 break;
             case 3:
                 result = SlotsBurstType.PRIZE_ON_THE_WAY;
+                break;
+            case 4:
+                result = SlotsBurstType.Chance;
+                break;
+            case 5:
+                result = SlotsBurstType.Symbol;
+                break;
+            case 6:
+                result = SlotsBurstType.Trigger;
                 break;
             default:
                 reader.ThrowEnumException(typeof(SlotsBurstType), num);

@@ -127,7 +127,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 
 	/// <summary>
-	/// CharmType members map to wire numbers 0 to 6; Read below must use the same numbers.
+	/// CharmType members map to wire numbers 0 to 12; Read below must use the same numbers.
 	/// </summary>
 	static void Write(CharmType value, ProtoWriter dest)
 	{
@@ -154,6 +154,24 @@ public sealed partial class ProtoSerializer : TypeModel
 			break;
 		case CharmType.DoubleTournamentPoints:
 			ProtoWriter.WriteInt32(6, dest);
+			break;
+		case CharmType.Card:
+			ProtoWriter.WriteInt32(7, dest);
+			break;
+		case CharmType.Golden:
+			ProtoWriter.WriteInt32(8, dest);
+			break;
+		case CharmType.Pack:
+			ProtoWriter.WriteInt32(9, dest);
+			break;
+		case CharmType.Special:
+			ProtoWriter.WriteInt32(10, dest);
+			break;
+		case CharmType.VIP:
+			ProtoWriter.WriteInt32(11, dest);
+			break;
+		case CharmType.Calendar:
+			ProtoWriter.WriteInt32(12, dest);
 			break;
 		default:
 			ProtoWriter.ThrowEnumException(dest, value);
@@ -191,6 +209,24 @@ public sealed partial class ProtoSerializer : TypeModel
 			break;
 		case 6:
 			result = CharmType.DoubleTournamentPoints;
+			break;
+		case 7:
+			result = CharmType.Card;
+			break;
+		case 8:
+			result = CharmType.Golden;
+			break;
+		case 9:
+			result = CharmType.Pack;
+			break;
+		case 10:
+			result = CharmType.Special;
+			break;
+		case 11:
+			result = CharmType.VIP;
+			break;
+		case 12:
+			result = CharmType.Calendar;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CharmType), raw);

@@ -70,8 +70,8 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         
         int number = (int)value;
-        // Only 0 to 3 is accepted, and Read mirrors these bounds.
-        if (number >= 0 && number <= 3)
+        // Only 0 to 4 is accepted, and Read mirrors these bounds.
+        if (number >= 0 && number <= 4)
         {
             ProtoBuf.ProtoWriter.WriteInt32(number, writer);
             return;
@@ -82,7 +82,7 @@ public sealed partial class ProtoSerializer : TypeModel
     private static BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity Read(BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity value, ProtoBuf.ProtoReader reader)
 	{
 		int number = reader.ReadInt32();
-		if (number >= 0 && number <= 3)
+		if (number >= 0 && number <= 4)
 		{
 			return (BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity)number;
 		}
@@ -117,8 +117,8 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         
         int number = (int)value;
-        // Only 0 to 2 is accepted, and Read mirrors these bounds.
-        if (number >= 0 && number <= 2)
+        // Only 0 to 3 is accepted, and Read mirrors these bounds.
+        if (number >= 0 && number <= 3)
         {
             ProtoBuf.ProtoWriter.WriteInt32(number, writer);
             return;
@@ -129,7 +129,7 @@ public sealed partial class ProtoSerializer : TypeModel
     private static BeltaZo.Domain.Entities.BundleManager.GameName Read(BeltaZo.Domain.Entities.BundleManager.GameName value, ProtoBuf.ProtoReader reader)
 	{
 		int number = reader.ReadInt32();
-		if (number >= 0 && number <= 2)
+		if (number >= 0 && number <= 3)
 		{
 			return (BeltaZo.Domain.Entities.BundleManager.GameName)number;
 		}
@@ -164,8 +164,8 @@ public sealed partial class ProtoSerializer : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         
         int number = (int)value;
-        // Only 0 to 3 is accepted, and Read mirrors these bounds.
-        if (number >= 0 && number <= 3)
+        // Only 0 to 6 is accepted, and Read mirrors these bounds.
+        if (number >= 0 && number <= 6)
         {
             ProtoBuf.ProtoWriter.WriteInt32(number, writer);
             return;
@@ -176,7 +176,7 @@ public sealed partial class ProtoSerializer : TypeModel
     private static BeltaZo.Domain.Entities.Enums.FTUEStepState Read(BeltaZo.Domain.Entities.Enums.FTUEStepState value, ProtoBuf.ProtoReader reader)
 	{
 		int number = reader.ReadInt32();
-		if (number >= 0 && number <= 3)
+		if (number >= 0 && number <= 6)
 		{
 			return (BeltaZo.Domain.Entities.Enums.FTUEStepState)number;
 		}

@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             // The header is written before the value is checked. An out-of-range value therefore
             // throws with the field header already in dest and no value after it.
             ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
-            // The switch acts as an allow-list: only the integer values 0 to 3 are encoded. Any
+            // The switch acts as an allow-list: only the integer values 0 to 6 are encoded. Any
             // other value cast into the enum goes to the default branch. A new enum member must
             // get its own case here, or serializing it will throw.
             switch((int)tmp1)
@@ -41,6 +41,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 3:
                     ProtoWriter.WriteInt32(3, dest);
+                    break;
+                case 4:
+                    ProtoWriter.WriteInt32(4, dest);
+                    break;
+                case 5:
+                    ProtoWriter.WriteInt32(5, dest);
+                    break;
+                case 6:
+                    ProtoWriter.WriteInt32(6, dest);
                     break;
                 default:
                     // Throws for an enum value that has no case. The header already written for
@@ -64,7 +73,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if(tmp7 != BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None)
         {
             ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
-            // The accepted values are 0 to 88 and 99 to 133. Values 89 to 98 have no case, so they
+            // The accepted values are 0 to 88 and 99 to 138. Values 89 to 98 have no case, so they
             // throw like any other unlisted value. This list must match the one for SpawnAnimation
             // below.
             switch((int)tmp7)
@@ -441,7 +450,22 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 133:
                     ProtoWriter.WriteInt32(133, dest);
                     break;
-                // Any SlotsAnimationType value outside 0–88 and 99–133 throws here, after the
+                case 134:
+                    ProtoWriter.WriteInt32(134, dest);
+                    break;
+                case 135:
+                    ProtoWriter.WriteInt32(135, dest);
+                    break;
+                case 136:
+                    ProtoWriter.WriteInt32(136, dest);
+                    break;
+                case 137:
+                    ProtoWriter.WriteInt32(137, dest);
+                    break;
+                case 138:
+                    ProtoWriter.WriteInt32(138, dest);
+                    break;
+                // Any SlotsAnimationType value outside 0–88 and 99–138 throws here, after the
                 // header for field 3 is already written.
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException((global::ProtoBuf.ProtoWriter) dest, (object) tmp7);
@@ -830,7 +854,22 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 133:
                     ProtoWriter.WriteInt32(133, dest);
                     break;
-                // Any SlotsAnimationType value outside 0–88 and 99–133 throws here, after the
+                case 134:
+                    ProtoWriter.WriteInt32(134, dest);
+                    break;
+                case 135:
+                    ProtoWriter.WriteInt32(135, dest);
+                    break;
+                case 136:
+                    ProtoWriter.WriteInt32(136, dest);
+                    break;
+                case 137:
+                    ProtoWriter.WriteInt32(137, dest);
+                    break;
+                case 138:
+                    ProtoWriter.WriteInt32(138, dest);
+                    break;
+                // Any SlotsAnimationType value outside 0–88 and 99–138 throws here, after the
                 // header for field 4 is already written.
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException((global::ProtoBuf.ProtoWriter) dest, (object) tmp10);
@@ -904,7 +943,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if(tmp37 != BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None)
         {
             ProtoWriter.WriteFieldHeader((int)13, global::ProtoBuf.WireType.Variant, dest);
-            // Only the values 0 to 4 are accepted. Anything else throws after the header for field
+            // Only the values 0 to 9 are accepted. Anything else throws after the header for field
             // 13 is written.
             switch((int)tmp37)
             {
@@ -922,6 +961,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 4:
                     ProtoWriter.WriteInt32(4, dest);
+                    break;
+                case 5:
+                    ProtoWriter.WriteInt32(5, dest);
+                    break;
+                case 6:
+                    ProtoWriter.WriteInt32(6, dest);
+                    break;
+                case 7:
+                    ProtoWriter.WriteInt32(7, dest);
+                    break;
+                case 8:
+                    ProtoWriter.WriteInt32(8, dest);
+                    break;
+                case 9:
+                    ProtoWriter.WriteInt32(9, dest);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException((global::ProtoBuf.ProtoWriter) dest, (object) tmp37);

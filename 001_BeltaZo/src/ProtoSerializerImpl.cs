@@ -46,7 +46,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     var __value4 = reader.ReadInt32();
                     // This default is only a placeholder. Every path through the switch below
                     // either assigns a listed member or reaches ThrowEnumException, so BurstType
-                    // is never given a number outside 0 to 3.
+                    // is never given a number outside 0 to 6.
                     global::BeltaZo.Domain.Entities.Enums.SlotsBurstType __value5 = default;
                     switch (__value4)
                     {
@@ -54,7 +54,10 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 1:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE;break;
                         case 2:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.NO_PRIZE;break;
                         case 3:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE_ON_THE_WAY;break;
-                        // Any number outside 0 to 3 ends the read here instead of being stored as
+                        case 4:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Chance;break;
+                        case 5:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Symbol;break;
+                        case 6:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Trigger;break;
+                        // Any number outside 0 to 6 ends the read here instead of being stored as
                         // a raw integer. A stream written with an extra burst kind therefore fails
                         // at this field.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsBurstType), __value4);break;
@@ -216,8 +219,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 131:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bonus_Reels_NavajoReels_SymbolTransitionA;break;
                         case 132:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BonusReelsIntro;break;
                         case 133:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.WheelBonusUpgrade3;break;
+                        case 134:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1;break;
+                        case 135:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;break;
+                        case 136:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1;break;
+                        case 137:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8;break;
+                        case 138:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3;break;
                         // Any number not listed is rejected here, including 89 to 98 and anything
-                        // above 133, so LargeAnimation only ever holds a listed member.
+                        // above 138, so LargeAnimation only ever holds a listed member.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType), __value7);break;
                     }
                     // LargeAnimation and SpawnAnimation (field 4) are separate fields. One never
@@ -360,6 +368,11 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 131:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bonus_Reels_NavajoReels_SymbolTransitionA;break;
                         case 132:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BonusReelsIntro;break;
                         case 133:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.WheelBonusUpgrade3;break;
+                        case 134:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1;break;
+                        case 135:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;break;
+                        case 136:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1;break;
+                        case 137:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8;break;
+                        case 138:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3;break;
                         // Rejection works as in field 3, so SpawnAnimation only ever holds a
                         // listed member.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType), __value9);break;
@@ -462,7 +475,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     var __value19 = reader.ReadInt32();
-                    // Only the numbers 0 to 4 are accepted for BurstPattern. Anything else is
+                    // Only the numbers 0 to 9 are accepted for BurstPattern. Anything else is
                     // rejected below, as with the other enums.
                     global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern __value20 = default;
                     switch (__value19)
@@ -472,6 +485,11 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 2:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst;break;
                         case 3:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst;break;
                         case 4:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None;break;
+                        case 5:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random;break;
+                        case 6:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight;break;
+                        case 7:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft;break;
+                        case 8:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom;break;
+                        case 9:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop;break;
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern), __value19);break;
                     }
                     // This assignment happens only after the switch accepts the number, so a

@@ -176,14 +176,19 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                // Values outside the five named members, for example an integer cast to the enum,
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                // Values outside the ten named members, for example an integer cast to the enum,
                 // throw rather than writing a number the reader could not map back.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
             }
         }
         /// <summary>
         /// Decodes a SlotsBurstPattern using the inverse of the Write table above. Wire values 0 to
-        /// 4 are accepted and anything else throws.
+        /// 9 are accepted and anything else throws.
         /// </summary>
         private static BeltaZo.Domain.Entities.Enums.SlotsBurstPattern Read(BeltaZo.Domain.Entities.Enums.SlotsBurstPattern value, ProtoBuf.ProtoReader source)
         {
@@ -195,6 +200,11 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case 2: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst; break;
                 case 3: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst; break;
                 case 4: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None; break;
+                case 5: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random; break;
+                case 6: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight; break;
+                case 7: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft; break;
+                case 8: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom; break;
+                case 9: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop; break;
                 default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsBurstPattern), wireValue); break;
             }
             return value;

@@ -405,7 +405,7 @@ using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 			if (activity != BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Store)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				// Enum members map to fixed wire numbers 0 to 3. Reordering the enum must not
+				// Enum members map to fixed wire numbers 0 to 4. Reordering the enum must not
 				// change these numbers, or data already stored will read back as different
 				// activities.
 				switch (activity)
@@ -422,7 +422,10 @@ using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 					case BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Chest:
 						ProtoWriter.WriteInt32(3, dest);
 						break;
-					// A value outside the four known activities makes writing throw instead of
+					case BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.GiveReward:
+						ProtoWriter.WriteInt32(4, dest);
+						break;
+					// A value outside the five known activities makes writing throw instead of
 					// emitting an unreadable number.
 					default:
 						ProtoWriter.ThrowEnumException(dest, (object)activity);
@@ -538,7 +541,7 @@ using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 						ProtoReader.NoteObject((object)(obj = new BeltaZo.Domain.Entities.DeepLinks.DeepLinkData()), source);
 					}
 					num = source.ReadInt32();
-					// Wire numbers 0 to 3 map back to the four activities; any other number
+					// Wire numbers 0 to 4 map back to the five activities; any other number
 					// throws, so unknown activities are rejected, not cast.
 					switch (num)
 					{
@@ -560,6 +563,11 @@ using VideoAd = BeltaZo.Domain.Entities.VideoAd;
 						case 3:
 							{
 								activity = (BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Chest);
+								break;
+							}
+						case 4:
+							{
+								activity = (BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.GiveReward);
 								break;
 							}
 						default:
