@@ -57,9 +57,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	private static void WriteSlotsAnimationValue(SlotsAnimationType slotsAnimationType, ProtoWriter writer)
 	{
 		int value = (int)slotsAnimationType;
-		// Only 0–88 and 99–133 are known animation values; anything else, including 89–98 or
+		// Only 0–88 and 99–138 are known animation values; anything else, including 89–98 or
 		// negatives, throws instead of being written.
-		if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+		if ((value >= 0 && value <= 88) || (value >= 99 && value <= 138))
 		{
 			ProtoWriter.WriteInt32(value, writer);
 		}

@@ -365,7 +365,7 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteInt32(88, dest);
             break;
           // The wire numbers jump from 88 to 99 here, so nothing in this method ever writes 89
-          // through 98. From this case the numbers run consecutively again up to 133. Any new
+          // through 98. From this case the numbers run consecutively again up to 138. Any new
           // number should stay clear of the ones already taken.
           case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.LionCanyon:
             ProtoWriter.WriteInt32(99, dest);
@@ -471,6 +471,21 @@ public sealed partial class ProtoSerializer : TypeModel
             break;
           case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.MovingTilesGameBackground:
             ProtoWriter.WriteInt32(133, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1:
+            ProtoWriter.WriteInt32(134, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1:
+            ProtoWriter.WriteInt32(135, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1:
+            ProtoWriter.WriteInt32(136, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8:
+            ProtoWriter.WriteInt32(137, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3:
+            ProtoWriter.WriteInt32(138, dest);
             break;
           // Any value with no case, such as a member added to the enum later or an integer cast to
           // the enum type, raises an enum exception here instead of being written as a raw number.
@@ -862,6 +877,21 @@ public sealed partial class ProtoSerializer : TypeModel
             break;
           case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.MovingTilesGameBackground:
             ProtoWriter.WriteInt32(133, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1:
+            ProtoWriter.WriteInt32(134, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1:
+            ProtoWriter.WriteInt32(135, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1:
+            ProtoWriter.WriteInt32(136, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8:
+            ProtoWriter.WriteInt32(137, dest);
+            break;
+          case BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3:
+            ProtoWriter.WriteInt32(138, dest);
             break;
           // As with WinAnim, an unmapped value throws after the tag 12 header has already been
           // written.

@@ -522,6 +522,21 @@ public sealed partial class ProtoSerializer : TypeModel
 				case 133:
 					winAnim = SlotsAnimationType.everyItemMultipleDisplay;
 					break;
+				case 134:
+					winAnim = SlotsAnimationType.Generic_Low_1;
+					break;
+				case 135:
+					winAnim = SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;
+					break;
+				case 136:
+					winAnim = SlotsAnimationType.Bursting_Cthulhu_Spawn_1;
+					break;
+				case 137:
+					winAnim = SlotsAnimationType.OverlapAll_WildRotate_8;
+					break;
+				case 138:
+					winAnim = SlotsAnimationType.OverlapTop_PunchExpand_3;
+					break;
 				default:
 					// ThrowEnumException does not return, so the assignment after the switch never
 					// runs with a value left over from an earlier field.
@@ -915,6 +930,21 @@ public sealed partial class ProtoSerializer : TypeModel
 					break;
 				case 133:
 					winAnim = SlotsAnimationType.everyItemMultipleDisplay;
+					break;
+				case 134:
+					winAnim = SlotsAnimationType.Generic_Low_1;
+					break;
+				case 135:
+					winAnim = SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;
+					break;
+				case 136:
+					winAnim = SlotsAnimationType.Bursting_Cthulhu_Spawn_1;
+					break;
+				case 137:
+					winAnim = SlotsAnimationType.OverlapAll_WildRotate_8;
+					break;
+				case 138:
+					winAnim = SlotsAnimationType.OverlapTop_PunchExpand_3;
 					break;
 				default:
 					source.ThrowEnumException(typeof(SlotsAnimationType), enumValue);

@@ -145,7 +145,7 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(74, WireType.Variant, dest);
             BeltaZo.Domain.Entities.Enums.SlotsAnimationType var__resValue__ = var__winanim;
             if (((int)var__resValue__ >= 0 && (int)var__resValue__ <= 88) ||
-                ((int)var__resValue__ >= 99 && (int)var__resValue__ <= 133))
+                ((int)var__resValue__ >= 99 && (int)var__resValue__ <= 138))
             {
                 ProtoWriter.WriteInt32((int)var__resValue__, dest);
             }
@@ -161,7 +161,7 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(75, WireType.Variant, dest);
             BeltaZo.Domain.Entities.Enums.SlotsAnimationType var__resValue__ = var__hitanim;
             if (((int)var__resValue__ >= 0 && (int)var__resValue__ <= 88) ||
-                ((int)var__resValue__ >= 99 && (int)var__resValue__ <= 133))
+                ((int)var__resValue__ >= 99 && (int)var__resValue__ <= 138))
             {
                 ProtoWriter.WriteInt32((int)var__resValue__, dest);
             }

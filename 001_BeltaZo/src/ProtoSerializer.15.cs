@@ -257,11 +257,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     int read_WinAnim = source.ReadInt32();
-                    // Only animation codes 0 to 88 and 99 to 133 are accepted. Codes 89 to 98,
-                    // negatives and anything above 133 throw instead of being stored. For example,
+                    // Only animation codes 0 to 88 and 99 to 138 are accepted. Codes 89 to 98,
+                    // negatives and anything above 138 throw instead of being stored. For example,
                     // 88 and 99 are read, while 90 throws. Keep these ranges in step with
                     // SlotsAnimationType when its values change.
-                    if ((read_WinAnim >= 0 && read_WinAnim <= 88) || (read_WinAnim >= 99 && read_WinAnim <= 133))
+                    if ((read_WinAnim >= 0 && read_WinAnim <= 88) || (read_WinAnim >= 99 && read_WinAnim <= 138))
                         ((BeltaZo.Domain.Entities.Slotscraft.BaseSpell)value).WinAnim = (BeltaZo.Domain.Entities.Enums.SlotsAnimationType)read_WinAnim;
                     else
                         source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsAnimationType), read_WinAnim);
@@ -274,7 +274,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     }
                     int read_HitAnim = source.ReadInt32();
                     // Uses the same accepted ranges as WinAnim. Both checks must change together.
-                    if ((read_HitAnim >= 0 && read_HitAnim <= 88) || (read_HitAnim >= 99 && read_HitAnim <= 133))
+                    if ((read_HitAnim >= 0 && read_HitAnim <= 88) || (read_HitAnim >= 99 && read_HitAnim <= 138))
                         ((BeltaZo.Domain.Entities.Slotscraft.BaseSpell)value).HitAnim = (BeltaZo.Domain.Entities.Enums.SlotsAnimationType)read_HitAnim;
                     else
                         source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsAnimationType), read_HitAnim);

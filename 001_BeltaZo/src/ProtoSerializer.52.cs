@@ -13,8 +13,8 @@ public sealed partial class ProtoSerializer : TypeModel
         // with no payload already in the writer.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         int value = (int)obj;
-        // 89 through 98 and anything outside 0–133 are rejected.
-        if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+        // 89 through 98 and anything outside 0–138 are rejected.
+        if ((value >= 0 && value <= 88) || (value >= 99 && value <= 138))
         {
             ProtoWriter.WriteInt32(value, dest);
         }

@@ -148,8 +148,13 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case 131: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel25; break;
                 case 132: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel34; break;
                 case 133: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel24; break;
+                case 134: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1; break;
+                case 135: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1; break;
+                case 136: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1; break;
+                case 137: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8; break;
+                case 138: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3; break;
                 // Any wire value without a case, including the unused gap 89 to 98 and anything
-                // above 133, throws instead of returning the incoming value. An unknown animation
+                // above 138, throws instead of returning the incoming value. An unknown animation
                 // type therefore fails the whole read rather than passing through silently.
                 default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsAnimationType), wireValue); break;
             }
