@@ -425,6 +425,30 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     case BeltaZo.Domain.Entities.Enums.BuildingPurpose.MY_HORSE:
                         ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.MY_HORSE, dest);
                         break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.House:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.House, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern, dest);
+                        break;
+                    case BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall, dest);
+                        break;
                     default:
                         ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
                         break;

@@ -113,7 +113,7 @@ public sealed partial class ProtoSerializer: TypeModel
   }
 
   /// <summary>
-  /// BuildingPurpose uses wire numbers 0 to 9, and Inn is written as 9. A new member needs a new
+  /// BuildingPurpose uses wire numbers 0 to 17, and TownHall is written as 17. A new member needs a new
   /// number in both Write and Read.
   /// </summary>
   static void Write(global::BeltaZo.Domain.Entities.Enums.BuildingPurpose obj, ProtoWriter dest)
@@ -152,6 +152,30 @@ public sealed partial class ProtoSerializer: TypeModel
       case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Inn:
         ProtoWriter.WriteInt32(9, dest);
         break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster:
+        ProtoWriter.WriteInt32(10, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge:
+        ProtoWriter.WriteInt32(11, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter:
+        ProtoWriter.WriteInt32(12, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse:
+        ProtoWriter.WriteInt32(13, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.House:
+        ProtoWriter.WriteInt32(14, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot:
+        ProtoWriter.WriteInt32(15, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern:
+        ProtoWriter.WriteInt32(16, dest);
+        break;
+      case global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall:
+        ProtoWriter.WriteInt32(17, dest);
+        break;
       default:
         ProtoWriter.ThrowEnumException(dest, obj);
         break;
@@ -159,7 +183,7 @@ public sealed partial class ProtoSerializer: TypeModel
   }
 
   /// <summary>
-  /// This must mirror the BuildingPurpose Write exactly. A wire value of 10, or any negative
+  /// This must mirror the BuildingPurpose Write exactly. A wire value of 18, or any negative
   /// number, throws.
   /// </summary>
   static global::BeltaZo.Domain.Entities.Enums.BuildingPurpose Read(global::BeltaZo.Domain.Entities.Enums.BuildingPurpose obj, ProtoReader source)
@@ -197,6 +221,30 @@ public sealed partial class ProtoSerializer: TypeModel
         break;
       case 9:
         value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Inn;
+        break;
+      case 10:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster;
+        break;
+      case 11:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge;
+        break;
+      case 12:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter;
+        break;
+      case 13:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse;
+        break;
+      case 14:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.House;
+        break;
+      case 15:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot;
+        break;
+      case 16:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern;
+        break;
+      case 17:
+        value = global::BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall;
         break;
       default:
         source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.BuildingPurpose), num);

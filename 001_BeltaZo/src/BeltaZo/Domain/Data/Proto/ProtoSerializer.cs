@@ -33,7 +33,7 @@
 							a = local;
 						}
 						var local1 = b.ReadInt32();
-						// Only the wire values 0 to 9 map to a BuildingPurpose; any other value
+						// Only the wire values 0 to 17 map to a BuildingPurpose; any other value
 						// throws instead of storing an undefined enum, so a new purpose must be
 						// added here and on the writing side together.
 						switch (local1)
@@ -86,6 +86,46 @@
 							case ((int)9):
 							{
 								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Inn;
+								break;
+							}
+							case ((int)10):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster;
+								break;
+							}
+							case ((int)11):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge;
+								break;
+							}
+							case ((int)12):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter;
+								break;
+							}
+							case ((int)13):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse;
+								break;
+							}
+							case ((int)14):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.House;
+								break;
+							}
+							case ((int)15):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot;
+								break;
+							}
+							case ((int)16):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern;
+								break;
+							}
+							case ((int)17):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall;
 								break;
 							}
 							default:
