@@ -42,19 +42,22 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     // Enums travel as plain int32 numbers, not names. Renaming a member is
                     // harmless, but changing the number behind a case changes what existing data
-                    // decodes to. For example, the bytes 0x08 0x03 set BurstType to ClearBoard.
+                    // decodes to. For example, the bytes 0x08 0x03 set BurstType to PRIZE_ON_THE_WAY.
                     var __value4 = reader.ReadInt32();
                     // This default is only a placeholder. Every path through the switch below
                     // either assigns a listed member or reaches ThrowEnumException, so BurstType
-                    // is never given a number outside 0 to 3.
+                    // is never given a number outside 0 to 6.
                     global::BeltaZo.Domain.Entities.Enums.SlotsBurstType __value5 = default;
                     switch (__value4)
                     {
                         case 0:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.None;break;
-                        case 1:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Match;break;
-                        case 2:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Stack;break;
-                        case 3:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.ClearBoard;break;
-                        // Any number outside 0 to 3 ends the read here instead of being stored as
+                        case 1:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE;break;
+                        case 2:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.NO_PRIZE;break;
+                        case 3:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.PRIZE_ON_THE_WAY;break;
+                        case 4:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Chance;break;
+                        case 5:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Symbol;break;
+                        case 6:__value5 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstType.Trigger;break;
+                        // Any number outside 0 to 6 ends the read here instead of being stored as
                         // a raw integer. A stream written with an extra burst kind therefore fails
                         // at this field.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsBurstType), __value4);break;
@@ -113,7 +116,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 22:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Hook;break;
                         case 23:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Cannon;break;
                         case 24:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.ChineseNewYearBonusSummon;break;
-                        case 25:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Horse;break;
+                        case 25:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel3;break;
                         case 26:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OniBonusSummon;break;
                         case 27:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bazooka;break;
                         case 28:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Godzilla;break;
@@ -216,8 +219,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 131:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bonus_Reels_NavajoReels_SymbolTransitionA;break;
                         case 132:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BonusReelsIntro;break;
                         case 133:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.WheelBonusUpgrade3;break;
+                        case 134:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1;break;
+                        case 135:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;break;
+                        case 136:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1;break;
+                        case 137:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8;break;
+                        case 138:__value8 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3;break;
                         // Any number not listed is rejected here, including 89 to 98 and anything
-                        // above 133, so LargeAnimation only ever holds a listed member.
+                        // above 138, so LargeAnimation only ever holds a listed member.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType), __value7);break;
                     }
                     // LargeAnimation and SpawnAnimation (field 4) are separate fields. One never
@@ -261,7 +269,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 22:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Hook;break;
                         case 23:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Cannon;break;
                         case 24:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.ChineseNewYearBonusSummon;break;
-                        case 25:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Horse;break;
+                        case 25:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel3;break;
                         case 26:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OniBonusSummon;break;
                         case 27:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bazooka;break;
                         case 28:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Godzilla;break;
@@ -360,6 +368,11 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         case 131:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bonus_Reels_NavajoReels_SymbolTransitionA;break;
                         case 132:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BonusReelsIntro;break;
                         case 133:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.WheelBonusUpgrade3;break;
+                        case 134:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1;break;
+                        case 135:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1;break;
+                        case 136:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1;break;
+                        case 137:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8;break;
+                        case 138:__value10 = global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3;break;
                         // Rejection works as in field 3, so SpawnAnimation only ever holds a
                         // listed member.
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsAnimationType), __value9);break;
@@ -462,16 +475,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                         global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     var __value19 = reader.ReadInt32();
-                    // Only the numbers 0 to 4 are accepted for BurstPattern. Anything else is
+                    // Only the numbers 0 to 9 are accepted for BurstPattern. Anything else is
                     // rejected below, as with the other enums.
                     global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern __value20 = default;
                     switch (__value19)
                     {
-                        case 0:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None;break;
-                        case 1:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutTopEdges;break;
-                        case 2:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutBottomEdges;break;
-                        case 3:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutBothEdges;break;
-                        case 4:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.CutHalves;break;
+                        case 0:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TwoBurst;break;
+                        case 1:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourBurst;break;
+                        case 2:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst;break;
+                        case 3:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst;break;
+                        case 4:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None;break;
+                        case 5:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random;break;
+                        case 6:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight;break;
+                        case 7:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft;break;
+                        case 8:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom;break;
+                        case 9:__value20 = global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop;break;
                         default:reader.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.SlotsBurstPattern), __value19);break;
                     }
                     // This assignment happens only after the switch accepts the number, so a

@@ -21,7 +21,7 @@ using BeltaZo.Domain.Entities.Slotscraft;
             int wireValue = source.ReadInt32();
             switch (wireValue)
             {
-                case 0: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier4WeaponUpgradeOpen; break;
+                case 0: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.None; break;
                 case 1: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier5WeaponUpgradeOpen; break;
                 case 2: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier4ArmorUpgradeOpen; break;
                 case 3: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Tier5ArmorUpgradeOpen; break;
@@ -148,8 +148,13 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case 131: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel25; break;
                 case 132: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel34; break;
                 case 133: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.FinalBossSlotsUpgradePowerLevel24; break;
+                case 134: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Generic_Low_1; break;
+                case 135: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.BurstingLarge_Cthulhu_Random_1; break;
+                case 136: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.Bursting_Cthulhu_Spawn_1; break;
+                case 137: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapAll_WildRotate_8; break;
+                case 138: value = BeltaZo.Domain.Entities.Enums.SlotsAnimationType.OverlapTop_PunchExpand_3; break;
                 // Any wire value without a case, including the unused gap 89 to 98 and anything
-                // above 133, throws instead of returning the incoming value. An unknown animation
+                // above 138, throws instead of returning the incoming value. An unknown animation
                 // type therefore fails the whole read rather than passing through silently.
                 default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsAnimationType), wireValue); break;
             }
@@ -176,14 +181,19 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
                 case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                // Values outside the five named members, for example an integer cast to the enum,
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                // Values outside the ten named members, for example an integer cast to the enum,
                 // throw rather than writing a number the reader could not map back.
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
             }
         }
         /// <summary>
         /// Decodes a SlotsBurstPattern using the inverse of the Write table above. Wire values 0 to
-        /// 4 are accepted and anything else throws.
+        /// 9 are accepted and anything else throws.
         /// </summary>
         private static BeltaZo.Domain.Entities.Enums.SlotsBurstPattern Read(BeltaZo.Domain.Entities.Enums.SlotsBurstPattern value, ProtoBuf.ProtoReader source)
         {
@@ -195,6 +205,11 @@ using BeltaZo.Domain.Entities.Slotscraft;
                 case 2: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.FourOneBurst; break;
                 case 3: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.ThreeBurst; break;
                 case 4: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.None; break;
+                case 5: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.Random; break;
+                case 6: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.LeftToRight; break;
+                case 7: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.RightToLeft; break;
+                case 8: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.TopToBottom; break;
+                case 9: value = BeltaZo.Domain.Entities.Enums.SlotsBurstPattern.BottomToTop; break;
                 default: source.ThrowEnumException(typeof(BeltaZo.Domain.Entities.Enums.SlotsBurstPattern), wireValue); break;
             }
             return value;
@@ -285,27 +300,27 @@ using BeltaZo.Domain.Entities.Slotscraft;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case SpellEffectType.FireStormDamage: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
-                case SpellEffectType.SpecialAttackMeleeOcta: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case SpellEffectType.SpecialAttackMeleeBow: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case SpellEffectType.SpecialAttackMeleeUnique: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case SpellEffectType.SpecialAttackMeleeWand: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
-                case SpellEffectType.SpecialAttackMeleeStaff: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
-                case SpellEffectType.SpecialAttackMeleeBeembleadeStaff: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmbrasileMaul: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
-                case SpellEffectType.SpecialAttackMeleeSpear: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
-                case SpellEffectType.SpellEffectForgeTime: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmovigiliaScepter: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmbramountPolearm: ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
-                case SpellEffectType.SpecialAttackMeleeEmovarialStaff: ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
-                case SpellEffectType.PlayerDrainExpOnKill: ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); break;
-                case SpellEffectType.PlayerDrainExpPlusGoldMult: ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); break;
-                case SpellEffectType.DamageVampireEffect: ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); break;
-                case SpellEffectType.PlayerTakeDamage: ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); break;
-                case SpellEffectType.PlayerHitPointMore: ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); break;
-                case SpellEffectType.MiscParryDamageIncrease: ProtoBuf.ProtoWriter.WriteInt32((int)18, dest); break;
-                case SpellEffectType.CursorHitsAllEnemies: ProtoBuf.ProtoWriter.WriteInt32((int)19, dest); break;
-                case SpellEffectType.MiscNumberOfEnemiesEffect: ProtoBuf.ProtoWriter.WriteInt32((int)20, dest); break;
+                case SpellEffectType.None: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+                case SpellEffectType.ResistMult: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case SpellEffectType.AttackMult: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case SpellEffectType.BurstData: ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case SpellEffectType.LockReel: ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case SpellEffectType.Heal: ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break;
+                case SpellEffectType.Damage: ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break;
+                case SpellEffectType.ReelSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break;
+                case SpellEffectType.RegenSpeed: ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break;
+                case SpellEffectType.BurstSpawn: ProtoBuf.ProtoWriter.WriteInt32((int)9, dest); break;
+                case SpellEffectType.Steal: ProtoBuf.ProtoWriter.WriteInt32((int)10, dest); break;
+                case SpellEffectType.TriggerBurst: ProtoBuf.ProtoWriter.WriteInt32((int)11, dest); break;
+                case SpellEffectType.TriggerSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)12, dest); break;
+                case SpellEffectType.UnlockSymbols: ProtoBuf.ProtoWriter.WriteInt32((int)13, dest); break;
+                case SpellEffectType.ReplaceMonster: ProtoBuf.ProtoWriter.WriteInt32((int)14, dest); break;
+                case SpellEffectType.ComboMeter: ProtoBuf.ProtoWriter.WriteInt32((int)15, dest); break;
+                case SpellEffectType.Invulnerable: ProtoBuf.ProtoWriter.WriteInt32((int)16, dest); break;
+                case SpellEffectType.Shield: ProtoBuf.ProtoWriter.WriteInt32((int)17, dest); break;
+                case SpellEffectType.Root: ProtoBuf.ProtoWriter.WriteInt32((int)18, dest); break;
+                case SpellEffectType.Silence: ProtoBuf.ProtoWriter.WriteInt32((int)19, dest); break;
+                case SpellEffectType.InitialReelSymbol: ProtoBuf.ProtoWriter.WriteInt32((int)20, dest); break;
                 
                 // Values with no case throw, so a newly added enum member must get its own wire
                 // number here before it can be written.

@@ -452,7 +452,7 @@ using BeltaZo.Domain.Entities.DeepLinks;
 			if (activity != BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Store)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				// Enum members map to fixed wire numbers 0 to 3. Reordering the enum must not
+				// Enum members map to fixed wire numbers 0 to 4. Reordering the enum must not
 				// change these numbers, or data already stored will read back as different
 				// activities.
 				switch (activity)
@@ -469,7 +469,10 @@ using BeltaZo.Domain.Entities.DeepLinks;
 					case BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Chest:
 						ProtoWriter.WriteInt32(3, dest);
 						break;
-					// A value outside the four known activities makes writing throw instead of
+					case BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.GiveReward:
+						ProtoWriter.WriteInt32(4, dest);
+						break;
+					// A value outside the five known activities makes writing throw instead of
 					// emitting an unreadable number.
 					default:
 						ProtoWriter.ThrowEnumException(dest, (object)activity);
@@ -585,7 +588,7 @@ using BeltaZo.Domain.Entities.DeepLinks;
 						ProtoReader.NoteObject((object)(obj = new BeltaZo.Domain.Entities.DeepLinks.DeepLinkData()), source);
 					}
 					num = source.ReadInt32();
-					// Wire numbers 0 to 3 map back to the four activities; any other number
+					// Wire numbers 0 to 4 map back to the five activities; any other number
 					// throws, so unknown activities are rejected, not cast.
 					switch (num)
 					{
@@ -607,6 +610,11 @@ using BeltaZo.Domain.Entities.DeepLinks;
 						case 3:
 							{
 								activity = (BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.Chest);
+								break;
+							}
+						case 4:
+							{
+								activity = (BeltaZo.Domain.Entities.DeepLinks.DeepLinkActivity.GiveReward);
 								break;
 							}
 						default:

@@ -32,59 +32,99 @@
 							a = local;
 						}
 						var local1 = b.ReadInt32();
-						// Only the wire values 0 to 9 map to a BuildingPurpose; any other value
+						// Only the wire values 0 to 17 map to a BuildingPurpose; any other value
 						// throws instead of storing an undefined enum, so a new purpose must be
 						// added here and on the writing side together.
 						switch (local1)
 						{
 							case ((int)0):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.RESOURCE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Farm;
 								break;
 							}
 							case ((int)1):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.SLOT_MACHINE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Lumberjack;
 								break;
 							}
 							case ((int)2):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.TABLE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Quarry;
 								break;
 							}
 							case ((int)3):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.VIP_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Gold;
 								break;
 							}
 							case ((int)4):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.UPGRADE_MACHINE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Resource;
 								break;
 							}
 							case ((int)5):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.STUDY_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Trade;
 								break;
 							}
 							case ((int)6):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.ZOO;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Mail;
 								break;
 							}
 							case ((int)7):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.PARKING;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Wall;
 								break;
 							}
 							case ((int)8):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.MERCHANDISE_STORE;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Resting;
 								break;
 							}
 							case ((int)9):
 							{
-								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.RESURRECT_ROOM;
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Inn;
+								break;
+							}
+							case ((int)10):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.BattleMaster;
+								break;
+							}
+							case ((int)11):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Bridge;
+								break;
+							}
+							case ((int)12):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Crafter;
+								break;
+							}
+							case ((int)13):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.CurrencyHouse;
+								break;
+							}
+							case ((int)14):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.House;
+								break;
+							}
+							case ((int)15):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Slot;
+								break;
+							}
+							case ((int)16):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.Tavern;
+								break;
+							}
+							case ((int)17):
+							{
+								a.Purpose = BeltaZo.Domain.Entities.Enums.BuildingPurpose.TownHall;
 								break;
 							}
 							default:
