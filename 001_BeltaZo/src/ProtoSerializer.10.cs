@@ -78,9 +78,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					break;
 				case 3:
 				{
-					// The same ranges WriteSlotsAnimationValue accepts: 0–88 and 99–133.
+					// The same ranges WriteSlotsAnimationValue accepts: 0–88 and 99–138.
 					int value = reader.ReadInt32();
-					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 138))
 					{
 						obj.RespinHitAnimation = (SlotsAnimationType)value;
 					}
@@ -102,7 +102,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				case 5:
 				{
 					int value = reader.ReadInt32();
-					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 133))
+					if ((value >= 0 && value <= 88) || (value >= 99 && value <= 138))
 					{
 						obj.StickyAnimation = (SlotsAnimationType)value;
 					}

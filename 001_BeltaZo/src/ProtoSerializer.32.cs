@@ -39,340 +39,340 @@ public sealed partial class ProtoSerializer : TypeModel
                     value = reader.ReadInt32();
                     switch (value)
                     {
-                       // Wire value 0 maps to UNKNOWN, the value written when the trigger was
+                       // Wire value 0 maps to None, the value written when the trigger was
                        // never set.
                        case 0:
-                            trigger = Trigger.UNKNOWN;
+                            trigger = Trigger.None;
                             break;
                        case 1:
-                            trigger = Trigger.scratch_slots_open;
+                            trigger = Trigger.GameOpen;
                             break;
                        case 2:
-                            trigger = Trigger.scratch_money_award;
+                            trigger = Trigger.AssetsLoaded;
                             break;
                        case 3:
-                            trigger = Trigger.scratch_coins_award;
+                            trigger = Trigger.SignInSuccess;
                             break;
                        case 4:
-                            trigger = Trigger.scratch_bonus_award;
+                            trigger = Trigger.RunEnabled;
                             break;
                        case 5:
-                            trigger = Trigger.scratch_bonus_claimed;
+                            trigger = Trigger.FirstStart;
                             break;
                        case 6:
-                            trigger = Trigger.scratch_jackpot_award;
+                            trigger = Trigger.LastStake;
                             break;
                        case 7:
-                            trigger = Trigger.scratch_jackpot_claimed;
+                            trigger = Trigger.PartnersSegmentChanged;
                             break;
                        case 8:
-                            trigger = Trigger.scratch_special_win_award;
+                            trigger = Trigger.Level;
                             break;
                        case 9:
-                            trigger = Trigger.scratch_special_win_claimed;
+                            trigger = Trigger.LevelRange;
                             break;
                        case 10:
-                            trigger = Trigger.action;
+                            trigger = Trigger.SecondDeposit;
                             break;
                        case 11:
-                            trigger = Trigger.remove_card;
+                            trigger = Trigger.LiveOpsUserSegmentChanged;
                             break;
                        case 12:
-                            trigger = Trigger.reshuffle_card;
+                            trigger = Trigger.AssetsDisabled;
                             break;
                        case 13:
-                            trigger = Trigger.reshuffle_card_after_win;
+                            trigger = Trigger.InternetDisabled;
                             break;
                        case 14:
-                            trigger = Trigger.exit;
+                            trigger = Trigger.BotFastEnabled;
                             break;
                        case 15:
-                            trigger = Trigger.anr;
+                            trigger = Trigger.BotFastDisabled;
                             break;
                        case 16:
-                            trigger = Trigger.signup;
+                            trigger = Trigger.BotAnomalyEnabled;
                             break;
                        case 17:
-                            trigger = Trigger.update_user_data;
+                            trigger = Trigger.BotAnomalyDisabled;
                             break;
                        case 18:
-                            trigger = Trigger.set_facebook;
+                            trigger = Trigger.RootedEnabled;
                             break;
                        case 19:
-                            trigger = Trigger.set_player_id;
+                            trigger = Trigger.RootedDisabled;
                             break;
                        case 20:
-                            trigger = Trigger.set_player_num_id;
+                            trigger = Trigger.ScriptEnabled;
                             break;
                        case 21:
-                            trigger = Trigger.set_name;
+                            trigger = Trigger.ScriptDisabled;
                             break;
                        case 22:
-                            trigger = Trigger.set_gender;
+                            trigger = Trigger.SlotTutorialCancelled;
                             break;
                        case 23:
-                            trigger = Trigger.set_age;
+                            trigger = Trigger.SlotTutorialCancelStep;
                             break;
                        case 24:
-                            trigger = Trigger.set_has_been_personalized;
+                            trigger = Trigger.SlotTutorialCancelReward;
                             break;
                        case 25:
-                            trigger = Trigger.buy_for_real_money;
+                            trigger = Trigger.CoffeeTutorialCancelled;
                             break;
                        case 26:
-                            trigger = Trigger.set_notifications_availability;
+                            trigger = Trigger.CoffeeTutorialCancelStep;
                             break;
                        case 27:
-                            trigger = Trigger.got_facebook_status;
+                            trigger = Trigger.CoffeeTutorialCancelReward;
                             break;
                        case 28:
-                            trigger = Trigger.decrease_vicky_battery;
+                            trigger = Trigger.ScratchTutorialCancelled;
                             break;
                        case 29:
-                            trigger = Trigger.timer_based_vicky_battery_decreased;
+                            trigger = Trigger.ScratchTutorialCancelStep;
                             break;
                        case 30:
-                            trigger = Trigger.battery_timer_paused;
+                            trigger = Trigger.ScratchTutorialCancelReward;
                             break;
                        case 31:
-                            trigger = Trigger.battery_timer_resumed;
+                            trigger = Trigger.RouletteTutorialCancelled;
                             break;
                        case 32:
-                            trigger = Trigger.battery_depleted_reset_screen_showed;
+                            trigger = Trigger.RouletteTutorialCancelStep;
                             break;
                        case 33:
-                            trigger = Trigger.daily_rewards_screen_showed;
+                            trigger = Trigger.RouletteTutorialCancelReward;
                             break;
                        case 34:
-                            trigger = Trigger.daily_rewards_screen_close;
+                            trigger = Trigger.VipExchangeNoLuck;
                             break;
                        case 35:
-                            trigger = Trigger.daily_rewards_screen_close_visual;
+                            trigger = Trigger.VipExchangeBestOffer;
                             break;
                        case 36:
-                            trigger = Trigger.daily_rewards_screen_award_claimed;
+                            trigger = Trigger.VipExchangeCatchAChance;
                             break;
                        case 37:
-                            trigger = Trigger.daily_bonus_screen_show;
+                            trigger = Trigger.VipExchangeChangePicks;
                             break;
                        case 38:
-                            trigger = Trigger.daily_bonus_screen_close;
+                            trigger = Trigger.VipExchangeTryAndWin;
                             break;
                        case 39:
-                            trigger = Trigger.daily_bonus_screen_claimed;
+                            trigger = Trigger.VipExchangeThrow;
                             break;
                        case 40:
-                            trigger = Trigger.star_bonus_started;
+                            trigger = Trigger.VipExchangeSurprise;
                             break;
                        case 41:
-                            trigger = Trigger.star_bonus_claimed;
+                            trigger = Trigger.VipExchangeFirstTime;
                             break;
                        case 42:
-                            trigger = Trigger.star_bonus_ignored;
+                            trigger = Trigger.VipEventActivated;
                             break;
                        case 43:
-                            trigger = Trigger.facebook_free_coins_dialog_appear;
+                            trigger = Trigger.VipEventDeactivated;
                             break;
                        case 44:
-                            trigger = Trigger.claimed_facebook_free_coins;
+                            trigger = Trigger.LeagueVipEventActivated;
                             break;
                        case 45:
-                            trigger = Trigger.press_home;
+                            trigger = Trigger.LeagueVipEventDeactivated;
                             break;
                        case 46:
-                            trigger = Trigger.appsflyer_user_invite_click_intent;
+                            trigger = Trigger.EventNextRangeBonus;
                             break;
                        case 47:
-                            trigger = Trigger.appsflyer_user_invite_before_sending;
+                            trigger = Trigger.EventPreviousRangeBonus;
                             break;
                        case 48:
-                            trigger = Trigger.appsflyer_user_invite_after_returning_screen;
+                            trigger = Trigger.EventFinalRoundBonus;
                             break;
                        case 49:
-                            trigger = Trigger.ad_show;
+                            trigger = Trigger.EventRoundCloseBonus;
                             break;
                        case 50:
-                            trigger = Trigger.ad_skip;
+                            trigger = Trigger.VipEventPlaced;
                             break;
                        case 51:
-                            trigger = Trigger.ad_close;
+                            trigger = Trigger.LeagueVipEventPlaced;
                             break;
                        case 52:
-                            trigger = Trigger.ad_close_visual;
+                            trigger = Trigger.VipEventCompleted;
                             break;
                        case 53:
-                            trigger = Trigger.exit_cross_promotion_show;
+                            trigger = Trigger.VipEventResetPopup;
                             break;
                        case 54:
-                            trigger = Trigger.exit_cross_promotion_decline;
+                            trigger = Trigger.LeagueVipEventCompleted;
                             break;
                        case 55:
-                            trigger = Trigger.exit_cross_promotion_preview_show;
+                            trigger = Trigger.CashbackCompleted;
                             break;
                        case 56:
-                            trigger = Trigger.exit_cross_promotion_accept;
+                            trigger = Trigger.BonusWHPopupCancel;
                             break;
                        case 57:
-                            trigger = Trigger.exit_cross_promotion_preview_decline;
+                            trigger = Trigger.BonusWHPopupSkip;
                             break;
                        case 58:
-                            trigger = Trigger.competitor_offer_start;
+                            trigger = Trigger.BonusWHPopupSpin;
                             break;
                        case 59:
-                            trigger = Trigger.competitor_offer_download_start;
+                            trigger = Trigger.LampNone;
                             break;
                        case 60:
-                            trigger = Trigger.competitor_offer_complete;
+                            trigger = Trigger.LampSuccess;
                             break;
                        case 61:
-                            trigger = Trigger.competitor_offer_claim_start;
+                            trigger = Trigger.LampFail;
                             break;
                        case 62:
-                            trigger = Trigger.competitor_offer_claim_complete;
+                            trigger = Trigger.DailyPackOfferDisplayed;
                             break;
                        case 63:
-                            trigger = Trigger.video_ad_available;
+                            trigger = Trigger.DailyPackOfferFinished;
                             break;
                        case 64:
-                            trigger = Trigger.video_ad_unavailable;
+                            trigger = Trigger.DailyPackOfferAccepted;
                             break;
                        case 65:
-                            trigger = Trigger.video_ad_try_play;
+                            trigger = Trigger.DailyPackOfferPurchased;
                             break;
                        case 66:
-                            trigger = Trigger.video_ad_play_start;
+                            trigger = Trigger.DailyPackOfferDismissed;
                             break;
                        case 67:
-                            trigger = Trigger.video_ad_play_end;
+                            trigger = Trigger.ProfileHelloPackageOfferDisplayed;
                             break;
                        case 68:
-                            trigger = Trigger.video_ad_play_skipped;
+                            trigger = Trigger.ProfileHelloPackageOfferAccepted;
                             break;
                        case 69:
-                            trigger = Trigger.video_ad_play_error;
+                            trigger = Trigger.ProfileHelloPackageOfferPurchased;
                             break;
                        case 70:
-                            trigger = Trigger.unlock_tournament_view;
+                            trigger = Trigger.ProfileHelloPackageOfferDismissed;
                             break;
                        case 71:
-                            trigger = Trigger.unlock_tournament_ticket_buy;
+                            trigger = Trigger.ProfileDlcPackage2OfferDisplayed;
                             break;
                        case 72:
-                            trigger = Trigger.unlock_tournament_encourage_ticket_buy;
+                            trigger = Trigger.ProfileDlcPackage2OfferAccepted;
                             break;
                        case 73:
-                            trigger = Trigger.unlock_tournament_encourage_battery_reset;
+                            trigger = Trigger.ProfileDlcPackage2OfferPurchased;
                             break;
                        case 74:
-                            trigger = Trigger.unlock_tournament_encourage_reset_card;
+                            trigger = Trigger.ProfileDlcPackage2OfferDismissed;
                             break;
                        case 75:
-                            trigger = Trigger.get_unlock_tournament_data;
+                            trigger = Trigger.ProfileDlcPackage3OfferDisplayed;
                             break;
                        case 76:
-                            trigger = Trigger.unlock_tournament_start;
+                            trigger = Trigger.ProfileDlcPackage3OfferAccepted;
                             break;
                        case 77:
-                            trigger = Trigger.unlock_tournament_leaderboards_view;
+                            trigger = Trigger.ProfileDlcPackage3OfferPurchased;
                             break;
                        case 78:
-                            trigger = Trigger.unlock_tournament_prizes_view;
+                            trigger = Trigger.ProfileDlcPackage3OfferDismissed;
                             break;
                        case 79:
-                            trigger = Trigger.unlock_tournament_finish;
+                            trigger = Trigger.ExtraChanceOfferDisplayed;
                             break;
                        case 80:
-                            trigger = Trigger.unlock_tournament_claim_prize;
+                            trigger = Trigger.ExtraChanceOfferAccepted;
                             break;
                        case 81:
-                            trigger = Trigger.banner_ad_show;
+                            trigger = Trigger.ExtraChanceOfferPurchased;
                             break;
                        case 82:
-                            trigger = Trigger.banner_ad_skip;
+                            trigger = Trigger.ExtraChanceOfferDismissed;
                             break;
                        case 83:
-                            trigger = Trigger.banner_ad_click;
+                            trigger = Trigger.SpinsOfferDisplayed;
                             break;
                        case 84:
-                            trigger = Trigger.choose_task_set;
+                            trigger = Trigger.SpinsOfferAccepted;
                             break;
                        case 85:
-                            trigger = Trigger.battery_timer_reset_screen_show;
+                            trigger = Trigger.SpinsOfferPurchased;
                             break;
                        case 86:
-                            trigger = Trigger.battery_timer_reset_screen_close;
+                            trigger = Trigger.SpinsOfferDismissed;
                             break;
                        case 87:
-                            trigger = Trigger.battery_timer_reset_screen_failed;
+                            trigger = Trigger.WinBoostOfferDisplayed;
                             break;
                        case 88:
-                            trigger = Trigger.shop_show;
+                            trigger = Trigger.WinBoostOfferAccepted;
                             break;
                        case 89:
-                            trigger = Trigger.shop_show_visual;
+                            trigger = Trigger.WinBoostOfferPurchased;
                             break;
                        case 90:
-                            trigger = Trigger.shop_source;
+                            trigger = Trigger.WinBoostOfferDismissed;
                             break;
                        case 91:
-                            trigger = Trigger.shop_close;
+                            trigger = Trigger.RushHourOfferDisplayed;
                             break;
                        case 92:
-                            trigger = Trigger.shop_close_visual;
+                            trigger = Trigger.RushHourOfferAccepted;
                             break;
                        case 93:
-                            trigger = Trigger.banner_buttons_show;
+                            trigger = Trigger.RushHourOfferPurchased;
                             break;
                        case 94:
-                            trigger = Trigger.banner_buttons_hide;
+                            trigger = Trigger.RushHourOfferDismissed;
                             break;
                        case 95:
-                            trigger = Trigger.coins_flight;
+                            trigger = Trigger.AdditionalBonusOfferDisplayed;
                             break;
                        case 96:
-                            trigger = Trigger.coins_flight_error;
+                            trigger = Trigger.AdditionalBonusOfferAccepted;
                             break;
                        case 97:
-                            trigger = Trigger.lobby_free_coins_from_ads_show;
+                            trigger = Trigger.AdditionalBonusOfferPurchased;
                             break;
                        case 98:
-                            trigger = Trigger.get_free_coins_from_ads_claimed;
+                            trigger = Trigger.AdditionalBonusOfferDismissed;
                             break;
                        case 99:
-                            trigger = Trigger.shown_book_of_ra_carousel;
+                            trigger = Trigger.CrimsonPassLootboxOfferDisplayed;
                             break;
                        case 100:
-                            trigger = Trigger.clicked_book_of_ra_carousel;
+                            trigger = Trigger.CrimsonPassLootboxOfferAccepted;
                             break;
                        case 101:
-                            trigger = Trigger.closed_book_of_ra_carousel;
+                            trigger = Trigger.CrimsonPassLootboxOfferPurchased;
                             break;
                        case 102:
-                            trigger = Trigger.gifted_book_of_ra;
+                            trigger = Trigger.CrimsonPassLootboxOfferDismissed;
                             break;
                        case 103:
-                            trigger = Trigger.get_book_of_ra_set;
+                            trigger = Trigger.AnalyticsTest1;
                             break;
                        case 104:
-                            trigger = Trigger.reset_card_card_removed;
+                            trigger = Trigger.AnalyticsTest2;
                             break;
                        case 105:
-                            trigger = Trigger.clicked_slots_button;
+                            trigger = Trigger.AnalyticsTest3;
                             break;
                        case 106:
-                            trigger = Trigger.clicked_new_deal_button;
+                            trigger = Trigger.AnalyticsTest4;
                             break;
                        case 107:
-                            trigger = Trigger.clicked_new_deal_button_visual;
+                            trigger = Trigger.PurchaseVideoAdShown;
                             break;
                        case 108:
-                            trigger = Trigger.keep_playing_button_shown;
+                            trigger = Trigger.PurchaseVideoAdSuccess;
                             break;
                        case 109:
-                            trigger = Trigger.keep_playing_button_clicked;
+                            trigger = Trigger.PurchaseVideoAdFail;
                             break;
                        case 110:
-                            trigger = Trigger.keep_playing_button_ignored;
+                            trigger = Trigger.SignInMainSessionFinish;
                             break;
                         // Any number outside 0 to 110 throws rather than being stored as an
                         // undefined enum value. A newer client sending a new trigger therefore

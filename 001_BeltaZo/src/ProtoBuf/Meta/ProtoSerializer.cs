@@ -1033,15 +1033,15 @@ using ProtoBuf.Meta;
                         {
                             int tmp = source.ReadInt32();
                             switch (tmp) {
-                                case 0: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_NONE; break;
-                                case 1: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TOP; break;
-                                case 2: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_WIN; break;
-                                case 3: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_BETTIER; break;
-                                case 4: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_TOP; break;
-                                case 5: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_CHARM_WIN; break;
-                                case 6: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_TEAM_SPIRIT; break;
-                                case 7: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_COMMUNITY; break;
-                                case 8: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LUCK_RECENT; break;
+                                case 0: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.NewUser; break;
+                                case 1: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LastCard; break;
+                                case 2: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LosingStreakXCards; break;
+                                case 3: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.NewPackPurchase; break;
+                                case 4: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.DaysIdle; break;
+                                case 5: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin1; break;
+                                case 6: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.LuckyCoin2; break;
+                                case 7: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.Unknown; break;
+                                case 8: obj.PlayerLuckEntryActive = global::BeltaZo.Domain.Entities.Enums.LuckType.Luck1X; break;
                                 default: source.ThrowEnumException(typeof(global::BeltaZo.Domain.Entities.Enums.LuckType), tmp); break;
                             }
                         }
