@@ -13,6 +13,18 @@ namespace BeltaZo.Domain
 		{
 		}
 
+		/// <summary>Like System.Random, an empty range [0, 0) gives 0 instead of throwing.</summary>
+		public new int Next(int maxExclusive)
+		{
+			return maxExclusive == 0 ? 0 : base.Next(maxExclusive);
+		}
+
+		/// <summary>Like System.Random, an empty range [min, min) gives min instead of throwing.</summary>
+		public new int Next(int minInclusive, int maxExclusive)
+		{
+			return minInclusive == maxExclusive ? minInclusive : base.Next(minInclusive, maxExclusive);
+		}
+
 		/// <summary>A float in [0, 1], or in [0, 1) when includeOne is false.</summary>
 		public float NextFloat(bool includeOne)
 		{
