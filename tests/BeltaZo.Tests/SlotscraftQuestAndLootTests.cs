@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using BeltaZo.Domain;
+using BeltaZo.Domain.Entities.Enums;
+using BeltaZo.Domain.Entities.GameplayData;
+using BeltaZo.Domain.Entities.Slotscraft;
+using BeltaZo.Domain.Entities.UserData;
+using BeltaZo.Domain.Services.Slotscraft;
+using CalvaDex.Shared.Infrastructure.Services;
+using Xunit;
+
+namespace BeltaZo.Tests
+{
+	public class SlotscraftQuestAndLootTests
+	{
+		// J37
+		[Fact]
+		public void FinishingADailyQuestCompletesTheTrackerAndPaysItsPrize()
+		{
+			Host.StartSlotscraft();
+			QuestService quests = ServiceFactory.GetInstance<QuestService>();
+			Game game = new Game();
+			game.Add(Quest(1, "KillThree", QuestObjectiveType.Kill, RewardType.Monster, 3));
+			QuestType tracker = Quest(2, QuestService.CompleteQuests, QuestObjectiveType.CompleteQuest, RewardType.Quest, 1);
+			tracker.BaseRewardMultiplier = 2;
+			game.Add(tracker);
+			game.Add(Table(1, "InstantRewards", Item(RewardType.Currency, 11, 50, 50, 1, false)));
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			quests.RefreshDailyQuestList(game, user, random);
+			Assert.Equal(QuestGroup.Daily, user.Get<QuestStatus>(1).QuestGroup);
+			Assert.False(quests.CanRefreshQuests(user));
+
+			List<QuestInfo> finished = quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 2, 0, random);
+			Assert.Empty(finished);
+			Assert.Equal(2, user.Get<QuestStatus>(1).GetTypedChildAtIndex<ObjectiveStatus>(1).CurrentQuantity);
+
+			finished = quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 4, 0, random);
+			Assert.Equal(3, user.Get<QuestStatus>(1).GetTypedChildAtIndex<ObjectiveStatus>(1).CurrentQuantity);
+			Assert.True(user.Get<QuestStatus>(1).IsComplete(game));
+			QuestInfo paid = Assert.Single(finished);
+			Assert.Equal(2, paid.QuestType.Id);
+			Assert.True(user.Get<QuestStatus>(2).IsComplete(game));
+			Assert.Equal(100, user.Quantity(RewardType.Currency, 11));
+		}
+
+		// J37
+		[Fact]
+		public void QuestsAreNotRefreshedTwiceInOneDayNorAddedForNothing()
+		{
+			Host.StartSlotscraft();
+			QuestService quests = ServiceFactory.GetInstance<QuestService>();
+			Game game = new Game();
+			game.Add(Quest(1, "KillThree", QuestObjectiveType.Kill, RewardType.Monster, 3));
+			User user = NewUser(game);
+			user.LastQuestRefreshTime = quests.GetQuestStartTime();
+
+			quests.RefreshDailyQuestList(game, user, Host.Random());
+
+			Assert.Null(user.Get<QuestStatus>(1));
+			Assert.Null(quests.AddQuest(user, null, 1, 1));
+			Assert.Null(quests.AddQuest(null, game.Get<QuestType>(1), 1, 1));
+		}
+
+		// J38
+		[Fact]
+		public void RollingATableGivesTheRolledRewards()
+		{
+			Host.StartSlotscraft();
+			SpawnService spawns = ServiceFactory.GetInstance<SpawnService>();
+			Game game = new Game();
+			game.Add(Table(5, "Chest", Item(RewardType.Currency, 11, 10, 10, 1, true), Item(RewardType.Currency, 12, 3, 3, 0.5, false)));
+			User user = NewUser(game);
+
+			Assert.True(spawns.RollAndGiveRewards(user, game, Host.Random(), 5, 2));
+
+			Assert.Equal(20, user.Quantity(RewardType.Currency, 11));
+			Assert.Equal(6, user.Quantity(RewardType.Currency, 12));
+		}
+
+		// J38
+		[Fact]
+		public void RollingAnUnknownTableOrNoTimesGivesNothing()
+		{
+			Host.StartSlotscraft();
+			SpawnService spawns = ServiceFactory.GetInstance<SpawnService>();
+			Game game = new Game();
+			game.Add(Table(5, "Chest", Item(RewardType.Currency, 11, 10, 10, 1, true)));
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			Assert.Empty(spawns.RollImmediate(user, game, random, 6));
+			Assert.False(spawns.RollAndGiveRewards(user, game, random, 6, 1));
+			Assert.True(spawns.RollAndGiveRewards(user, game, random, 5, 0));
+			Assert.Equal(0, user.Quantity(RewardType.Currency, 11));
+		}
+
+		// J39
+		[Fact]
+		public void GemCostPricesTheMissingCurrency()
+		{
+			Host.StartSlotscraft();
+			CurrencyService currencies = ServiceFactory.GetInstance<CurrencyService>();
+			Game game = new Game();
+			game.Add(new CurrencyType { Id = 11, Rank = 2, InternalName = "Stone" });
+			game.Add(Table(1, "GemsPerThousandCurrency", Item(RewardType.Currency, 0, 20, 20, 1, false), Item(RewardType.Currency, 0, 40, 40, 1, false)));
+			User user = NewUser(game);
+			user.Add(RewardType.Currency, 11, 500);
+
+			Assert.Equal(100.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 3000), 3);
+			Assert.Equal(120.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 3000, true), 3);
+		}
+
+		// J39
+		[Fact]
+		public void GemCostIsZeroForAnUnknownCurrencyOrEnoughHeld()
+		{
+			Host.StartSlotscraft();
+			CurrencyService currencies = ServiceFactory.GetInstance<CurrencyService>();
+			Game game = new Game();
+			game.Add(new CurrencyType { Id = 11, Rank = 2, InternalName = "Stone" });
+			User user = NewUser(game);
+			user.Add(RewardType.Currency, 11, 500);
+
+			Assert.Equal(0.0, currencies.GetSingleCurrencyGemsCost(user, game, 12, 3000));
+			Assert.Equal(0.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 500));
+		}
+
+		// J40
+		[Fact]
+		public void EntityRulesFindTheNextRankAndCoalesceRewards()
+		{
+			Host.StartSlotscraft();
+			EntityService entities = ServiceFactory.GetInstance<EntityService>();
+			Game game = HeroGame();
+			game.Add(new CurrencyType { Id = 11, Rank = 3 });
+			game.Add(new CurrencyType { Id = 12, Rank = 2 });
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			Assert.Equal(2, entities.GetNextRankObject<HeroType, HeroStatus>(user, game, 1).Id);
+			Assert.True(entities.CanGetMore(user, game, random, RewardType.Hero, 2));
+
+			List<RewardEntry> rewards = new List<RewardEntry>
+			{
+				new RewardEntry { RewardType = RewardType.Currency, RewardItemId = 11, RewardAmount = 2 },
+				new RewardEntry { RewardType = RewardType.Currency, RewardItemId = 12, RewardAmount = 5 },
+				new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 100 },
+				new RewardEntry { RewardType = RewardType.Currency, RewardItemId = 12, RewardAmount = 3 },
+			};
+			List<RewardEntry> merged = entities.CoalesceRewards(user, game, random, rewards);
+
+			Assert.Equal(3, merged.Count);
+			Assert.Equal(RewardType.Credits, merged[0].RewardType);
+			Assert.Equal(12, merged[1].RewardItemId);
+			Assert.Equal(8, merged[1].RewardAmount);
+			Assert.Equal(11, merged[2].RewardItemId);
+			Assert.Equal(5, rewards[1].RewardAmount);
+		}
+
+		// J40
+		[Fact]
+		public void CanGetMoreRefusesOwnedRanksAndMissingInput()
+		{
+			Host.StartSlotscraft();
+			EntityService entities = ServiceFactory.GetInstance<EntityService>();
+			Game game = HeroGame();
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			Assert.False(entities.CanGetMore(user, game, random, RewardType.Hero, 1));
+			Assert.False(entities.CanGetMore(null, game, random, RewardType.Hero, 2));
+			Assert.True(entities.CanGetMore(user, game, random, RewardType.Hero, 1, 0));
+		}
+
+		private static User NewUser(Game game)
+		{
+			User user = new User();
+			user.CreateNewUser(game);
+			return user;
+		}
+
+		private static Game HeroGame()
+		{
+			Game game = new Game();
+			game.Add(new HeroType { Id = 1, Rank = 1 });
+			game.Add(new HeroType { Id = 2, ParentId = 1, Rank = 2 });
+			game.Add(new HeroType { Id = 3, ParentId = 1, Rank = 3 });
+			return game;
+		}
+
+		private static QuestType Quest(int id, string name, QuestObjectiveType objectiveType, RewardType entityType, int amount)
+		{
+			QuestType quest = new QuestType { Id = id, InternalName = name, QuestGroup = QuestGroup.Daily, AlwaysAvailable = true };
+			quest.Children.Add(new QuestObjective { Id = id, Index = 1, ObjectiveType = objectiveType, EntityType = entityType, Amount = amount });
+			return quest;
+		}
+
+		private static SpawnTable Table(int id, string name, params SpawnItem[] items)
+		{
+			SpawnTable table = new SpawnTable { Id = id, InternalName = name };
+			for (int i = 0; i < items.Length; i++)
+			{
+				items[i].Index = i + 1;
+				table.Children.Add(items[i]);
+			}
+			return table;
+		}
+
+		private static SpawnItem Item(RewardType type, int id, int min, int max, double chance, bool alwaysRoll)
+		{
+			return new SpawnItem { RewardType = type, RewardItemId = id, MinQuantity = min, MaxQuantity = max, Chance = chance, AlwaysRoll = alwaysRoll };
+		}
+	}
+}
