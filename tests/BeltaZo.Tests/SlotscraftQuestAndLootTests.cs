@@ -42,6 +42,43 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, paid.QuestType.Id);
 			Assert.True(user.Get<QuestStatus>(2).IsComplete(game));
 			Assert.Equal(100, user.Quantity(RewardType.Currency, 11));
+
+			// A day later the dailies start over and the tracker pays again.
+			user.LastQuestRefreshTime = user.LastQuestRefreshTime.AddDays(-1);
+			foreach (QuestStatus status in user.GetTypedListCopy<QuestStatus>())
+			{
+				status.StartDate = status.StartDate.AddDays(-1);
+			}
+			quests.RefreshDailyQuestList(game, user, random);
+			Assert.False(user.Get<QuestStatus>(2).IsComplete(game));
+
+			finished = quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 3, 0, random);
+			Assert.Equal(2, Assert.Single(finished).QuestType.Id);
+			Assert.Equal(200, user.Quantity(RewardType.Currency, 11));
+		}
+
+		// J37
+		[Fact]
+		public void AddingAQuestAgainStartsItsObjectivesAfresh()
+		{
+			Host.StartSlotscraft();
+			QuestService quests = ServiceFactory.GetInstance<QuestService>();
+			Game game = new Game();
+			QuestType quest = Quest(1, "KillThree", QuestObjectiveType.Kill, RewardType.Monster, 3);
+			quest.QuestGroup = QuestGroup.Timed;
+			game.Add(quest);
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			quests.AddQuest(user, quest, 1, 2);
+			Assert.True(quests.HasQuest(1, game, user));
+			QuestInfo done = Assert.Single(quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 3, 0, random));
+			Assert.True(done.QuestStatus.IsComplete(game));
+
+			QuestStatus again = quests.AddQuest(user, quest, 1, 2);
+			Assert.False(again.IsComplete(game));
+			Assert.Single(quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 3, 0, random));
+			Assert.True(again.IsComplete(game));
 		}
 
 		// J37

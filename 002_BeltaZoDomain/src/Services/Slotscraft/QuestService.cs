@@ -232,6 +232,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
                         // Objectives are rebuilt from the quest type in the order of its children.
                         // Any non-QuestObjective children are skipped.
                         questStatus.Children = new List<IStatusChild>();
+                        // Add takes each new Index from Quantity, so the count restarts here.
+                        questStatus.Quantity = 0;
                         // add objectives to the quest
                         if (daily.Children != null && daily.Children.Count > 0)
                         {
@@ -285,6 +287,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
             questStatus.EntityId = questType.Id;
 
             questStatus.Children = new List<IStatusChild>();
+            // Add takes each new Index from Quantity, so the count restarts here.
+            questStatus.Quantity = 0;
 
             questStatus.IsActive = true;
             questStatus.LocationId = zoneLocationId;
