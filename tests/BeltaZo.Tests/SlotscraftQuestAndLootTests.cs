@@ -44,17 +44,39 @@ namespace BeltaZo.Tests
 			Assert.Equal(100, user.Quantity(RewardType.Currency, 11));
 
 			// A day later the dailies start over and the tracker pays again.
-			user.LastQuestRefreshTime = user.LastQuestRefreshTime.AddDays(-1);
-			foreach (QuestStatus status in user.GetTypedListCopy<QuestStatus>())
-			{
-				status.StartDate = status.StartDate.AddDays(-1);
-			}
+			MoveBackADay(user);
 			quests.RefreshDailyQuestList(game, user, random);
 			Assert.False(user.Get<QuestStatus>(2).IsComplete(game));
 
 			finished = quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 3, 0, random);
 			Assert.Equal(2, Assert.Single(finished).QuestType.Id);
 			Assert.Equal(200, user.Quantity(RewardType.Currency, 11));
+		}
+
+		// J37
+		[Fact]
+		public void RandomDailiesComeBackTheNextDay()
+		{
+			Host.StartSlotscraft();
+			QuestService quests = ServiceFactory.GetInstance<QuestService>();
+			Game game = new Game();
+			game.Add(Quest(1, "KillOne", QuestObjectiveType.Kill, RewardType.Monster, 1));
+			for (int id = 2; id <= 7; id++)
+			{
+				QuestType pooled = Quest(id, "Random", QuestObjectiveType.Kill, RewardType.Monster, 1);
+				pooled.AlwaysAvailable = false;
+				game.Add(pooled);
+			}
+			User user = NewUser(game);
+			MersenneTwister random = Host.Random();
+
+			// One quest always, five of the six from the pool.
+			quests.RefreshDailyQuestList(game, user, random);
+			Assert.Equal(6, quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 1, 0, random).Count);
+
+			MoveBackADay(user);
+			quests.RefreshDailyQuestList(game, user, random);
+			Assert.Equal(6, quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 1, 0, random).Count);
 		}
 
 		// J37
@@ -215,6 +237,15 @@ namespace BeltaZo.Tests
 			User user = new User();
 			user.CreateNewUser(game);
 			return user;
+		}
+
+		private static void MoveBackADay(User user)
+		{
+			user.LastQuestRefreshTime = user.LastQuestRefreshTime.AddDays(-1);
+			foreach (QuestStatus status in user.GetTypedListCopy<QuestStatus>())
+			{
+				status.StartDate = status.StartDate.AddDays(-1);
+			}
 		}
 
 		private static Game HeroGame()

@@ -209,7 +209,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 questInfos.Add(new QuestInfo { QuestType = daily, QuestStatus = questStatus });
 
                 // if the player doesn't have it, or has completed it, start it over
-                if ((!questStatus.StartedToday() && questStatus.IsComplete(game)) || completeQuests)
+                // (a status whose objectives were cleared counts as not had, as in ResetCompletedRandomDailyQuests)
+                if ((!questStatus.StartedToday() && questStatus.IsComplete(game)) || completeQuests || questStatus.Children != null && questStatus.Children.Count == 0)
                 {
                     questStatus.StartDate = DateTime.UtcNow;
                     if (questStatus.Children != null && questStatus.Children.Count > 0)
