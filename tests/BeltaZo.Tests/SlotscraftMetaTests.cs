@@ -100,7 +100,9 @@ namespace BeltaZo.Tests
 			User user = NewUser(game);
 			user.Add(RewardType.Currency, 13, 35);
 
-			TravelingMerchantStatus offer = Assert.Single(merchant.GetTraderItems(user, game, Host.Random(), false));
+			MersenneTwister random = Host.Random();
+
+			TravelingMerchantStatus offer = Assert.Single(merchant.GetTraderItems(user, game, random, false));
 			Assert.Same(offer, Assert.Single(user.GetTypedListCopy<TravelingMerchantStatus>()));
 			Assert.Equal(13, offer.StartCurrencyId);
 			Assert.Equal(14, offer.EndCurrencyId);
@@ -114,6 +116,10 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, user.Quantity(RewardType.Currency, 14));
 			Assert.Equal(3, offer.NumNeeded);
 			Assert.Equal(30, merchant.GetPurchaseCost(user, game, offer));
+
+			// A forced update drops the old offer; 5 stone buy nothing new.
+			Assert.Empty(merchant.GetTraderItems(user, game, random, true));
+			Assert.Empty(user.GetTypedListCopy<TravelingMerchantStatus>());
 		}
 
 		// J43

@@ -51,6 +51,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 // Removal is done in a second pass because removing from a list while enumerating
                 // it with foreach throws.
                 lastUserSavedStatuses.Remove(lastUserSavedStatus);
+                user.GetList(typeof(TravelingMerchantStatus)).Remove(lastUserSavedStatus);
             }
 
             // If all our items we want to display are still below max cost to 
