@@ -209,7 +209,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 questInfos.Add(new QuestInfo { QuestType = daily, QuestStatus = questStatus });
 
                 // if the player doesn't have it, or has completed it, start it over
-                if ((!questStatus.StartedToday() && questStatus.IsComplete(game)) || completeQuests)
+                // (a status whose objectives were cleared counts as not had, as in ResetCompletedRandomDailyQuests)
+                if ((!questStatus.StartedToday() && questStatus.IsComplete(game)) || completeQuests || questStatus.Children != null && questStatus.Children.Count == 0)
                 {
                     questStatus.StartDate = DateTime.UtcNow;
                     if (questStatus.Children != null && questStatus.Children.Count > 0)
@@ -232,6 +233,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
                         // Objectives are rebuilt from the quest type in the order of its children.
                         // Any non-QuestObjective children are skipped.
                         questStatus.Children = new List<IStatusChild>();
+                        // Add takes each new Index from Quantity, so the count restarts here.
+                        questStatus.Quantity = 0;
                         // add objectives to the quest
                         if (daily.Children != null && daily.Children.Count > 0)
                         {
@@ -285,6 +288,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
             questStatus.EntityId = questType.Id;
 
             questStatus.Children = new List<IStatusChild>();
+            // Add takes each new Index from Quantity, so the count restarts here.
+            questStatus.Quantity = 0;
 
             questStatus.IsActive = true;
             questStatus.LocationId = zoneLocationId;
