@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BeltaZo.Domain;
 using BeltaZo.Domain.Entities.Enums;
@@ -228,6 +229,141 @@ namespace BeltaZo.Tests
 			Assert.Equal("No targets selected", spells.CastSpell(user, game, data, hero, Host.Random(), heal, new List<CombatStatus>(), null, null));
 			Assert.Equal("Bad target picked", spells.CastSpell(user, game, data, hero, Host.Random(), heal, atMonster, null, null));
 			Assert.Null(data.ExtraData.SpellsToCast);
+		}
+
+		// Location 4 of instance zone 2 spawns from table 50, which holds only monster 3.
+		private static ZoneLobbyPipData MonsterSpot(Game game)
+		{
+			game.Add(new MonsterType { Id = 3 });
+			game.Add(new SpawnTable { Id = 50, Children = new List<IChildGameItem> { new SpawnItem { RewardType = RewardType.Monster, RewardItemId = 3, Chance = 1 } } });
+			return new ZoneLobbyPipData
+			{
+				ZoneType = new ZoneType { Id = 2, ZonePurpose = ZonePurpose.Instance },
+				ZoneLocation = new ZoneLocation { Id = 4, ParentId = 2, EntityType = RewardType.SpawnTable, EntityItemId = 50 },
+				LocationStatus = new LocationStatus(),
+			};
+		}
+
+		// J35: a monster from the location's table is placed there and the spawn is counted; while
+		// it stands, the location keeps it.
+		[Fact]
+		public void MonsterSpawnsAtALocation()
+		{
+			Host.StartSlotscraft();
+			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
+			Game game = new Game();
+			ZoneLobbyPipData spot = MonsterSpot(game);
+			User user = NewUser(game);
+
+			MonsterInformation info = monsters.ProcessMonsterAtLocation(game, user, Host.Random(), spot);
+
+			Assert.Same(game.Get<MonsterType>(3), info.GameItem);
+			Assert.Same(user.Get<MonsterStatus>(3), info.UserItem);
+			Assert.Same(info.Instance, user.GetMonsterAtLocation(2, 4));
+			Assert.Equal(1, spot.LocationStatus.SpawnTimes);
+			Assert.Equal(3, spot.LocationStatus.EntityTypeId);
+			Assert.Equal(600, spot.ZoneLocation.Cooldown);
+
+			spot.MonsterInfo = info;
+			Assert.Same(info, monsters.ProcessMonsterAtLocation(game, user, Host.Random(), spot));
+			Assert.Equal(1, spot.LocationStatus.SpawnTimes);
+			Assert.Single(user.Get<MonsterStatus>(3).Children);
+		}
+
+		// J35 mistakes: incomplete pip data, a daily instance and a spent spawn-once location
+		// spawn nothing.
+		[Fact]
+		public void MonsterDoesNotSpawnWhereItMayNot()
+		{
+			Host.StartSlotscraft();
+			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
+			Game game = new Game();
+			ZoneLobbyPipData spot = MonsterSpot(game);
+			User user = NewUser(game);
+
+			Assert.Null(monsters.ProcessMonsterAtLocation(game, user, Host.Random(), new ZoneLobbyPipData { ZoneType = spot.ZoneType, ZoneLocation = spot.ZoneLocation }));
+			spot.ZoneType.ZonePurpose = ZonePurpose.DailyInstance;
+			Assert.Null(monsters.ProcessMonsterAtLocation(game, user, Host.Random(), spot));
+			spot.ZoneType.ZonePurpose = ZonePurpose.Lobby;
+			spot.ZoneLocation.SpawnOnce = true;
+			spot.LocationStatus.SpawnTimes = 1;
+			Assert.Null(monsters.ProcessMonsterAtLocation(game, user, Host.Random(), spot));
+			Assert.Null(user.GetMonsterAtLocation(2, 4));
+		}
+
+		// Monster 3 drops 5 x 2 of currency 12 at once and a rarity 2 chest that holds 50 credits.
+		private static Game ChestGame()
+		{
+			Game game = new Game();
+			game.Add(new MonsterType { Id = 3, Rarity = 1, Level = 1, InstantLootMultiplier = 2, DelayedLootTableId = 60 });
+			game.Add(new SpawnTable { Id = 60, Children = new List<IChildGameItem> { new SpawnItem { RewardType = RewardType.Credits, MinQuantity = 50, MaxQuantity = 50 } } });
+			game.Add(new SpawnTable { Id = 61, InternalName = "RandomInstantRewards", Children = new List<IChildGameItem> { new SpawnItem { RewardType = RewardType.Currency, RewardItemId = 12, MinQuantity = 5, MaxQuantity = 5 } } });
+			game.Add(new SpawnTable { Id = 62, Rank = 1, InternalName = "MonsterLootChestRarities", Children = new List<IChildGameItem> { new SpawnItem { RewardItemId = 2, MinQuantity = 100 } } });
+			game.Add(new SpawnTable { Id = 63, InternalName = "MonsterRandomRewards", Children = new List<IChildGameItem> { new SpawnItem { RewardType = RewardType.Experience, Chance = 1 } } });
+			return game;
+		}
+
+		// J36: beating the monster pays the instant loot and stores its chest in slot 1; the
+		// chest is unlocked, and once its time is up, opened for its loot.
+		[Fact]
+		public void MonsterChestIsWonUnlockedAndOpened()
+		{
+			Host.StartSlotscraft();
+			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
+			Game game = ChestGame();
+			User user = NewUser(game);
+
+			MonsterLoot loot = monsters.GetChestAndGiveInitialRewards(user, game, Host.Random(), 3);
+
+			Assert.Equal(10, user.Quantity<CurrencyStatus>(12));
+			Assert.False(loot.ChestWasSpoiled);
+			DelayedChest chest = loot.DelayedLoot;
+			Assert.Equal(2, chest.Rarity);
+			Assert.Same(chest, monsters.GetChestsToShow(game, user)[0]);
+			Assert.Equal(2, monsters.GetOpenChestSlot(user, game));
+
+			Assert.True(monsters.StartUnlockingChest(user, game, chest));
+			Assert.True(chest.UnlockingNow);
+			Assert.InRange(chest.CompleteTime, DateTime.UtcNow.AddMinutes(59), DateTime.UtcNow.AddMinutes(60));
+			Assert.Empty(monsters.OpenChestAndGiveRewards(user, game, Host.Random(), chest));
+
+			chest.CompleteTime = DateTime.UtcNow.AddSeconds(-1);
+			RewardEntry credits = Assert.Single(monsters.OpenChestAndGiveRewards(user, game, Host.Random(), chest));
+			Assert.Equal(RewardType.Credits, credits.RewardType);
+			Assert.Equal(1050, user.PlayerCredits);
+			Assert.False(monsters.HasChestToShow(game, user));
+		}
+
+		// J36 mistakes: with all four slots taken the chest spoils but the instant loot is still
+		// paid; a second chest cannot unlock while one is unlocking; a locked chest needs gems the
+		// player has; a chest the player does not hold neither unlocks nor opens.
+		[Fact]
+		public void MonsterChestMistakesAreRefused()
+		{
+			Host.StartSlotscraft();
+			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
+			Game game = ChestGame();
+			User user = NewUser(game);
+			for (int i = 0; i < 4; i++)
+			{
+				monsters.GetChestAndGiveInitialRewards(user, game, Host.Random(), 3);
+			}
+
+			MonsterLoot spoiled = monsters.GetChestAndGiveInitialRewards(user, game, Host.Random(), 3);
+			Assert.True(spoiled.ChestWasSpoiled);
+			Assert.Equal(50, user.Quantity<CurrencyStatus>(12));
+			Assert.Equal(4, user.Get<SpawnStatus>(1000).Children.Count);
+
+			DelayedChest[] chests = monsters.GetChestsToShow(game, user);
+			Assert.True(monsters.StartUnlockingChest(user, game, chests[0]));
+			Assert.False(monsters.StartUnlockingChest(user, game, chests[1]));
+			Assert.Empty(monsters.OpenChestAndGiveRewards(user, game, Host.Random(), chests[1], true));
+			Assert.Equal(4, user.Get<SpawnStatus>(1000).Children.Count);
+			Assert.False(monsters.StartUnlockingChest(user, game, spoiled.DelayedLoot));
+			spoiled.DelayedLoot.CompleteTime = DateTime.UtcNow.AddSeconds(-1);
+			spoiled.DelayedLoot.UnlockingNow = true;
+			Assert.Empty(monsters.OpenChestAndGiveRewards(user, game, Host.Random(), spoiled.DelayedLoot));
+			Assert.Equal(1000, user.PlayerCredits);
 		}
 	}
 }
