@@ -505,6 +505,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
 			// when the recipe has no timer.
 			if(instantComplete || recipe.CraftTime <= 0)
 			{
+				// A timed output is due at startTime + CraftTime; an instant one is made due now.
+				if(instantComplete) output.CompleteTime = startTime;
 				RewardCompletedRecipe(user, game, random, recipeId, startTime);
 				output.GaveRewards = true;
 			}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using BeltaZo.Domain;
+using BeltaZo.Domain.Entities.Enums;
+using BeltaZo.Domain.Entities.GameplayData;
+using BeltaZo.Domain.Entities.Slotscraft;
+using BeltaZo.Domain.Entities.UserData;
+using BeltaZo.Domain.Services.Slotscraft;
+using CalvaDex.Shared.Infrastructure.Services;
+using Xunit;
+
+namespace BeltaZo.Tests
+{
+	public class SlotscraftBuildTests
+	{
+		// Zone 1 with locations 1 and 2, where every new player has starter buildings 19 and 25.
+		// Building 19 has a rank 2, building 20, which makes 25 of currency 12 an hour, and hero
+		// 30 comes with that building family. Recipe 100 builds building 20 in ten minutes from
+		// 30 of currency 12.
+		private static Game BuildGame()
+		{
+			Game game = new Game();
+			game.Add(new ZoneType { Id = 1, Children = new List<IChildGameItem> { new ZoneLocation { Id = 1, ParentId = 1 }, new ZoneLocation { Id = 2, ParentId = 1 } } });
+			game.Add(new BuildingType { Id = 19, Rank = 1 });
+			game.Add(new BuildingType { Id = 20, Rank = 2, ParentId = 19, Timer = 3600, ShortRewardType = RewardType.Currency, ShortRewardItemId = 12, ShortRewardAmount = 25 });
+			game.Add(new HeroType { Id = 30, Rank = 1, BuildingTypeId = 19, UpgradeCurrencyId = 31 });
+			game.Add(new CurrencyType { Id = 12, Rank = 1 });
+			RecipeType recipe = new RecipeType { Id = 100, OutputType = RewardType.Building, OutputItemId = 20, OutputQuantity = 1, CraftTime = 600 };
+			recipe.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 30 });
+			game.Add(recipe);
+			return game;
+		}
+
+		private static User NewUser(Game game)
+		{
+			User user = new User();
+			user.CreateNewUser(game);
+			return user;
+		}
+
+		// J31: the upgrade recipe takes its ingredients, holds the spot while it runs, and once
+		// done gives the new building at that spot.
+		[Fact]
+		public void RecipeUpgradesABuildingWhenItIsDone()
+		{
+			Host.StartSlotscraft();
+			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
+			Game game = BuildGame();
+			User user = NewUser(game);
+			user.Add<CurrencyStatus>(12, 50);
+			DateTime now = DateTime.UtcNow;
+
+			Assert.True(recipes.CanCraftRecipe(user, game, Host.Random(), 100, false, 1, 1));
+			RecipeWithRewards crafted = recipes.CraftRecipe(user, game, Host.Random(), 100, now, false, 1, 1);
+
+			Assert.Equal(20, user.Quantity<CurrencyStatus>(12));
+			Assert.Equal(now.AddSeconds(600), crafted.Output.CompleteTime);
+			Assert.Same(crafted.Output, recipes.GetRecipeAtLocation(user, game, Host.Random(), 1, 1));
+			Assert.False(recipes.IsRecipeComplete(user, game, Host.Random(), 100, 1, 1, now));
+			Assert.Empty(recipes.RewardCompletedRecipe(user, game, Host.Random(), 100, now));
+			Assert.Null(user.Get<BuildingStatus>(20));
+
+			Assert.Same(crafted.Output, Assert.Single(recipes.RewardCompletedRecipes(user, game, Host.Random(), now.AddSeconds(601))));
+			Assert.Equal(20, user.GetBuildingAtLocation(1, 1).ParentStatusId);
+			Assert.Null(user.Get<BuildingStatus>(19));
+			Assert.False(recipes.HaveRecipeInLocation(user, game, Host.Random(), 1, 1));
+		}
+
+		// J31: a recipe without a craft time converts currency at once.
+		[Fact]
+		public void RecipeConvertsCurrencyAtOnce()
+		{
+			Host.StartSlotscraft();
+			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
+			Game game = BuildGame();
+			game.Add(new CurrencyType { Id = 13, Rank = 1 });
+			RecipeType convert = new RecipeType { Id = 101, OutputType = RewardType.Currency, OutputItemId = 13, OutputQuantity = 5 };
+			convert.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 10 });
+			game.Add(convert);
+			User user = NewUser(game);
+			user.Add<CurrencyStatus>(12, 15);
+
+			RecipeWithRewards crafted = recipes.CraftRecipe(user, game, Host.Random(), 101, DateTime.UtcNow);
+
+			Assert.True(crafted.Output.GaveRewards);
+			Assert.Equal(5, user.Quantity<CurrencyStatus>(13));
+			Assert.Equal(5, user.Quantity<CurrencyStatus>(12));
+			Assert.Empty(user.Get<RecipeStatus>(101).Children);
+		}
+
+		// J31: quick completion pays the missing currency in gems and gives the building now.
+		[Fact]
+		public void QuickCompletedRecipeGivesItsOutputNow()
+		{
+			Host.StartSlotscraft();
+			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
+			Game game = BuildGame();
+			User user = NewUser(game);
+			user.Add<CurrencyStatus>(12, 10);
+			user.Add<CurrencyStatus>(1, 5);
+
+			Assert.Equal(1, recipes.GetGemsCostToCompleteRecipe(user, game, 100));
+			List<RecipeOutput> done = recipes.QuickCompleteRecipe(user, game, Host.Random(), 100, 1, 1, true);
+
+			Assert.True(Assert.Single(done).GaveRewards);
+			Assert.Equal(0, user.Quantity<CurrencyStatus>(12));
+			Assert.Equal(4, user.Quantity<CurrencyStatus>(1));
+			Assert.Equal(20, user.GetBuildingAtLocation(1, 1).ParentStatusId);
+			Assert.False(recipes.HaveRecipeInLocation(user, game, Host.Random(), 1, 1));
+		}
+
+		// J31 mistakes: an unknown recipe, too few ingredients, too few gems, a listed-twice
+		// ingredient, too small a crafter, a recipe that is not the spot's next building and a
+		// busy spot; a refused craft leaves the inventory alone.
+		[Fact]
+		public void RecipeIsRefusedWhenItCannotBeCrafted()
+		{
+			Host.StartSlotscraft();
+			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
+			Game game = BuildGame();
+			RecipeType twice = new RecipeType { Id = 102, OutputType = RewardType.Currency, OutputItemId = 12 };
+			twice.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 1 });
+			twice.Children.Add(new Ingredient { Index = 2, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 1 });
+			game.Add(twice);
+			RecipeType master = new RecipeType { Id = 103, OutputType = RewardType.Currency, OutputItemId = 12, BuildingRank = 2 };
+			master.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 1 });
+			game.Add(master);
+			game.Add(new BuildingType { Id = 25, Rank = 1 });
+			game.Add(new BuildingType { Id = 26, Rank = 2, ParentId = 25 });
+			User user = NewUser(game);
+			user.Add<CurrencyStatus>(12, 20);
+			MersenneTwister random = Host.Random();
+
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 999));
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 1));
+			Assert.Null(recipes.CraftRecipe(user, game, random, 100, DateTime.UtcNow, false, 1, 1));
+			Assert.Equal(20, user.Quantity<CurrencyStatus>(12));
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, true, 1, 1));
+			Assert.Null(recipes.QuickCompleteRecipe(user, game, random, 100, 1, 1, true));
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 102));
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 103));
+
+			user.Add<CurrencyStatus>(12, 40);
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 2));
+			recipes.CraftRecipe(user, game, random, 100, DateTime.UtcNow, false, 1, 3);
+			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 3));
+			Assert.True(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 1));
+		}
+	}
+}
