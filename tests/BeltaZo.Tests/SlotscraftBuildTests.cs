@@ -146,5 +146,134 @@ namespace BeltaZo.Tests
 			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 3));
 			Assert.True(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 1));
 		}
+
+		// J32: building 20 replaces starter building 19 at its spot, brings that family's hero,
+		// and pays its hourly currency when collected.
+		[Fact]
+		public void BuildingIsPlacedAndCollected()
+		{
+			Host.StartSlotscraft();
+			BuildingService buildings = ServiceFactory.GetInstance<BuildingService>();
+			Game game = BuildGame();
+			User user = NewUser(game);
+			DateTime now = DateTime.UtcNow;
+
+			BuildingInstance placed = buildings.AddBuildingToUser(game, user, 20, 1, 1, now);
+
+			Assert.Same(placed, user.GetBuildingAtLocation(1, 1));
+			Assert.Equal(20, placed.ParentStatusId);
+			Assert.Equal(now.AddHours(1), placed.CompleteTime);
+			Assert.Null(user.Get<BuildingStatus>(19));
+			Assert.Equal(1, user.Quantity<HeroStatus>(30));
+			Assert.False(buildings.AreAllResourcePlotsReadyToCollect(user, game, RewardType.Currency, 12, now));
+			Assert.True(buildings.AreAllResourcePlotsReadyToCollect(user, game, RewardType.Currency, 12, now.AddHours(2)));
+
+			Assert.Equal(25, buildings.GiveBuildingShortCurrencyAtLocation(user, game, Host.Random(), 1, 1, now.AddHours(2), true));
+			Assert.Equal(25, user.Quantity<CurrencyStatus>(12));
+			Assert.Equal(now.AddHours(3), placed.CompleteTime);
+		}
+
+		// J32 mistakes: an unknown building, zone or location places nothing, and an empty spot
+		// pays nothing.
+		[Fact]
+		public void BuildingIsNotPlacedOrPaidWhereThereIsNone()
+		{
+			Host.StartSlotscraft();
+			BuildingService buildings = ServiceFactory.GetInstance<BuildingService>();
+			Game game = BuildGame();
+			User user = NewUser(game);
+
+			Assert.Null(buildings.AddBuildingToUser(game, user, 21, 1, 1, DateTime.UtcNow));
+			Assert.Null(buildings.AddBuildingToUser(game, user, 20, 2, 1, DateTime.UtcNow));
+			Assert.Null(buildings.AddBuildingToUser(game, user, 20, 1, 3, DateTime.UtcNow));
+			Assert.Equal(19, user.GetBuildingAtLocation(1, 1).ParentStatusId);
+			Assert.Equal(0, buildings.GiveBuildingShortCurrencyAtLocation(user, game, Host.Random(), 1, 3, DateTime.UtcNow, true));
+		}
+
+		// J33: the first hero of a family brings one upgrade currency; its next rank replaces it
+		// and brings none; the information follows the rank held, with its next recipe and spells.
+		[Fact]
+		public void HeroIsGrantedAndRankedUp()
+		{
+			Host.StartSlotscraft();
+			HeroService heroes = ServiceFactory.GetInstance<HeroService>();
+			Game game = BuildGame();
+			game.Get<HeroType>(30).Children.Add(new HeroSpell { Index = 1, EffectType = SpellEffectType.Heal });
+			game.Add(new HeroType { Id = 32, Rank = 2, ParentId = 30, UpgradeCurrencyId = 31 });
+			RecipeType rankUp = new RecipeType { Id = 200, OutputType = RewardType.Hero, OutputItemId = 32 };
+			game.Add(rankUp);
+			User user = NewUser(game);
+
+			HeroStatus granted = heroes.AddHeroToUser(game, user, 30);
+			Assert.Same(user.Get<HeroStatus>(30), granted);
+			Assert.Equal(1, user.Quantity<CurrencyStatus>(31));
+			HeroInformation info = heroes.GetHeroInformation(user, game, 30);
+			Assert.Same(game.Get<HeroType>(30), info.GameItem);
+			Assert.Same(rankUp, info.NextRecipe);
+			Assert.Equal(SpellEffectType.Heal, Assert.Single(info.CastableSpells).EffectType);
+
+			heroes.AddHeroToUser(game, user, 32);
+			Assert.Null(user.Get<HeroStatus>(30));
+			Assert.Equal(1, user.Quantity<HeroStatus>(32));
+			Assert.Equal(1, user.Quantity<CurrencyStatus>(31));
+			Assert.Same(game.Get<HeroType>(32), heroes.GetHeroInformation(user, game, 30).GameItem);
+
+			heroes.AddHeroToUser(game, user, 32, true);
+			Assert.Equal(1, user.Quantity<HeroStatus>(32));
+			Assert.Equal(2, user.Quantity<CurrencyStatus>(31));
+		}
+
+		// J33 mistakes: an unknown hero is neither granted nor described.
+		[Fact]
+		public void UnknownHeroIsRefused()
+		{
+			Host.StartSlotscraft();
+			HeroService heroes = ServiceFactory.GetInstance<HeroService>();
+			Game game = BuildGame();
+			User user = NewUser(game);
+
+			Assert.Null(heroes.AddHeroToUser(game, user, 33));
+			Assert.Null(heroes.GetHeroInformation(user, game, 33));
+			Assert.Null(user.Get<HeroStatus>(33));
+		}
+
+		// J34: granting damage upgrade rank 2 leaves only that rank and keeps the player's
+		// heroes, even hero 7 whose family shares the upgrade's ids.
+		[Fact]
+		public void DamageUpgradeRankReplacesItsOwnRanksOnly()
+		{
+			Host.StartSlotscraft();
+			DamageUpgradeService upgrades = ServiceFactory.GetInstance<DamageUpgradeService>();
+			Game game = new Game();
+			game.Add(new HeroType { Id = 7, Rank = 1 });
+			game.Add(new HeroType { Id = 8, Rank = 2, ParentId = 7 });
+			game.Add(new DamageUpgradeType { Id = 7, Rank = 1, SymbolId = 4, UpgradeCurrencyId = 40 });
+			game.Add(new DamageUpgradeType { Id = 8, Rank = 2, ParentId = 7, SymbolId = 4, UpgradeCurrencyId = 40 });
+			User user = NewUser(game);
+
+			upgrades.AddDamageUpgradeToUser(game, user, 7);
+			Assert.Equal(1, user.Quantity<CurrencyStatus>(40));
+			Assert.Same(game.Get<DamageUpgradeType>(8), upgrades.GetNextSymbolUpgrade(user, game, 4));
+			DamageUpgradeStatus granted = upgrades.AddDamageUpgradeToUser(game, user, 8);
+
+			Assert.Same(granted, Assert.Single(user.GetTypedListCopy<DamageUpgradeStatus>()));
+			Assert.Equal(8, granted.EntityId);
+			Assert.Equal(1, user.Quantity<CurrencyStatus>(40));
+			Assert.Equal(new[] { 1, 7, 77 }, user.GetTypedListCopy<HeroStatus>().ConvertAll(h => h.EntityId));
+			Assert.Null(upgrades.GetNextSymbolUpgrade(user, game, 4));
+		}
+
+		// J34 mistakes: an unknown damage upgrade is not granted.
+		[Fact]
+		public void UnknownDamageUpgradeIsRefused()
+		{
+			Host.StartSlotscraft();
+			DamageUpgradeService upgrades = ServiceFactory.GetInstance<DamageUpgradeService>();
+			Game game = new Game();
+			User user = NewUser(game);
+
+			Assert.Null(upgrades.AddDamageUpgradeToUser(game, user, 9));
+			Assert.Empty(user.GetTypedListCopy<DamageUpgradeStatus>());
+		}
 	}
 }
