@@ -91,7 +91,7 @@ namespace BeltaZo.Tests
 			Assert.Null(extra.GetMonster());
 		}
 
-		// J28 mistakes: an unknown version, a missing user, a hero the player lacks, and a
+		// J28 mistakes: an unknown version, a missing user, an unknown hero, and a
 		// machine building that is not a slot building.
 		[Fact]
 		public void SetupVersionsRefusesBadInput()
