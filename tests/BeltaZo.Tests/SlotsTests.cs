@@ -1,0 +1,263 @@
+using System.Collections.Generic;
+using BeltaZo.Domain;
+using BeltaZo.Domain.Entities.Enums;
+using BeltaZo.Domain.Entities.GameplayData;
+using BeltaZo.Domain.Entities.Slots;
+using BeltaZo.Domain.Entities.UserData;
+using BeltaZo.Domain.Services;
+using BeltaZo.Domain.Services.Slotscraft;
+using CalvaDex.Shared.Infrastructure.Services;
+using Xunit;
+
+namespace BeltaZo.Tests
+{
+	public class SlotsTests
+	{
+		private const int CardTier = 2;
+		private const long CardCost = 200;
+
+		/// <summary>One spin as the host plays it: a card, the machine's data, then the spin.</summary>
+		private class Spin
+		{
+			public Game Game;
+			public User User;
+			public SlotsVersion Version;
+			public ScratchCardData Card;
+			public SlotsData Data;
+			public ScratchCardRewardData Rewards;
+			public SlotsResult Result;
+		}
+
+		[Fact]
+		public void CreateSlotsData_BuildsReelsAndPaysFromTheSymbols()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame(RewardType.Credits);
+			User user = MakeUser(game, true);
+			MersenneTwister random = Host.Random();
+			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.SlotsYesFreeSpins, CardTier, 1, false, random);
+
+			SlotsData data = ServiceFactory.GetInstance<SlotsService>().CreateSlotsData(game, user, card, game.SlotsVersions[0], random);
+
+			Assert.Equal(3, data.Columns);
+			Assert.Equal(3, data.Rows);
+			for (int i = 0; i < data.Columns; i++)
+			{
+				// Counts "3 3 3" put three of each symbol on every reel.
+				Assert.Equal(9, data.Reels[i].Count);
+				Assert.Equal(3, data.Reels[i].FindAll(x => x.SymbolId == 11).Count);
+				Assert.InRange(data.CurrReelIndexes[i], 0, 8);
+			}
+			// Three of symbol 11 pay 50 per 100 bet, so 100 at a cost of 200.
+			Assert.Equal(CardCost, data.CurrentBetAmount);
+			Assert.Equal(100, data.GetPayoutLineFromSymbolId(11).GetWinAmount(2));
+			Assert.Contains(data.WinLines, x => x.WinRows[0] == 1 && x.WinRows[1] == 1 && x.WinRows[2] == 1);
+			Assert.NotEmpty(data.RowWinLines[0]);
+		}
+
+		[Fact]
+		public void CreateSlotsData_WithoutCard_GivesEmptyData()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame(RewardType.Credits);
+			User user = MakeUser(game, true);
+
+			SlotsData data = ServiceFactory.GetInstance<SlotsService>().CreateSlotsData(game, user, null, game.SlotsVersions[0], Host.Random());
+
+			Assert.NotNull(data);
+			Assert.Null(data.Reels);
+		}
+
+		[Fact]
+		public void GetSlotsResult_PaysTheLinesTheReelsShow()
+		{
+			Spin spin = PlaySpin(false, 42);
+
+			long pay = ShownPay(spin);
+			Assert.True(pay > 0);
+			Assert.Equal(3, spin.Result.ReelIndexes.Length);
+			Assert.Equal(spin.Result.ReelIndexes, spin.Data.CurrReelIndexes);
+			Assert.All(spin.Result.FinalPayoutLines, x => Assert.Equal(RewardType.Credits, x.RewardType));
+			Assert.Equal(pay, spin.Rewards.CardReward.RewardAmount);
+			Assert.Equal(RewardType.Credits, spin.Rewards.CardReward.RewardType);
+			Assert.True(spin.Rewards.IsWinner);
+
+			// The same seed gives the same spin.
+			Spin again = PlaySpin(false, 42);
+			Assert.Equal(spin.Result.ReelIndexes, again.Result.ReelIndexes);
+			Assert.Equal(pay, again.Rewards.CardReward.RewardAmount);
+		}
+
+		[Fact]
+		public void GetSlotsResult_InSlotscraft_PaysTheCurrencyTheReelsShow()
+		{
+			Spin spin = PlaySpin(true, 42);
+
+			Assert.IsType<SlotscraftService>(ServiceFactory.GetInstance<SlotsService>());
+			long pay = ShownPay(spin);
+			Assert.True(pay > 0);
+			Assert.Equal(pay, spin.Result.CurrencyQuantities[2]);
+			Assert.Null(spin.Rewards.CardReward);
+		}
+
+		[Fact]
+		public void GetSlotsResult_WithMissingOrMismatchedInput_GivesEmptyResult()
+		{
+			Spin spin = PlaySpin(false, 42);
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+
+			SlotsResult noData = slots.GetSlotsResult(spin.Game, spin.User, null, spin.Version, spin.Card, new ScratchCardRewardData(), null, true, Host.Random());
+			SlotsResult shortIndexes = slots.GetResultFromInitialIndexes(new int[] { 0, 0 }, spin.Game, spin.User, spin.Data, spin.Version, spin.Card, new ScratchCardRewardData(), null, true, Host.Random());
+
+			Assert.Null(noData.ReelIndexes);
+			Assert.Null(noData.FinalPayoutLines);
+			Assert.Null(shortIndexes.ReelIndexes);
+			Assert.Null(shortIndexes.FinalPayoutLines);
+		}
+
+		[Fact]
+		public void GetAssetBundleNames_NamesTheVersionReelsAndFreeSpinsVersion()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame(RewardType.Credits);
+			User user = MakeUser(game, true);
+			SlotsVersion version = game.SlotsVersions[0];
+			version.VersionId = 7;
+			version.ReelPrefab = "Classic";
+			version.SymbolData.Add(new SlotsSymbolData { SymbolId = SlotsService.CustomFreeSpinSymbolId, Extra = "2" });
+			game.SlotsVersions.Add(new SlotsVersion { Id = 2, VersionId = 8, CardType = CardTypes.SlotsYesFreeSpins });
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+
+			List<string> names = slots.GetAssetBundleNames(game, user, Host.Random(), 1);
+
+			Assert.Equal(new List<string> { "Version7.assetBundle", "SlotReelsClassic.assetBundle", "Version8.assetBundle" }, names);
+			Assert.Equal("slots/version7/Symbol12TallFrame.png", SlotsService.GetSlotsSymbolTextureURL(7, 12, 2, "Frame"));
+			Assert.Empty(slots.GetAssetBundleNames(null, user, Host.Random(), 1));
+		}
+
+		[Fact]
+		public void GiveBaseSlotsPayoutsAndUpdateSims_CountsTheSpin()
+		{
+			Spin spin = PlaySpin(false, 42);
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+			SlotsSimulationData sim = new SlotsSimulationData(spin.Data);
+			sim.slotsData = spin.Data;
+
+			slots.GiveBaseSlotsPayoutsAndUpdateSims(sim, spin.Rewards, spin.Result, spin.Data, null, null);
+
+			long pay = spin.Rewards.CardReward.RewardAmount;
+			Assert.Equal(1, sim.PaidSpins);
+			Assert.Equal(1, sim.NumSpinsTaken);
+			Assert.Equal(pay, sim.TotalCredits);
+			Assert.Equal(spin.Result.FinalPayoutLines.Count, sim.TotalPayoutLines);
+			int lines = 0;
+			foreach (KeyValuePair<int, int> win in sim.WinTimes)
+			{
+				// Keys are 1000 times the reels matched plus the symbol id.
+				Assert.Equal(3, win.Key / 1000);
+				lines += win.Value;
+			}
+			Assert.Equal(spin.Result.FinalPayoutLines.Count, lines);
+			Assert.Equal(1, sim.WinSizeCounts[(int)(pay * 4 / CardCost)]);
+		}
+
+		[Fact]
+		public void GiveBaseSlotsPayoutsAndUpdateSims_WithoutResult_CountsNothing()
+		{
+			Spin spin = PlaySpin(false, 42);
+			SlotsSimulationData sim = new SlotsSimulationData(spin.Data);
+
+			ServiceFactory.GetInstance<SlotsService>().GiveBaseSlotsPayoutsAndUpdateSims(sim, spin.Rewards, null, spin.Data, null, null);
+
+			Assert.Equal(0, sim.NumSpinsTaken);
+			Assert.Equal(0, sim.TotalCredits);
+		}
+
+		private static Spin PlaySpin(bool slotscraft, int seed)
+		{
+			if (slotscraft)
+			{
+				Host.StartSlotscraft();
+			}
+			else
+			{
+				Host.StartScratchers();
+			}
+			Spin spin = new Spin();
+			spin.Game = MakeGame(slotscraft ? RewardType.Currency : RewardType.Credits);
+			spin.Version = spin.Game.SlotsVersions[0];
+			if (slotscraft)
+			{
+				spin.Version.ExtraData = new SlotsCraftExtraData();
+			}
+			spin.User = MakeUser(spin.Game, !slotscraft);
+			MersenneTwister random = Host.Random(seed);
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+			spin.Card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(spin.User, spin.Game, CardTypes.SlotsYesFreeSpins, CardTier, spin.Version.Id, false, random);
+			spin.Data = slots.CreateSlotsData(spin.Game, spin.User, spin.Card, spin.Version, random);
+			slots.AfterCreateAllSlotsData(spin.Data, spin.User, spin.Game, random);
+			spin.Rewards = new ScratchCardRewardData();
+			// A winner lines the first reels up on one symbol, so some line pays.
+			spin.Result = slots.GetSlotsResult(spin.Game, spin.User, spin.Data, spin.Version, spin.Card, spin.Rewards, null, true, random);
+			return spin;
+		}
+
+		/// <summary>What the shown reels pay: every win line with three equal symbols pays that
+		/// symbol's three-reel payout, per 100 of the card's cost.</summary>
+		private static long ShownPay(Spin spin)
+		{
+			long pay = 0;
+			int lines = 0;
+			foreach (SlotsWinLine line in spin.Data.WinLines)
+			{
+				int symbol = Shown(spin, 0, line.WinRows[0]);
+				if (Shown(spin, 1, line.WinRows[1]) == symbol && Shown(spin, 2, line.WinRows[2]) == symbol)
+				{
+					pay += spin.Version.GetSymbolDataById(symbol).GetPayout(2) * CardCost / SlotsService.MinSlotsBetAmount;
+					lines++;
+				}
+			}
+			Assert.Equal(lines, spin.Result.FinalPayoutLines.Count);
+			return pay;
+		}
+
+		private static int Shown(Spin spin, int column, int row)
+		{
+			List<SlotsSymbolCell> reel = spin.Data.Reels[column];
+			return reel[(spin.Result.ReelIndexes[column] + row) % reel.Count].SymbolId;
+		}
+
+		private static User MakeUser(Game game, bool ensureInit)
+		{
+			User user = new User();
+			user.CreateNewUser(game);
+			if (ensureInit)
+			{
+				user.EnsureInit(game);
+			}
+			return user;
+		}
+
+		/// <summary>Bet tiers 1 and 2, one slots card and one 3x3 machine whose symbols pay
+		/// only for three in a line, in the given reward type (currency id 2).</summary>
+		private static Game MakeGame(RewardType payType)
+		{
+			Game game = new Game();
+			game.BetTiers = new List<BetTier> { new BetTier { Id = 1, Amount = 100 }, new BetTier { Id = CardTier, Amount = (int)CardCost } };
+			game.ScratchCards = new List<ScratchCardData> { new ScratchCardData { CardType = CardTypes.SlotsYesFreeSpins, CardTier = 0 } };
+			int itemId = payType == RewardType.Currency ? 2 : 0;
+			SlotsVersion version = new SlotsVersion();
+			version.Id = 1;
+			version.CardType = CardTypes.SlotsYesFreeSpins;
+			version.ColumnHeights = "3 3 3";
+			version.SymbolData = new List<SlotsSymbolData>
+			{
+				new SlotsSymbolData { SymbolId = 11, Counts = "3 3 3", Payouts = "0 0 50", RewardType = payType, RewardItemId = itemId },
+				new SlotsSymbolData { SymbolId = 12, Counts = "3 3 3", Payouts = "0 0 20", RewardType = payType, RewardItemId = itemId },
+				new SlotsSymbolData { SymbolId = 13, Counts = "3 3 3", Payouts = "0 0 10", RewardType = payType, RewardItemId = itemId },
+			};
+			game.SlotsVersions = new List<SlotsVersion> { version };
+			return game;
+		}
+	}
+}
