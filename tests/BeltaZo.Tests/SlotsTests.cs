@@ -89,6 +89,33 @@ namespace BeltaZo.Tests
 		}
 
 		[Fact]
+		public void GetResultFromInitialIndexes_LineOfWildsPaysTheWildLine()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame(RewardType.Credits);
+			SlotsVersion version = game.SlotsVersions[0];
+			version.SymbolData.Add(new SlotsSymbolData { SymbolId = SlotsService.SingleWildId, Counts = "1 1 1" });
+			User user = MakeUser(game, true);
+			MersenneTwister random = Host.Random();
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.SlotsYesFreeSpins, CardTier, version.Id, false, random);
+			SlotsData data = slots.CreateSlotsData(game, user, card, version, random);
+			// Every reel stops with its wild on the top row.
+			int[] indexes = new int[3];
+			for (int i = 0; i < 3; i++)
+			{
+				indexes[i] = data.Reels[i].FindIndex(x => x.SymbolId == SlotsService.SingleWildId);
+			}
+
+			SlotsResult result = slots.GetResultFromInitialIndexes(indexes, game, user, data, version, card, new ScratchCardRewardData(), null, false, random);
+
+			// The full-wild line pays a fifth of the bet per 100, so 40 at a cost of 200.
+			SlotsFinalPayoutOnLine wildLine = Assert.Single(result.FinalPayoutLines, x => x.Rows[0] == 0 && x.Rows[1] == 0 && x.Rows[2] == 0);
+			Assert.Equal(SlotsService.FullWildPayoutSymbolId, wildLine.SymbolId);
+			Assert.Equal(40, wildLine.RewardAmount);
+		}
+
+		[Fact]
 		public void GetSlotsResult_InSlotscraft_PaysTheCurrencyTheReelsShow()
 		{
 			Spin spin = PlaySpin(true, 42);

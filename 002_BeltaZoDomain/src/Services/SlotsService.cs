@@ -2525,7 +2525,7 @@ namespace BeltaZo.Domain.Services
 									}
 									SlotsFinalPayoutOnLine fl = new SlotsFinalPayoutOnLine();
 									fl.RewardType = usedPayout.RewardType;
-									fl.RewardAmount = winAmt;
+									fl.RewardAmount = usedPayout.GetWinAmount(i - 1);
 									fl.RewardItemId = usedPayout.RewardItemId;
 									fl.Rows = new int[i];
 									fl.Indexes = new int[i];
