@@ -627,6 +627,7 @@ namespace BeltaZo.Domain.Services
 							}
 							else
 							{
+								newJackpotStatus.JackpotTarget = ProgressiveJackpotStatus.JackpotTargets.Card;
 								listOfValidCards.RemoveAll(x => x.CardType == newJackpotStatus.CardType);
 							}
 						}
