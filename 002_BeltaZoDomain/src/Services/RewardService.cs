@@ -671,7 +671,7 @@ namespace BeltaZo.Domain.Services
 
                         var resultingResult = GiveReward(user, gameData, bonusGameReward, random);
                         if (resultingResult != null && resultingResult.ResultingRewardEntry != null)
-                            this.GiveReward(user, gameData, resultingResult.MainRewardEntry, scratchCardRewardData, random);
+                            this.GiveReward(user, gameData, resultingResult.ResultingRewardEntry, scratchCardRewardData, random);
                     }
                 }
             }
