@@ -17,7 +17,8 @@ namespace BeltaZo.Tests
 		private const CardTypes Type = CardTypes.EmeraldMatchFive;
 
 		// One card that always pays 50 credits at the base bet; tier 1 costs 10, tier 2 costs 20.
-		// The 25-credit prize never wins; it only gives the 50 a two-part split.
+		// The 25-credit prize never wins; it only gives the 50 a second split option, because with
+		// a single option GetRewardSplitsList calls Next(0, 0), which the stand-in random rejects.
 		private static Game MakeGame()
 		{
 			return new Game
@@ -285,7 +286,8 @@ namespace BeltaZo.Tests
 			Assert.Equal(1250, user.PlayerCredits);
 		}
 
-		// J8: null input gives no result; a ticket outside its dates or used up cannot be redeemed.
+		// J8: null input gives no result; a jackpot without a status pays nothing; a ticket
+		// outside its dates or used up cannot be redeemed.
 		[Fact]
 		public void GiveRewardAndCanRedeemTicketRefuseBadInput()
 		{
@@ -301,6 +303,7 @@ namespace BeltaZo.Tests
 			Assert.Null(rewards.GiveReward(user, null, credits, Host.Random()));
 			Assert.Null(rewards.GiveReward(user, game, null, Host.Random()));
 			Assert.Null(rewards.GiveReward(user, game, credits, null));
+			Assert.Equal(10000000L, rewards.GiveProgressiveJackpot(game.ScratchCards[0], user, game));
 			Assert.Equal(1000, user.PlayerCredits);
 
 			Assert.False(links.CanRedeemTicket(new RewardTicket { UniqueId = "Soon", StartDate = DateTime.UtcNow.AddDays(1) }, user));
