@@ -49,8 +49,8 @@ namespace BeltaZo.Domain.Entities.UserData {
    return dataGift == null ? null : new UserGiftStatusEntry {Id = dataGift.Id,CooldownTime = DateTime.MinValue,GiftsRequested = 0,GiftsReceived = 0,GiftsReceivedCooldownTime = DateTime.MinValue};
   }
   /// <summary>
-  /// Within cooldown while the stored time is still ahead of now, assuming GetDifference returns
-  /// the stored time minus now.
+  /// Within cooldown while the stored time is still ahead of now: GetDifference returns now minus
+  /// the stored time, which is then below zero.
   /// </summary>
   public bool IsWithinRequestCooldown() {
    return DateTime.UtcNow.GetDifference(CooldownTime).TotalSeconds < 0;
