@@ -21,7 +21,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 
 			BonusGameResult result = ServiceFactory.GetInstance<BonusGameService>().GenerateResults(BonusGameId, game, user, CardTypes.SlotsYesFreeSpins, BetTierId, 1, Host.Random());
 
@@ -53,7 +53,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 			// Tier 3 bets less than the 2 a bonus game needs.
 			game.BetTiers.Add(new BetTier { Id = 3, Amount = 1 });
 			BonusGameService service = ServiceFactory.GetInstance<BonusGameService>();
@@ -72,7 +72,7 @@ namespace BeltaZo.Tests
 			bonus.MaxNonCreditRewards = "1 1";
 			bonus.NonCreditRewardChance = 1;
 			bonus.Rewards.Add(new BonusGamesReward { Stage = 1, RewardType = RewardType.Currency, RewardChance = 1, RewardAmount = 10, RewardItemId = 2 });
-			User user = MakeUser(game, false);
+			User user = Host.NewUser(game, false);
 
 			BonusGameResult result = ServiceFactory.GetInstance<SlotscraftBonusGameService>().GenerateResults(BonusGameId, game, user, CardTypes.SlotsYesFreeSpins, BetTierId, 1, Host.Random());
 
@@ -81,17 +81,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(RewardType.Currency, reward.RewardType);
 			Assert.Equal(2, reward.RewardItemId);
 			Assert.Equal(2, reward.RewardAmount);
-		}
-
-		private static User MakeUser(Game game, bool ensureInit)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			if (ensureInit)
-			{
-				user.EnsureInit(game);
-			}
-			return user;
 		}
 
 		/// <summary>Bet tiers 1 and 2, one slots card and a two-stage bonus game of one pick on

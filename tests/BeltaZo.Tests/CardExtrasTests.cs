@@ -12,14 +12,6 @@ namespace BeltaZo.Tests
 {
 	public class CardExtrasTests
 	{
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			user.EnsureInit(game);
-			return user;
-		}
-
 		private static Game ExtrasGame()
 		{
 			Game game = new Game();
@@ -38,7 +30,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			Game game = ExtrasGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardData card = new ScratchCardData { CardType = CardTypes.Tiki, CardTier = 2, CosmicChance = 0.5f };
 			card.CharmRewards = new List<RewardEntry> { new RewardEntry { RewardType = RewardType.DailyBonusIncrease, RewardAmount = 50, RewardChance = 1f } };
 			RewardEntry cardWin = new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 200 };
@@ -74,7 +66,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			Game game = ExtrasGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardData card = new ScratchCardData { CardType = CardTypes.Tiki, CardTier = 2 };
 			card.CharmRewards = new List<RewardEntry> { new RewardEntry { RewardType = RewardType.DailyBonusIncrease, RewardAmount = 50, RewardChance = 1f } };
 

@@ -14,14 +14,6 @@ namespace BeltaZo.Tests
 {
 	public class RewardTableAndJackpotTests
 	{
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			user.EnsureInit(game);
-			return user;
-		}
-
 		// J9
 		[Fact]
 		public void RollRewardEntryPicksTheEntryThatOwnsTheRoll()
@@ -29,7 +21,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			RewardService rewards = ServiceFactory.GetInstance<RewardService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			RewardEntry never = new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 100, RewardChance = 0f };
 			RewardEntry always = new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 700, RewardChance = 1f };
 
@@ -45,7 +37,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			RewardService rewards = ServiceFactory.GetInstance<RewardService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Null(rewards.RollRewardEntry(null, user, game, Host.Random()));
 			Assert.Null(rewards.RollRewardEntry(new List<RewardEntry>(), user, game, Host.Random()));
@@ -93,7 +85,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			ProgressiveJackpotService jackpots = ServiceFactory.GetInstance<ProgressiveJackpotService>();
 			Game game = JackpotGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			jackpots.InitProgJackpots(user, game, Host.Random());
 			jackpots.InitProgJackpots(user, game, Host.Random());
@@ -127,7 +119,7 @@ namespace BeltaZo.Tests
 			ListLog log = Host.StartScratchers();
 			ProgressiveJackpotService jackpots = ServiceFactory.GetInstance<ProgressiveJackpotService>();
 			Game game = JackpotGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Equal(0, jackpots.GetCurrentJackpotAmount(99, user, game));
 			Assert.Equal(0, jackpots.GetCurrentJackpotAmount(5, user, game));
@@ -147,7 +139,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardData card = new ScratchCardData { CardType = CardTypes.Tiki, CardCost = 100 };
 			ScratchCardRewardData rewards = new ScratchCardRewardData();
 
@@ -180,7 +172,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardRewardData rewards = new ScratchCardRewardData();
 
 			cards.SetupRegularSpinWheel(null, rewards, user, game, Host.Random());

@@ -48,21 +48,13 @@ namespace BeltaZo.Tests
 			};
 		}
 
-		private static User MakeUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			user.EnsureInit(game);
-			return user;
-		}
-
 		// J4-J7: get a tier-2 card, buy it, scratch it and pay it out.
 		[Fact]
 		public void PlayCardPaysOutItsWin()
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			ScratchSummary summary = new ScratchSummary();
 
@@ -106,7 +98,7 @@ namespace BeltaZo.Tests
 			template.HighRollerCardPrefab = "HRTiki";
 			template.CharmId = 5;
 			template.HighRollerCharmId = 15;
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 
 			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.HRTiki, 2, 0, false, Host.Random());
 
@@ -122,7 +114,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 
 			Assert.Null(cards.GetCard(user, null, Type, 2, 0, false, Host.Random()));
@@ -137,9 +129,9 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User poor = MakeUser(game);
+			User poor = Host.NewUser(game, true);
 			poor.PlayerCredits = 19;
-			User freePlayer = MakeUser(game);
+			User freePlayer = Host.NewUser(game, true);
 			freePlayer.PlayerCardFreePlays[Type.ToString() + 2] = 1;
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 
@@ -160,7 +152,7 @@ namespace BeltaZo.Tests
 			{
 				new RewardEntry { RewardType = RewardType.ProgressiveJackpot, RewardAmount = 1, RewardChance = 1f },
 			};
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			ScratchCardData card = cards.GetCard(user, game, Type, 2, 0, false, Host.Random());
 
@@ -180,7 +172,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			ScratchCardRewardData data = new ScratchCardRewardData { CardType = Type, CardTier = 2, CardRolledExp = new List<long> { 5, 7 } };
 
 			ServiceFactory.GetInstance<RewardService>().GiveAllCardRewards(user, game, null, data, Host.Random(), null);
@@ -201,7 +193,7 @@ namespace BeltaZo.Tests
 			{
 				new MysteryBoxReward { Id = 3, Rewards = new List<RewardEntry> { new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 25, RewardChance = 1f } } },
 			};
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			BonusGameResult bonusGame = new BonusGameResult();
 			bonusGame.GlobalRewards.Add(new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 40 });
 			bonusGame.GlobalRewards.Add(new RewardEntry { RewardType = RewardType.Experience, RewardAmount = 3 });
@@ -237,7 +229,7 @@ namespace BeltaZo.Tests
 				new LobbyItemGroup { Id = 1, RequiredKeys = 0, LobbyItems = new List<LobbyItem>() },
 				new LobbyItemGroup { Id = 2, RequiredKeys = 5, LobbyItems = new List<LobbyItem>() },
 			};
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			RewardService rewards = ServiceFactory.GetInstance<RewardService>();
 			MersenneTwister random = Host.Random();
 
@@ -268,7 +260,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			RewardTicket ticket = new RewardTicket
 			{
 				UniqueId = "T1",
@@ -293,7 +285,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame();
-			User user = MakeUser(game);
+			User user = Host.NewUser(game, true);
 			user.RedeemedRewardTickets = new List<RedeemedTicketEntry> { new RedeemedTicketEntry { RewardTicketId = "Used", TimesRedeemed = 2 } };
 			RewardService rewards = ServiceFactory.GetInstance<RewardService>();
 			DeepLinkingService links = ServiceFactory.GetInstance<DeepLinkingService>();

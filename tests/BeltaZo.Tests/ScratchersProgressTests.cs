@@ -15,14 +15,6 @@ namespace BeltaZo.Tests
 {
 	public class ScratchersProgressTests
 	{
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			user.EnsureInit(game);
-			return user;
-		}
-
 		private static Game CraftingGame()
 		{
 			Game game = new Game();
@@ -48,7 +40,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			CraftingService crafting = ServiceFactory.GetInstance<CraftingService>();
 			Game game = CraftingGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			crafting.CollectRecipeIngredient(1, 2, user, game);
 			crafting.CollectRecipeIngredient(2, user, game);
@@ -73,7 +65,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			CraftingService crafting = ServiceFactory.GetInstance<CraftingService>();
 			Game game = CraftingGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			crafting.CollectRecipeIngredient(1, 3, user, game);
 			Assert.Equal(2, user.RecipeIngredients[1]);
@@ -107,7 +99,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			LuckService luck = ServiceFactory.GetInstance<LuckService>();
 			Game game = LuckGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			luck.InitializeLuck(null, user, game, Host.Random());
 
@@ -134,7 +126,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			LuckService luck = ServiceFactory.GetInstance<LuckService>();
 			Game game = LuckGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Equal(0, luck.GetLuckRolls(null, game, Host.Random()));
 			Assert.Equal(0, luck.GetLuckRolls(user, null, Host.Random()));
@@ -154,7 +146,7 @@ namespace BeltaZo.Tests
 			FTUEService ftue = ServiceFactory.GetInstance<FTUEService>();
 			Game game = new Game();
 			game.FTUEStepList = new List<FTUEStep> { new FTUEStep { FTUEStepType = "LobbySelection", Active = true, Weight = 1f } };
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			FTUELoadFlow flow = new FTUELoadFlow { TypeWeight = 1, FTUELoadType = "ScratchFirst", ScratchWeight = 1 };
 
 			Assert.Same(flow, ftue.GetFTUELoadFlow(new List<FTUELoadFlow> { flow }, user, Host.Random()));
@@ -175,7 +167,7 @@ namespace BeltaZo.Tests
 			ListLog log = Host.StartScratchers();
 			FTUEService ftue = ServiceFactory.GetInstance<FTUEService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Null(ftue.GetFTUELoadFlow(null, user, Host.Random()));
 			Assert.Contains("FTUELoadFlowList is null", log.Messages);
@@ -196,7 +188,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			RetentionService retention = ServiceFactory.GetInstance<RetentionService>();
 			Game game = new Game { RetentionCollectTime = 1440, RetentionResetTime = 4320 };
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			user.FriendCount = 5;
 			user.PlayerExperience = game.GetExperienceNeededToLevel(5);
 			user.RetentionCalendarCollected = DateTime.UtcNow.AddDays(-2);
@@ -216,7 +208,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			RetentionService retention = ServiceFactory.GetInstance<RetentionService>();
 			Game game = new Game { RetentionCollectTime = 1440, RetentionResetTime = 4320 };
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			user.RetentionCalendarCollected = DateTime.UtcNow.AddDays(-10);
 
 			Assert.Equal(0, retention.GetFacebookFriendCredits(null, game));
@@ -246,7 +238,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			VIPService vip = ServiceFactory.GetInstance<VIPService>();
 			Game game = VipGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			user.PlayerCurrentVIPLevel = 2;
 			user.AddToCharms(40, 9, 1, -1);
 			user.PlayerActiveCoinID = 40;
@@ -278,7 +270,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			VIPService vip = ServiceFactory.GetInstance<VIPService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Equal(1f, vip.GetCreditPackageMultipler(game, user));
 			Assert.Equal("1x", vip.GetCreditPackageMultiplerText(game, user));
@@ -305,7 +297,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			StoreService store = ServiceFactory.GetInstance<StoreService>();
 			Game game = StoreGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 			user.PlayerCurrentVIPLevel = 2;
 			long credits = user.PlayerCredits;
 
@@ -324,7 +316,7 @@ namespace BeltaZo.Tests
 			Host.StartScratchers();
 			StoreService store = ServiceFactory.GetInstance<StoreService>();
 			Game game = StoreGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, true);
 
 			Assert.Equal(0, store.GetCreditsPackageScaledAmount("", game, user, true));
 			Assert.Equal(0, store.GetCreditsPackageScaledAmount("unknown", game, user, true));

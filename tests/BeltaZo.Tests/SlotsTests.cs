@@ -33,7 +33,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame(RewardType.Credits);
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 			MersenneTwister random = Host.Random();
 			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.SlotsYesFreeSpins, CardTier, 1, false, random);
 
@@ -60,7 +60,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame(RewardType.Credits);
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 
 			SlotsData data = ServiceFactory.GetInstance<SlotsService>().CreateSlotsData(game, user, null, game.SlotsVersions[0], Host.Random());
 
@@ -95,7 +95,7 @@ namespace BeltaZo.Tests
 			Game game = MakeGame(RewardType.Credits);
 			SlotsVersion version = game.SlotsVersions[0];
 			version.SymbolData.Add(new SlotsSymbolData { SymbolId = SlotsService.SingleWildId, Counts = "1 1 1" });
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 			MersenneTwister random = Host.Random();
 			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
 			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.SlotsYesFreeSpins, CardTier, version.Id, false, random);
@@ -147,7 +147,7 @@ namespace BeltaZo.Tests
 		{
 			Host.StartScratchers();
 			Game game = MakeGame(RewardType.Credits);
-			User user = MakeUser(game, true);
+			User user = Host.NewUser(game, true);
 			SlotsVersion version = game.SlotsVersions[0];
 			version.VersionId = 7;
 			version.ReelPrefab = "Classic";
@@ -217,7 +217,7 @@ namespace BeltaZo.Tests
 			{
 				spin.Version.ExtraData = new SlotsCraftExtraData();
 			}
-			spin.User = MakeUser(spin.Game, !slotscraft);
+			spin.User = Host.NewUser(spin.Game, !slotscraft);
 			MersenneTwister random = Host.Random(seed);
 			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
 			spin.Card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(spin.User, spin.Game, CardTypes.SlotsYesFreeSpins, CardTier, spin.Version.Id, false, random);
@@ -252,17 +252,6 @@ namespace BeltaZo.Tests
 		{
 			List<SlotsSymbolCell> reel = spin.Data.Reels[column];
 			return reel[(spin.Result.ReelIndexes[column] + row) % reel.Count].SymbolId;
-		}
-
-		private static User MakeUser(Game game, bool ensureInit)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			if (ensureInit)
-			{
-				user.EnsureInit(game);
-			}
-			return user;
 		}
 
 		/// <summary>Bet tiers 1 and 2, one slots card and one 3x3 machine whose symbols pay

@@ -33,13 +33,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			return user;
-		}
-
 		// J28: a battle machine for the version's monster, with the user's chosen hero.
 		[Fact]
 		public void SetupVersionsBuildsABattleMachine()
@@ -47,7 +40,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SetupSlotMachineService setup = ServiceFactory.GetInstance<SetupSlotMachineService>();
 			Game game = BattleGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.CurrentHeroes = new List<int> { 7 };
 
 			SlotsVersion[] versions = setup.SetupVersions(user, game, 10, Host.Random());
@@ -79,7 +72,7 @@ namespace BeltaZo.Tests
 			game.Add(new HeroType { Id = 7, Rank = 1, BuildingTypeId = 19 });
 			CurrencyType wood = new CurrencyType { Id = 12, Rank = 1 };
 			game.Add(wood);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			SlotsVersion[] versions = setup.SetupVersions(user, game, 20, Host.Random());
 
@@ -101,7 +94,7 @@ namespace BeltaZo.Tests
 			Game game = BattleGame();
 			game.SlotsVersions.Add(new SlotsVersion { Id = 20, SymbolData = new List<SlotsSymbolData>() });
 			game.Add(new BuildingType { Id = 19, Rank = 1, Purpose = BuildingPurpose.Crafter, EntityTypeId = RewardType.SlotMachine, EntityItemId = 20 });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Null(setup.SetupVersions(user, game, 11, Host.Random()));
 			Assert.Null(setup.SetupVersions(null, game, 10, Host.Random()));
@@ -119,7 +112,7 @@ namespace BeltaZo.Tests
 			SetupSlotMachineService setup = ServiceFactory.GetInstance<SetupSlotMachineService>();
 			Game game = BattleGame();
 			game.Add(new SpawnTable { Id = 1, InternalName = "GemsPerThousandCurrency", Children = new List<IChildGameItem> { new SpawnItem { Index = 1, MinQuantity = 40 } } });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 2000);
 			List<int> heroes = new List<int> { 7 };
 
@@ -154,7 +147,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SetupSlotMachineService setup = ServiceFactory.GetInstance<SetupSlotMachineService>();
 			Game game = BattleGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Equal(100000, setup.GetGemsCostForBattle(game, null, 3, null));
 			Assert.Equal(100000, setup.GetGemsCostToContinueBattle(game, user, new SlotsData(user, game, Host.Random(), 1, 0, null, null, null, null), 3, null));
@@ -177,7 +170,7 @@ namespace BeltaZo.Tests
 				new MonsterSpell { Index = 1, EffectType = SpellEffectType.Damage },
 				new MonsterSpell { Index = 2, EffectType = SpellEffectType.ComboMeter, RewardType = RewardType.Currency, Extra = "12 12 12", Payouts = "0 5 10" },
 			};
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.CurrentHeroes = new List<int> { 7 };
 			SlotsVersion[] versions = setup.SetupVersions(user, game, 10, Host.Random());
 			SlotsData data = new SlotsData(user, game, Host.Random(), 1, 0, null, "3 3 3", versions[0], null);
@@ -212,7 +205,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SpellService spells = ServiceFactory.GetInstance<SpellService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			SlotsData data = new SlotsData(user, game, Host.Random(), 1, 0, null, null, null, null) { ExtraData = new SlotsCraftExtraData() };
 			BaseSpell damage = new HeroSpell { EffectType = SpellEffectType.Damage, ManaCost = 2 };
 			BaseSpell heal = new HeroSpell { EffectType = SpellEffectType.Heal };
@@ -253,7 +246,7 @@ namespace BeltaZo.Tests
 			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
 			Game game = new Game();
 			ZoneLobbyPipData spot = MonsterSpot(game);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			MonsterInformation info = monsters.ProcessMonsterAtLocation(game, user, Host.Random(), spot);
 
@@ -279,7 +272,7 @@ namespace BeltaZo.Tests
 			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
 			Game game = new Game();
 			ZoneLobbyPipData spot = MonsterSpot(game);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Null(monsters.ProcessMonsterAtLocation(game, user, Host.Random(), new ZoneLobbyPipData { ZoneType = spot.ZoneType, ZoneLocation = spot.ZoneLocation }));
 			spot.ZoneType.ZonePurpose = ZonePurpose.DailyInstance;
@@ -311,7 +304,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
 			Game game = ChestGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			MonsterLoot loot = monsters.GetChestAndGiveInitialRewards(user, game, Host.Random(), 3);
 
@@ -343,7 +336,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			MonsterService monsters = ServiceFactory.GetInstance<MonsterService>();
 			Game game = ChestGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			for (int i = 0; i < 4; i++)
 			{
 				monsters.GetChestAndGiveInitialRewards(user, game, Host.Random(), 3);

@@ -31,13 +31,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			return user;
-		}
-
 		// J31: the upgrade recipe takes its ingredients, holds the spot while it runs, and once
 		// done gives the new building at that spot.
 		[Fact]
@@ -46,7 +39,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
 			Game game = BuildGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 50);
 			DateTime now = DateTime.UtcNow;
 
@@ -77,7 +70,7 @@ namespace BeltaZo.Tests
 			RecipeType convert = new RecipeType { Id = 101, OutputType = RewardType.Currency, OutputItemId = 13, OutputQuantity = 5 };
 			convert.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 10 });
 			game.Add(convert);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 15);
 
 			RecipeWithRewards crafted = recipes.CraftRecipe(user, game, Host.Random(), 101, DateTime.UtcNow);
@@ -95,7 +88,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
 			Game game = BuildGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 10);
 			user.Add<CurrencyStatus>(1, 5);
 
@@ -127,7 +120,7 @@ namespace BeltaZo.Tests
 			game.Add(master);
 			game.Add(new BuildingType { Id = 25, Rank = 1 });
 			game.Add(new BuildingType { Id = 26, Rank = 2, ParentId = 25 });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 20);
 			MersenneTwister random = Host.Random();
 
@@ -155,7 +148,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			BuildingService buildings = ServiceFactory.GetInstance<BuildingService>();
 			Game game = BuildGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			DateTime now = DateTime.UtcNow;
 
 			BuildingInstance placed = buildings.AddBuildingToUser(game, user, 20, 1, 1, now);
@@ -181,7 +174,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			BuildingService buildings = ServiceFactory.GetInstance<BuildingService>();
 			Game game = BuildGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Null(buildings.AddBuildingToUser(game, user, 21, 1, 1, DateTime.UtcNow));
 			Assert.Null(buildings.AddBuildingToUser(game, user, 20, 2, 1, DateTime.UtcNow));
@@ -202,7 +195,7 @@ namespace BeltaZo.Tests
 			game.Add(new HeroType { Id = 32, Rank = 2, ParentId = 30, UpgradeCurrencyId = 31 });
 			RecipeType rankUp = new RecipeType { Id = 200, OutputType = RewardType.Hero, OutputItemId = 32 };
 			game.Add(rankUp);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			HeroStatus granted = heroes.AddHeroToUser(game, user, 30);
 			Assert.Same(user.Get<HeroStatus>(30), granted);
@@ -230,7 +223,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			HeroService heroes = ServiceFactory.GetInstance<HeroService>();
 			Game game = BuildGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Null(heroes.AddHeroToUser(game, user, 33));
 			Assert.Null(heroes.GetHeroInformation(user, game, 33));
@@ -249,7 +242,7 @@ namespace BeltaZo.Tests
 			game.Add(new HeroType { Id = 8, Rank = 2, ParentId = 7 });
 			game.Add(new DamageUpgradeType { Id = 7, Rank = 1, SymbolId = 4, UpgradeCurrencyId = 40 });
 			game.Add(new DamageUpgradeType { Id = 8, Rank = 2, ParentId = 7, SymbolId = 4, UpgradeCurrencyId = 40 });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			upgrades.AddDamageUpgradeToUser(game, user, 7);
 			Assert.Equal(1, user.Quantity<CurrencyStatus>(40));
@@ -270,7 +263,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			DamageUpgradeService upgrades = ServiceFactory.GetInstance<DamageUpgradeService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.Null(upgrades.AddDamageUpgradeToUser(game, user, 9));
 			Assert.Empty(user.GetTypedListCopy<DamageUpgradeStatus>());

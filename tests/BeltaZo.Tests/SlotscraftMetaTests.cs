@@ -20,7 +20,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SlotscraftVIPService vip = ServiceFactory.GetInstance<SlotscraftVIPService>();
 			Game game = VipGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			long points = vip.GetStatusPointsFromPrice(user, game, 4.99f);
 			vip.AddStatusPoints(user, game, points);
@@ -39,7 +39,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SlotscraftVIPService vip = ServiceFactory.GetInstance<SlotscraftVIPService>();
 			Game game = VipGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			vip.AddStatusPoints(user, game, 0);
 			Assert.Equal(0, vip.GetUserVIPStatus(user, game).StatusPoints);
@@ -59,7 +59,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			WheelService wheels = ServiceFactory.GetInstance<WheelService>();
 			Game game = WheelGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 11, 50);
 
 			Assert.True(wheels.CanSpinWheel(game, user, 1, 11));
@@ -79,7 +79,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			WheelService wheels = ServiceFactory.GetInstance<WheelService>();
 			Game game = WheelGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 11, 29);
 			user.Get<WheelStatus>(2, true);
 
@@ -97,7 +97,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			TravelingMerchantService merchant = ServiceFactory.GetInstance<TravelingMerchantService>();
 			Game game = MerchantGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 13, 35);
 
 			MersenneTwister random = Host.Random();
@@ -129,7 +129,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			TravelingMerchantService merchant = ServiceFactory.GetInstance<TravelingMerchantService>();
 			Game game = MerchantGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 13, 15);
 
 			Assert.False(merchant.PurchaseResources(user, game, Offer(3, 14, 1)));
@@ -150,7 +150,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			GiftingService gifting = ServiceFactory.GetInstance<GiftingService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			DateTime now = new DateTime(2024, 1, 1, 12, 0, 0, DateTimeKind.Utc);
 
 			gifting.UpdateGiftingStatus(user, game, now);
@@ -174,7 +174,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			GiftingService gifting = ServiceFactory.GetInstance<GiftingService>();
 			Game game = new Game();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.False(gifting.CanCollectGift(null, game, DateTime.UtcNow));
 			Assert.Equal(0, gifting.GetRemainingGiftsToCollect(user, null));
@@ -187,7 +187,7 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			PushNotificationProcessingService pushes = ServiceFactory.GetInstance<PushNotificationProcessingService>();
 			Game game = PushGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			DateTime now = new DateTime(2024, 1, 1, 12, 0, 0, DateTimeKind.Utc);
 
 			List<PushNotificationType> fired = pushes.ProcessPushNotificationTrigger(game, user, PushNotificationTriggerLocation.Global, now);
@@ -211,19 +211,12 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			PushNotificationProcessingService pushes = ServiceFactory.GetInstance<PushNotificationProcessingService>();
 			Game game = PushGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			pushes.SchedulePushNotification(game, user, 9, DateTime.UtcNow);
 			pushes.CancelPushNotification(game, user, 1);
 
 			Assert.Empty(user.GetTypedListCopy<PushNotificationStatus>());
-		}
-
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			return user;
 		}
 
 		private static Game VipGame()

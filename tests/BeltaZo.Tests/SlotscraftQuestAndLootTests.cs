@@ -24,7 +24,7 @@ namespace BeltaZo.Tests
 			tracker.BaseRewardMultiplier = 2;
 			game.Add(tracker);
 			game.Add(Table(1, "InstantRewards", Item(RewardType.Currency, 11, 50, 50, 1, false)));
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			quests.RefreshDailyQuestList(game, user, random);
@@ -67,7 +67,7 @@ namespace BeltaZo.Tests
 				pooled.AlwaysAvailable = false;
 				game.Add(pooled);
 			}
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			// One quest always, five of the six from the pool.
@@ -89,7 +89,7 @@ namespace BeltaZo.Tests
 			QuestType quest = Quest(1, "KillThree", QuestObjectiveType.Kill, RewardType.Monster, 3);
 			quest.QuestGroup = QuestGroup.Timed;
 			game.Add(quest);
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			quests.AddQuest(user, quest, 1, 2);
@@ -111,7 +111,7 @@ namespace BeltaZo.Tests
 			QuestService quests = ServiceFactory.GetInstance<QuestService>();
 			Game game = new Game();
 			game.Add(Quest(1, "KillThree", QuestObjectiveType.Kill, RewardType.Monster, 3));
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.LastQuestRefreshTime = quests.GetQuestStartTime();
 
 			quests.RefreshDailyQuestList(game, user, Host.Random());
@@ -129,7 +129,7 @@ namespace BeltaZo.Tests
 			SpawnService spawns = ServiceFactory.GetInstance<SpawnService>();
 			Game game = new Game();
 			game.Add(Table(5, "Chest", Item(RewardType.Currency, 11, 10, 10, 1, true), Item(RewardType.Currency, 12, 3, 3, 0.5, false)));
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 
 			Assert.True(spawns.RollAndGiveRewards(user, game, Host.Random(), 5, 2));
 
@@ -145,7 +145,7 @@ namespace BeltaZo.Tests
 			SpawnService spawns = ServiceFactory.GetInstance<SpawnService>();
 			Game game = new Game();
 			game.Add(Table(5, "Chest", Item(RewardType.Currency, 11, 10, 10, 1, true)));
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			Assert.Empty(spawns.RollImmediate(user, game, random, 6));
@@ -163,7 +163,7 @@ namespace BeltaZo.Tests
 			Game game = new Game();
 			game.Add(new CurrencyType { Id = 11, Rank = 2, InternalName = "Stone" });
 			game.Add(Table(1, "GemsPerThousandCurrency", Item(RewardType.Currency, 0, 20, 20, 1, false), Item(RewardType.Currency, 0, 40, 40, 1, false)));
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 11, 500);
 
 			Assert.Equal(100.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 3000), 3);
@@ -178,7 +178,7 @@ namespace BeltaZo.Tests
 			CurrencyService currencies = ServiceFactory.GetInstance<CurrencyService>();
 			Game game = new Game();
 			game.Add(new CurrencyType { Id = 11, Rank = 2, InternalName = "Stone" });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			user.Add(RewardType.Currency, 11, 500);
 
 			Assert.Equal(0.0, currencies.GetSingleCurrencyGemsCost(user, game, 12, 3000));
@@ -194,7 +194,7 @@ namespace BeltaZo.Tests
 			Game game = HeroGame();
 			game.Add(new CurrencyType { Id = 11, Rank = 3 });
 			game.Add(new CurrencyType { Id = 12, Rank = 2 });
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			Assert.Equal(2, entities.GetNextRankObject<HeroType, HeroStatus>(user, game, 1).Id);
@@ -224,19 +224,12 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			EntityService entities = ServiceFactory.GetInstance<EntityService>();
 			Game game = HeroGame();
-			User user = NewUser(game);
+			User user = Host.NewUser(game, false);
 			MersenneTwister random = Host.Random();
 
 			Assert.False(entities.CanGetMore(user, game, random, RewardType.Hero, 1));
 			Assert.False(entities.CanGetMore(null, game, random, RewardType.Hero, 2));
 			Assert.True(entities.CanGetMore(user, game, random, RewardType.Hero, 1, 0));
-		}
-
-		private static User NewUser(Game game)
-		{
-			User user = new User();
-			user.CreateNewUser(game);
-			return user;
 		}
 
 		private static void MoveBackADay(User user)

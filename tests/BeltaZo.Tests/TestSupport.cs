@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using BeltaZo.Domain;
+using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Log;
+using BeltaZo.Domain.Entities.UserData;
 using BeltaZo.Domain.Services;
 using BeltaZo.Domain.Services.Slotscraft;
 using CalvaDex.Shared.Infrastructure.Services;
@@ -41,6 +43,21 @@ namespace BeltaZo.Tests
 			SlotsCraftSetup.SetupServices();
 			ServiceFactory.GetInstance<ScratchCardService>().ClearCardCache();
 			return log;
+		}
+
+		/// <summary>
+		/// A new player as the host makes one; the scratchers host also calls EnsureInit itself,
+		/// while in Slotscraft CreateNewUser reaches it through SlotscraftUserDataService.
+		/// </summary>
+		public static User NewUser(Game game, bool ensureInit)
+		{
+			User user = new User();
+			user.CreateNewUser(game);
+			if (ensureInit)
+			{
+				user.EnsureInit(game);
+			}
+			return user;
 		}
 
 		public static MersenneTwister Random(int seed = 42)
