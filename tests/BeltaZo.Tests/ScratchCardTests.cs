@@ -17,8 +17,8 @@ namespace BeltaZo.Tests
 		private const CardTypes Type = CardTypes.EmeraldMatchFive;
 
 		// One card that always pays 50 credits at the base bet; tier 1 costs 10, tier 2 costs 20.
-		// The 25-credit prize never wins; it only gives the 50 a second split option, because with
-		// a single option GetRewardSplitsList calls Next(0, 0), which the stand-in random rejects.
+		// The 25-credit prize never wins; it only gives the 50 a second split option, so the win is
+		// split in parts.
 		private static Game MakeGame()
 		{
 			return new Game
