@@ -278,6 +278,28 @@ namespace BeltaZo.Tests
 			Assert.Equal(1250, user.PlayerCredits);
 		}
 
+		// J8: a random charm comes from the game's card charms, as a whole charm or a piece.
+		[Fact]
+		public void GiveRandomCharmGrantsACardCharm()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame();
+			game.UseCharms = true;
+			game.ScratchCards[0].CharmId = 30;
+			game.ScratchCards.Add(new ScratchCardData { CardType = CardTypes.Tiki, CharmId = 40 });
+			game.Charms = new Charms { CharmsList = new List<Charm> { new Charm { CharmId = 30, CharmGroupId = 3 }, new Charm { CharmId = 40, CharmGroupId = 4 } } };
+			User user = Host.NewUser(game, true);
+			RewardService rewards = ServiceFactory.GetInstance<RewardService>();
+
+			RewardEntry whole = rewards.GiveRandomCharm(user, game, Host.Random(), false);
+			RewardEntry piece = rewards.GiveRandomCharm(user, game, Host.Random(), true);
+
+			Assert.Contains(whole.RewardItemId, new[] { 30, 40 });
+			Assert.Equal(1, user.PlayerCoins[whole.RewardItemId]);
+			Assert.Equal(RewardType.CharmPiece, piece.RewardType);
+			Assert.Equal(1, user.PlayerCoinPieces[piece.RewardItemId]);
+		}
+
 		// J8: null input gives no result; a jackpot without a status pays nothing; a ticket
 		// outside its dates or used up cannot be redeemed.
 		[Fact]

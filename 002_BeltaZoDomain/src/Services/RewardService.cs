@@ -48,6 +48,12 @@ namespace BeltaZo.Domain.Services
                 return null;
 
             var cards = new List<Charm>();
+            foreach (int charmId in gameData.GetCurrentRandomCharmList(user))
+            {
+                Charm charm = gameData.GetCharmById(charmId);
+                if (charm != null)
+                    cards.Add(charm);
+            }
 
             return cards;
         }
