@@ -28,7 +28,8 @@ namespace CalvaDex.Shared.Infrastructure.Services
 		}
 
 		/// <summary>
-		/// Returns the instance registered under T. A service class that no setup injected is made with
+		/// Returns the instance registered under T, else one registered under another type that derives
+		/// from the class T (as the Slotscraft setup registers its bonus game and VIP services). A service class that no setup injected is made with
 		/// its parameterless constructor and kept; an interface or abstract type nobody injected gives null.
 		/// </summary>
 		public static T GetInstance<T>()
@@ -41,6 +42,13 @@ namespace CalvaDex.Shared.Infrastructure.Services
 					return (T)instance;
 				}
 				Type type = typeof(T);
+				foreach (object registered in instances.Values)
+				{
+					if (type.IsClass && type.IsInstanceOfType(registered))
+					{
+						return (T)registered;
+					}
+				}
 				if (type.IsInterface || type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null)
 				{
 					return default(T);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BeltaZo.Domain;
+using BeltaZo.Domain.Entities.BonusGame;
 using BeltaZo.Domain.Entities.Enums;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Slots;
@@ -127,6 +128,29 @@ namespace BeltaZo.Tests
 			Assert.Null(spin.Rewards.CardReward);
 		}
 
+		// A chest line on a machine with a custom bonus game plays it; in Slotscraft the setup's
+		// bonus game service pays a tenth of low currency ids.
+		[Fact]
+		public void GetSlotsResult_InSlotscraft_PlaysTheCustomBonusGameTheSlotscraftWay()
+		{
+			Game game = MakeGame(RewardType.ChestProgress);
+			game.SlotsVersions[0].SymbolData.Add(new SlotsSymbolData { SymbolId = SlotsService.CustomBonusGameId, Counts = "0 0 0", Payouts = "0 0 0", Extra = "5" });
+			BonusGamesData bonus = new BonusGamesData { Id = 5, MinFillSize = "3", MaxFillSize = "3", MaxSelect = "1", MaxWhammy = "0", MaxNonCreditRewards = "1", NonCreditRewardChance = 1 };
+			bonus.Rewards = new List<BonusGamesReward>
+			{
+				new BonusGamesReward { Stage = 1, RewardType = RewardType.Credits, RewardChance = 1, RewardAmount = 3 },
+				new BonusGamesReward { Stage = 1, RewardType = RewardType.Currency, RewardChance = 1, RewardAmount = 10, RewardItemId = 2 },
+			};
+			game.BonusGames = new List<BonusGamesData> { bonus };
+
+			Spin spin = PlaySpin(true, 42, game);
+
+			// 10 per 100 bet is 20 at a bet of 200, and a tenth of that is 2.
+			RewardEntry reward = Assert.Single(spin.Rewards.BonusGameResult.StageResults[0].CurrentRewards);
+			Assert.Equal(RewardType.Currency, reward.RewardType);
+			Assert.Equal(2, reward.RewardAmount);
+		}
+
 		[Fact]
 		public void GetSlotsResult_WithMissingOrMismatchedInput_GivesEmptyResult()
 		{
@@ -200,7 +224,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, sim.TotalCredits);
 		}
 
-		private static Spin PlaySpin(bool slotscraft, int seed)
+		private static Spin PlaySpin(bool slotscraft, int seed, Game game = null)
 		{
 			if (slotscraft)
 			{
@@ -211,7 +235,7 @@ namespace BeltaZo.Tests
 				Host.StartScratchers();
 			}
 			Spin spin = new Spin();
-			spin.Game = MakeGame(slotscraft ? RewardType.Currency : RewardType.Credits);
+			spin.Game = game ?? MakeGame(slotscraft ? RewardType.Currency : RewardType.Credits);
 			spin.Version = spin.Game.SlotsVersions[0];
 			if (slotscraft)
 			{
