@@ -79,6 +79,19 @@ namespace BeltaZo.Tests
 			{
 				Assert.Throws<ProtoException>(() => new ProtoSerializer().Deserialize(stream, null, typeof(LobbyItem)));
 			}
+			AssertRefusedAtTop((FlashSaleScreenType)10);
+			AssertRefusedAtTop((SaleButtonColor)5);
+			AssertRefusedAtTop((LuckType)9);
+		}
+
+		/// <summary>An enum written or read on its own, as field 1, refuses a number outside its table.</summary>
+		private static void AssertRefusedAtTop<TEnum>(TEnum outside) where TEnum : struct, Enum
+		{
+			Assert.Throws<ProtoException>(() => new ProtoSerializer().Serialize(new MemoryStream(), outside));
+			using (MemoryStream stream = new MemoryStream(new byte[] { 0x08, Convert.ToByte(outside) }))
+			{
+				Assert.Throws<ProtoException>(() => new ProtoSerializer().Deserialize(stream, null, typeof(TEnum)));
+			}
 		}
 
 		[Fact]

@@ -69,6 +69,8 @@ namespace BeltaZo.Tests
 				new SlotsVersion { Id = 20, SymbolData = new List<SlotsSymbolData> { new SlotsSymbolData { SymbolId = 1, RewardType = RewardType.Currency, RewardItemId = 12 } } },
 			};
 			game.Add(new BuildingType { Id = 19, Rank = 1, Purpose = BuildingPurpose.Slot, EntityTypeId = RewardType.SlotMachine, EntityItemId = 20 });
+			// Hero 5 belongs to no building; building 19 has no parent, so it is not 19's hero.
+			game.Add(new HeroType { Id = 5, Rank = 1 });
 			game.Add(new HeroType { Id = 7, Rank = 1, BuildingTypeId = 19 });
 			CurrencyType wood = new CurrencyType { Id = 12, Rank = 1 };
 			game.Add(wood);

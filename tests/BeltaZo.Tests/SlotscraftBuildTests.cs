@@ -102,6 +102,25 @@ namespace BeltaZo.Tests
 			Assert.False(recipes.HaveRecipeInLocation(user, game, Host.Random(), 1, 1));
 		}
 
+		// J31: quick completion of a craft already running at the spot charges its gem price once.
+		[Fact]
+		public void QuickCompletingARunningRecipeChargesItsGems()
+		{
+			Host.StartSlotscraft();
+			RecipeService recipes = ServiceFactory.GetInstance<RecipeService>();
+			Game game = BuildGame();
+			User user = Host.NewUser(game, false);
+			user.Add<CurrencyStatus>(12, 30);
+			user.Add<CurrencyStatus>(1, 5);
+			recipes.CraftRecipe(user, game, Host.Random(), 100, DateTime.UtcNow, false, 1, 1);
+
+			Assert.Equal(1, recipes.GetGemsCostToCompleteRecipe(user, game, 100));
+			Assert.True(Assert.Single(recipes.QuickCompleteRecipe(user, game, Host.Random(), 100, 1, 1, true)).GaveRewards);
+
+			Assert.Equal(4, user.Quantity<CurrencyStatus>(1));
+			Assert.Equal(20, user.GetBuildingAtLocation(1, 1).ParentStatusId);
+		}
+
 		// J31 mistakes: an unknown recipe, too few ingredients, too few gems, a listed-twice
 		// ingredient, too small a crafter, a recipe that is not the spot's next building and a
 		// busy spot; a refused craft leaves the inventory alone.

@@ -53,6 +53,33 @@ namespace BeltaZo.Tests
 			Assert.Equal(200, user.Quantity(RewardType.Currency, 11));
 		}
 
+		// J37: an objective this event does not match is skipped, and a quest of several
+		// objectives is reported, and counted as a daily, once the event that finishes it comes.
+		[Fact]
+		public void QuestsOfSeveralObjectivesProgressEachAndFinish()
+		{
+			Host.StartSlotscraft();
+			QuestService quests = ServiceFactory.GetInstance<QuestService>();
+			Game game = new Game();
+			QuestType twoMonsters = Quest(1, "KillFiveAndSix", QuestObjectiveType.Kill, RewardType.Monster, 2);
+			((QuestObjective)twoMonsters.Children[0]).EntityItemId = 5;
+			twoMonsters.Children.Add(new QuestObjective { Id = 11, Index = 2, ObjectiveType = QuestObjectiveType.Kill, EntityType = RewardType.Monster, EntityItemId = 6, Amount = 2 });
+			game.Add(twoMonsters);
+			QuestType killAndCraft = Quest(3, "KillAndCraft", QuestObjectiveType.Kill, RewardType.Monster, 1);
+			killAndCraft.Children.Add(new QuestObjective { Id = 13, Index = 2, ObjectiveType = QuestObjectiveType.Craft, EntityType = RewardType.Recipe, Amount = 1 });
+			game.Add(killAndCraft);
+			game.Add(Quest(2, QuestService.CompleteQuests, QuestObjectiveType.CompleteQuest, RewardType.Quest, 5));
+			User user = Host.NewUser(game, false);
+			MersenneTwister random = Host.Random();
+			quests.RefreshDailyQuestList(game, user, random);
+
+			Assert.Empty(quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 6, 2, 0, random));
+			Assert.Equal(2, user.Get<QuestStatus>(1).GetTypedChildAtIndex<ObjectiveStatus>(2).CurrentQuantity);
+			Assert.Equal(1, Assert.Single(quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 2, 0, random)).QuestType.Id);
+			Assert.Equal(3, Assert.Single(quests.AddQuestProgress(user, game, QuestObjectiveType.Craft, RewardType.Recipe, 100, 1, 0, random)).QuestType.Id);
+			Assert.Equal(2, user.Get<QuestStatus>(2).GetTypedChildAtIndex<ObjectiveStatus>(1).CurrentQuantity);
+		}
+
 		// J37
 		[Fact]
 		public void RandomDailiesComeBackTheNextDay()
@@ -168,6 +195,8 @@ namespace BeltaZo.Tests
 
 			Assert.Equal(100.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 3000), 3);
 			Assert.Equal(120.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 3000, true), 3);
+			// 200 missing at 40 per thousand is exactly 8, which the callers' rounding up keeps at 8.
+			Assert.Equal(8.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 700));
 		}
 
 		// J39

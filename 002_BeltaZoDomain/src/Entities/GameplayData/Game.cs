@@ -2395,7 +2395,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 				return null;
 			}
 
-			return heroList.FirstOrDefault(x => x.Rank == 1 && (x.BuildingTypeId == building.Id || x.BuildingTypeId == building.ParentId));
+			return heroList.FirstOrDefault(x => x.Rank == 1 && (x.BuildingTypeId == building.Id || (building.ParentId > 0 && x.BuildingTypeId == building.ParentId)));
 		}
 
 		public BuildingType GetBuildingForSlotsVersion(int slotsDatabaseId)

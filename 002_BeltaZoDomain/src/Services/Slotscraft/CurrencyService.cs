@@ -327,8 +327,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
             long amountToBuy = requiredAmount - currentAmount;
             // The price is per thousand units. For example, buying 2500 units at 40 per thousand
             // costs 2.5 × 40 = 100 gems.
-            double amountOfTens = amountToBuy / 1000f;
-            double gemsCost = amountOfTens * gemCostPerThousandCurrency;
+            double gemsCost = amountToBuy * (double)gemCostPerThousandCurrency / 1000;
             return gemsCost;
         }
 

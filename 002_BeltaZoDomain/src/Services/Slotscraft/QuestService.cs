@@ -532,11 +532,10 @@ namespace BeltaZo.Domain.Services.Slotscraft
                     continue;
                 }
 
-                // addedProgress stays true only if every objective of the quest has the matching
-                // type, entity and item, and reaches its Amount. It is true only when this event
-                // finishes the whole quest. One non-matching objective leaves progress already
-                // added to other objectives, but the quest is not reported.
-                bool addedProgress = true;
+                // addedProgress is set when this event adds progress to an objective of the
+                // matching type, entity and item; objectives that do not match are skipped. The
+                // quest is reported when this event added progress and it is now complete.
+                bool addedProgress = false;
                 List<QuestObjective> objectives = questType.GetChildListCopy<QuestObjective>();
                 if (objectives != null)
                 {
@@ -550,35 +549,25 @@ namespace BeltaZo.Domain.Services.Slotscraft
                             {
                                 if (!(objective.EntityType == rewardType))
                                 {
-                                    addedProgress = false;
-                                    break;
+                                    continue;
                                 }
 
                                 // if the item id is specified, and the item doesn't match, continue on
                                 if (objective.EntityItemId > 0 && !(objective.EntityItemId == entityTypeId))
                                 {
-                                    addedProgress = false;
-                                    break;
+                                    continue;
                                 }
 
                                 objectiveStatus.CurrentQuantity += amount;
+                                addedProgress = true;
                                 // Progress is capped at Amount. For example, with Amount 10 and
                                 // current 8, adding 5 stores 10, not 13.
                                 if (objectiveStatus.CurrentQuantity >= objective.Amount) objectiveStatus.CurrentQuantity = objective.Amount;
-                                else addedProgress = false;
                             }
-                            else
-                            {
-                                addedProgress = false;
-                            }
-                        }
-                        else
-                        {
-                            addedProgress = false;
                         }
                     }
                 }
-                if (addedProgress)
+                if (addedProgress && questStatus.IsComplete(game))
                 {
                     // if the quest is a daily quest, update the tracker value
                     if (questType.QuestGroup == Entities.Enums.QuestGroup.Daily) completedQuestCount++;

@@ -430,22 +430,22 @@ namespace BeltaZo.Domain.Services.Slotscraft
 		{
 			if(user == null || game == null || random == null) return null;
 			
-			// The gem charge here happens before the craft path runs. CraftRecipe is then also
-			// called with useGems, so the two charges are separate.
+			// The gem balance is checked here for both paths. A craft already running at the
+			// location is charged here; otherwise CraftRecipe, called with useGems, charges it.
+			var gemAmount = 0;
 			if(useGems)
 			{
-				var gemAmount = GetGemsCostToCompleteRecipe(user, game, recipeId);
+				gemAmount = GetGemsCostToCompleteRecipe(user, game, recipeId);
 				
 				if(gemAmount > 0)
 				{
 					if(user.Quantity(RewardType.Currency, 1) < gemAmount) return null;
 				}
-				
-				user.Add<CurrencyStatus>(1, -gemAmount);
 			}
 
 			if(HaveRecipeInLocation(user, game, random, zoneId, zoneLocationId))
 			{
+				if(gemAmount > 0) user.Remove(RewardType.Currency, 1, gemAmount);
 				// If the spot is already busy, DateTime.MaxValue as the current time makes every
 				// output of this recipe due, whatever its CompleteTime.
 				return RewardCompletedRecipe(user, game, random, recipeId, DateTime.MaxValue);

@@ -390,28 +390,52 @@ using BeltaZo.Domain.Entities.DeepLinks;
 
 		private static void Write(FlashSaleScreenType obj, ProtoWriter dest)
 		{
-			// Written like CardTypes: its own field 1 header, then the raw integer.
+			// Written like CardTypes: its own field 1 header, then the integer; only 0 to 9 is
+			// accepted, and Read uses the same bounds.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32((int)obj, dest);
+			int number = (int)obj;
+			if (number >= 0 && number <= 9)
+			{
+				ProtoWriter.WriteInt32(number, dest);
+				return;
+			}
+			ProtoWriter.ThrowEnumException(dest, (object)obj);
 		}
 
 		private static FlashSaleScreenType Read(FlashSaleScreenType obj, ProtoReader source)
 		{
-			// The value is cast without validation; any integer is accepted.
-			return (FlashSaleScreenType)source.ReadInt32();
+			int number = source.ReadInt32();
+			if (number >= 0 && number <= 9)
+			{
+				return (FlashSaleScreenType)number;
+			}
+			source.ThrowEnumException(typeof(FlashSaleScreenType), number);
+			return default(FlashSaleScreenType);
 		}
 
 		private static void Write(SaleButtonColor obj, ProtoWriter dest)
 		{
-			// Written like CardTypes: its own field 1 header, then the raw integer.
+			// Written like CardTypes: its own field 1 header, then the integer; only 0 to 4 is
+			// accepted, and Read uses the same bounds.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32((int)obj, dest);
+			int number = (int)obj;
+			if (number >= 0 && number <= 4)
+			{
+				ProtoWriter.WriteInt32(number, dest);
+				return;
+			}
+			ProtoWriter.ThrowEnumException(dest, (object)obj);
 		}
 
 		private static SaleButtonColor Read(SaleButtonColor obj, ProtoReader source)
 		{
-			// The value is cast without validation; any integer is accepted.
-			return (SaleButtonColor)source.ReadInt32();
+			int number = source.ReadInt32();
+			if (number >= 0 && number <= 4)
+			{
+				return (SaleButtonColor)number;
+			}
+			source.ThrowEnumException(typeof(SaleButtonColor), number);
+			return default(SaleButtonColor);
 		}
 
 		private static void Write(RewardType obj, ProtoWriter dest)
@@ -429,15 +453,27 @@ using BeltaZo.Domain.Entities.DeepLinks;
 
 		private static void Write(LuckType obj, ProtoWriter dest)
 		{
-			// Written like CardTypes: its own field 1 header, then the raw integer.
+			// Written like CardTypes: its own field 1 header, then the integer; only 0 to 8 is
+			// accepted, and Read uses the same bounds.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32((int)obj, dest);
+			int number = (int)obj;
+			if (number >= 0 && number <= 8)
+			{
+				ProtoWriter.WriteInt32(number, dest);
+				return;
+			}
+			ProtoWriter.ThrowEnumException(dest, (object)obj);
 		}
 
 		private static LuckType Read(LuckType obj, ProtoReader source)
 		{
-			// The value is cast without validation; any integer is accepted.
-			return (LuckType)source.ReadInt32();
+			int number = source.ReadInt32();
+			if (number >= 0 && number <= 8)
+			{
+				return (LuckType)number;
+			}
+			source.ThrowEnumException(typeof(LuckType), number);
+			return default(LuckType);
 		}
 
 		private static void Write(DeepLinkData obj, ProtoWriter dest)
