@@ -279,20 +279,9 @@ namespace BeltaZo.Domain.Services.Slotscraft
             if (game == null || user == null)
                 return null;
 
-            BuildingType btype = game.Get<BuildingType>(buildingTypeId);
-            if (btype == null)
-                return null;
-
-            List<HeroType> heroTypes = game.GetTypedListCopy<HeroType>();
-            if (heroTypes == null)
-                return null;
-
             // A building can match either directly or through its parent. Only a first-rank hero
             // is accepted.
-            HeroType heroType = heroTypes.FirstOrDefault(x=>
-                                                        (x.BuildingTypeId == btype.Id ||
-                                                        ( btype.ParentId > 0 && x.BuildingTypeId == btype.ParentId )) &&
-                                                        x.Rank==1);
+            HeroType heroType = game.GetBaseHeroForBuilding(buildingTypeId);
             if (heroType == null)
                 return null;
 
