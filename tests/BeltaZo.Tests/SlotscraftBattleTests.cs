@@ -84,6 +84,11 @@ namespace BeltaZo.Tests
 			Assert.Equal(7, Assert.Single(extra.Heroes).EntityItemId);
 			Assert.Same(wood, Assert.Single(extra.Currencies));
 			Assert.Null(extra.GetMonster());
+
+			// The game's own machine keeps no player's extra data, so the next player gets only its own hero.
+			Assert.Null(game.GetSlotsByDatabaseId(20).ExtraData);
+			versions = setup.SetupVersions(Host.NewUser(game, false), game, 20, Host.Random());
+			Assert.Equal(7, Assert.Single(versions[0].ExtraData.Heroes).EntityItemId);
 		}
 
 		// J28 mistakes: an unknown version, a missing user, an unknown hero, and a

@@ -521,9 +521,11 @@ namespace BeltaZo.Domain.Services.Slotscraft
 
 			SlotsVersion versionForFreeSpins = game.GetFreeSpinsVersionByDatabaseId(vers.Id);
 			if (versionForFreeSpins == null) {
-				// Unlike the battle path, a free spins template found here is used without
-				// copying, and its extra data is then replaced with the shared one.
 				versionForFreeSpins = SlotsVersion.MakeCopy(vers);
+			} else {
+				// As in the battle path, a free spins template found here is copied before its
+				// extra data is replaced with the shared one, so the game's own version stays as it is.
+				versionForFreeSpins = SlotsVersion.MakeCopy(versionForFreeSpins);
 			}
 			versionForFreeSpins.ExtraData = vers.ExtraData;
 			versions[1] = versionForFreeSpins;
