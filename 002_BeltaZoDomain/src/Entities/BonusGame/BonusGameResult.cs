@@ -93,8 +93,8 @@ namespace BeltaZo.Domain.Entities.BonusGame
         }
 
         /// <summary>
-        /// Stage lists come from each stage's own filter, so a stage's ExtraRewards are included
-        /// whatever their type. Global rewards are filtered by type here.
+        /// Stage lists come from each stage's own filter, which leaves out credits from its current
+        /// and extra rewards alike. Global rewards are filtered by type here.
         /// </summary>
         public List<RewardEntry> GetNonCreditRewards()
         {

@@ -119,14 +119,16 @@ namespace BeltaZo.Domain.Entities.BonusGame
                     }
                 }
             }
-            // Unlike CurrentRewards, ExtraRewards are added without a type check, so credit
-            // entries there show up as non-credit rewards as well as being counted by
+            // As with CurrentRewards, credit entries in ExtraRewards are left to
             // GetCreditReward.
             if (ExtraRewards != null)
             {
                 foreach (RewardEntry entry in ExtraRewards)
                 {
-                    nonCreditRewards.Add(entry);
+                    if (entry.RewardType != Entities.Enums.RewardType.Credits)
+                    {
+                        nonCreditRewards.Add(entry);
+                    }
                 }
             }
             return nonCreditRewards;
