@@ -164,7 +164,7 @@ namespace BeltaZo.Domain.Entities.BonusGame
         if(result == null || result.Count < 1 )
           return ( stageNum - 1 );
         }
-      return 0;
+      return ( MaxStage - 1 );
       }
 
     /// <summary>
