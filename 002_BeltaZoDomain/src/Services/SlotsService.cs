@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using BeltaZo.Domain.Entities.GameplayData;
 using BeltaZo.Domain.Entities.Enums;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using CalvaDex.Shared.Infrastructure.Services;
@@ -5001,11 +5002,11 @@ namespace BeltaZo.Domain.Services
 				string[] split = largeSymbol.Extra.Split(new char[] { ' ' });
 				if (split.Length > 0)
 				{
-					float.TryParse(split[0], out wildDropChance);
+					float.TryParse(split[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out wildDropChance);
 				}
 				if (split.Length > 1)
 				{
-					float.TryParse(split[1], out chance);
+					float.TryParse(split[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out chance);
 				}
 				if (split.Length > 2)
 				{

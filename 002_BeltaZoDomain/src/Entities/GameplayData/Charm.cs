@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using ProtoBuf;
 using BeltaZo.Domain.Entities.Enums;
 
@@ -202,7 +203,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
             // Uses the local cardType, which was just assigned to CardType, so the gem perks
             // resolve to this charm's card.
             Perk1.m_Type = ParsePerkType(csvData[index, 21], cardType);
-            Perk1.m_Value = Single.Parse(csvData[index, 22]);
+            Perk1.m_Value = Single.Parse(csvData[index, 22], CultureInfo.InvariantCulture);
             Perk1.m_PerkWeight = Int32.Parse(csvData[index, 23]);
             Perk1.m_PerkLockedOnCharm = GetBoolFromString(csvData[index, 24]);
             Perk1.m_PerkLockedToHomeGame = GetBoolFromString(csvData[index, 25]);
@@ -217,14 +218,14 @@ namespace BeltaZo.Domain.Entities.GameplayData
             Perk1.m_Name = csvData[index, 43];
             // A missing or bad rating leaves 0 rather than throwing, unlike the other number
             // columns.
-            Single.TryParse(csvData[index, 44], out Perk1.m_PerkRating);
+            Single.TryParse(csvData[index, 44], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Perk1.m_PerkRating);
             Perk1.m_PerkIcon = csvData[index, 45];
             CharmItem.m_Perks.Add(Perk1);
 
             var Perk2 = new Perk(true);
             Perk2.Initialize();
             Perk2.m_Type = ParsePerkType(csvData[index, 28], cardType);
-            Perk2.m_Value = Single.Parse(csvData[index, 29]);
+            Perk2.m_Value = Single.Parse(csvData[index, 29], CultureInfo.InvariantCulture);
             Perk2.m_PerkWeight = Int32.Parse(csvData[index, 30]);
             Perk2.m_PerkLockedOnCharm = GetBoolFromString(csvData[index, 31]);
             Perk2.m_PerkLockedToHomeGame = GetBoolFromString(csvData[index, 32]);
@@ -235,14 +236,14 @@ namespace BeltaZo.Domain.Entities.GameplayData
             Perk2.m_Description = csvData[index, 33];
             Perk2.m_CharmPerkIncreaseNextLevel = GetBoolFromString(csvData[index, 34]);
             Perk2.m_Name = csvData[index, 46];
-            Single.TryParse(csvData[index, 47], out Perk2.m_PerkRating);
+            Single.TryParse(csvData[index, 47], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Perk2.m_PerkRating);
             Perk2.m_PerkIcon = csvData[index, 48];
             CharmItem.m_Perks.Add(Perk2);
 
             var Perk3 = new Perk(true);
             Perk3.Initialize();
             Perk3.m_Type = ParsePerkType(csvData[index, 35], cardType);
-            Perk3.m_Value = Single.Parse(csvData[index, 36]);
+            Perk3.m_Value = Single.Parse(csvData[index, 36], CultureInfo.InvariantCulture);
             Perk3.m_PerkWeight = Int32.Parse(csvData[index, 37]);
             Perk3.m_PerkLockedOnCharm = GetBoolFromString(csvData[index, 38]);
             Perk3.m_PerkLockedToHomeGame = GetBoolFromString(csvData[index, 39]);
@@ -256,7 +257,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
             CharmItem.m_CardLootPrefab = csvData[index, 42];
 
             Perk3.m_Name = csvData[index, 49];
-            Single.TryParse(csvData[index, 50], out Perk3.m_PerkRating);
+            Single.TryParse(csvData[index, 50], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Perk3.m_PerkRating);
             Perk3.m_PerkIcon = csvData[index, 51];
             CharmItem.m_Perks.Add(Perk3);
 
