@@ -54,7 +54,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 			// position.
 			for (int index = 1; index < charm.CharmItem.m_Perks.Count; index++)
 			{
-				Perk perkByType = nextCharm.CharmItem.GetPerkByType(nextCharm.CharmItem.m_Perks[index].m_Type);
+				Perk perkByType = nextCharm.CharmItem.GetPerkByType(charm.CharmItem.m_Perks[index].m_Type);
 				if (perkByType != null)
 				{
 					if (perkByType.m_Value != charm.CharmItem.m_Perks[index].m_Value)
