@@ -200,6 +200,8 @@ namespace BeltaZo.Tests
 			List<LobbyItemIdentifier> unlocked = game.GetNextUnlockedLobbyItems(4, user.KeysCollected, user.IsFTUELobby);
 
 			Assert.Equal(2, lobbies);
+			// Without first-time groups, a first-time player counts the regular ones.
+			Assert.Equal(game.GetCurrentLobbyLevelOffset(3, false), game.GetCurrentLobbyLevelOffset(3, true));
 			LobbyItemIdentifier item = Assert.Single(unlocked);
 			Assert.Equal(2, item.LobbyItemGroupId);
 			Assert.Equal(21, item.LobbyItemId);

@@ -586,7 +586,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 				//Make sure we're in a level range
 				if (QuickSales[i].MinLevel > 0 || QuickSales[i].MaxLevel > 0)
 				{
-					if (QuickSales[i].MinLevel > userLevel || QuickSales[i].MaxLevel < userLevel)
+					if (QuickSales[i].MinLevel > userLevel || (QuickSales[i].MaxLevel > 0 && QuickSales[i].MaxLevel < userLevel))
 					{
 						if (logSales)
 							logService.Log("GetCurrentValidQuickSales - Level range not appropriate  " + QuickSales[i].Id, LogLevel.Error);
@@ -996,6 +996,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 		//Grab the amount of experience needed to get to the specific level specified
 		private static Dictionary<int, long> _levelExpCache = new Dictionary<int, long>();
 		private static object _levelExpCacheLock = new object();
+		private static Game _levelExpCacheOwner;
 
 		/// <summary>
 		/// Experience totals are on the scaled economy, ten times the baked values. A baked level
@@ -1017,6 +1018,12 @@ namespace BeltaZo.Domain.Entities.GameplayData
 				// checkCache false, so it computes the value without taking the lock again.
 				lock (_levelExpCacheLock)
 				{
+					if (_levelExpCacheOwner != this)
+					{
+						_levelExpCache.Clear();
+						_levelExpCacheOwner = this;
+					}
+
 					if (_levelExpCache.ContainsKey(level))
 					{
 						return _levelExpCache[level];
@@ -1999,6 +2006,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 			LobbyItemGroup topLobbyItemGroup;
 
 			//This is the offset as well
+			isFTUE = isFTUE && FTUELobbyItemGroups != null && FTUELobbyItemGroups.Count > 0;
 			if (isFTUE)
 				topLobbyItemGroup = FTUELobbyItemGroups.Find(x => x.IsTopLobby == true);
 			else
@@ -2028,6 +2036,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 
 			//We'll start at the middle group
 			LobbyItemGroup topLobbyItemGroup;
+			isFTUE = isFTUE && FTUELobbyItemGroups != null && FTUELobbyItemGroups.Count > 0;
 			if (isFTUE)
 				topLobbyItemGroup = FTUELobbyItemGroups.Find(x => x.IsTopLobby == true);
 			else
@@ -2053,6 +2062,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 		public int GetCurrentLobbyTotalLevels(int currentLobbyItemGroupId, bool isFTUE)
 		{
 			LobbyItemGroup topLobbyItemGroup;
+			isFTUE = isFTUE && FTUELobbyItemGroups != null && FTUELobbyItemGroups.Count > 0;
 			if (isFTUE)
 				topLobbyItemGroup = FTUELobbyItemGroups.Find(x => x.IsTopLobby == true);
 			else
