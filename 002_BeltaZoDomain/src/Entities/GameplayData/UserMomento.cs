@@ -81,7 +81,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
                 {
                     CollectionSets.Add(new UserCollectionSet
                     {
-                        CollectedItem = collectionSet.CollectedItem.ToList(),
+                        CollectedItem = collectionSet.CollectedItem?.ToList(),
                         CollectionSetId = collectionSet.CollectionSetId
                     });
                 }
