@@ -1170,15 +1170,16 @@ namespace BeltaZo.Domain.Entities.Slots
                     }
                     continue;
                 }
+                double lineEV = 0;
                 for (int j = 0; j < 7; ++j)
                 {
-                    EV += payoutLine.GetSingleReelOverallChance(j) * payoutLine.Win1;
+                    lineEV += payoutLine.GetSingleReelOverallChance(j) * payoutLine.Win1;
                 }
 
-                // This division sits inside the loop, so the EV gathered from earlier payout lines
-                // is divided again for every later line that has Win1 >= 1. Lines with Win1 < 1
-                // skip it through the continue above. WinLines must be non-null here.
-                EV = EV / WinLines.Count;
+                // Only this line's own EV is divided by the win line count before it is added.
+                // Lines with Win1 < 1 skip it through the continue above. WinLines must be
+                // non-null here.
+                EV += lineEV / WinLines.Count;
             }
 
             return EV;
