@@ -594,18 +594,17 @@ public sealed partial class ProtoSerializer : TypeModel {
                         // TryReadFieldHeader then consumes following headers only while they carry
                         // this same field number, so a run of consecutive elements is gathered in
                         // one pass. If the run is broken by another field, the case runs again
-                        // later and appends the rest.
+                        // later and its values replace the earlier ones.
                         readCount = b.FieldNumber;
                         do
                         {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    // New values are appended after the existing ones, never replacing them. With
-                    // an existing array of 2 and 3 values read, the result has 5 elements, in the
-                    // order [old0, old1, new0, new1, new2]. Deserializing into an object that
-                    // already holds data therefore grows its arrays.
-                    readCount = arr?.Length ?? 0;
+                    // The member is marked OverwriteList, so the values read replace the array
+                    // the object held, such as the seven zeros the constructor makes, instead of
+                    // being appended to it.
+                    readCount = 0;
                     // A fresh array is allocated on every pass. This keeps the array the object
                     // previously held unchanged, even though it is no longer assigned.
                     var arr2 = new double[readCount + lst.Count];
@@ -647,7 +646,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {
@@ -685,7 +684,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {
@@ -724,7 +723,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {
@@ -761,7 +760,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {
@@ -798,7 +797,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {
@@ -835,7 +834,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = arr?.Length ?? 0;
+                    readCount = 0;
                     var arr2 = new double[readCount + lst.Count];
                     if(readCount != 0)
                     {

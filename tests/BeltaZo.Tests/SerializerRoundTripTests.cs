@@ -75,9 +75,13 @@ namespace BeltaZo.Tests
 			game.QuickSales = new List<QuickSaleItem> { new QuickSaleItem { Id = 14, QuickSaleId = 2, ScreenName = "Flash", MinLevel = 5, StartTime = new DateTime(2024, 1, 2, 0, 0, 0, DateTimeKind.Utc) } };
 			game.Promos = new PromoData { QuickSaleId = 2, QuickSales = new List<QuickSaleData> { new QuickSaleData { Id = 2, SaleProductId = "sale_2", SalePrice = 1.99f, SaleAmount = 5000 } } };
 
+			SlotsPayoutLine line = new SlotsPayoutLine(5) { SymbolId = 8, Win3 = 20 };
+			line.SetSingleReelOverallChance(2, 0.25);
+
 			Game read = RoundTrip(game);
 
 			AssertSameData(game, read, "Game");
+			AssertSameData(line, RoundTrip(line), "SlotsPayoutLine");
 		}
 
 		[Fact]

@@ -75,13 +75,13 @@ namespace BeltaZo.Domain.Entities.Slots
         [ProtoMember( 25 )]
         public int Reel7;
 
-        [ProtoMember( 26 )] public double[] SingleReelNoWildChances;
-        [ProtoMember( 27 )] public double[] SingleReelOverallChances;
-        [ProtoMember( 28 )] public double[] ExpectedValues;
-        [ProtoMember( 29 )] public double[] CumulativeReelChances;
-        [ProtoMember( 30 )] public double[] CumulativeEVMultipliers;
-        [ProtoMember( 31 )] public double[] NoParentCumulativeEVMultipliers;
-        [ProtoMember( 32 )] public double[] SingleReelEVMultiplier;
+        [ProtoMember( 26, OverwriteList = true )] public double[] SingleReelNoWildChances;
+        [ProtoMember( 27, OverwriteList = true )] public double[] SingleReelOverallChances;
+        [ProtoMember( 28, OverwriteList = true )] public double[] ExpectedValues;
+        [ProtoMember( 29, OverwriteList = true )] public double[] CumulativeReelChances;
+        [ProtoMember( 30, OverwriteList = true )] public double[] CumulativeEVMultipliers;
+        [ProtoMember( 31, OverwriteList = true )] public double[] NoParentCumulativeEVMultipliers;
+        [ProtoMember( 32, OverwriteList = true )] public double[] SingleReelEVMultiplier;
 
         [ProtoMember( 33 )]
         public int RewardItemId { get; set; }
@@ -430,10 +430,9 @@ namespace BeltaZo.Domain.Entities.Slots
             for( int i = 0; i < count; i++ )
             {
                 var val = GetWinAmount( i ).ToString();
-                // PadRight's argument is the total width, not the amount of padding. "1234"
-                // becomes PadRight(4), so it gets no padding, and longer numbers shrink the column
-                // instead of widening it.
-                sb.Append( ( i + 1 ) + ":" + val.PadRight( 8 - val.Length ) + " " );
+                // PadRight's argument is the total width, not the amount of padding, so every
+                // value fills an eight-character column and longer numbers widen it.
+                sb.Append( ( i + 1 ) + ":" + val.PadRight( 8 ) + " " );
             }
 
             sb.Append( "ReelCount:   " );
