@@ -665,14 +665,15 @@ namespace BeltaZo.Domain.Entities.Slots
             if (data.PayoutLines == null)
                 return;
             
+            var addedIds = new HashSet<int>();
             foreach (var pay in data.PayoutLines)
             {
                 if (pay.RewardType != RewardType.Currency)
                     continue;
                 // The first payout line for a currency already adds the full EV for that currency
-                // id, so later lines with the same id are skipped to avoid counting it twice. This
-                // also skips ids that a free spin data pass has already added.
-                if (dict.ContainsKey(pay.RewardItemId))
+                // id, so later lines with the same id in this data are skipped to avoid counting it
+                // twice.
+                if (!addedIds.Add(pay.RewardItemId))
                     continue; //skip it - we'll grab pure currency type values below
                 AddToDict(dict, pay.RewardItemId, scale * data.GetOverallExpectedValuePerLine(RewardType.Currency, pay.RewardItemId) * data.WinLines.Count);
             }
