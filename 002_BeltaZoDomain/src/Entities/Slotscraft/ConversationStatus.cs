@@ -28,6 +28,9 @@ namespace BeltaZo.Domain.Entities.Slotscraft
             if (zoneTypeId <= 0)
                 return;
 
+            if (TimesCompletedPerLocation == null)
+                return;
+
             // iterate through our dictionary
             // checking to make sure we are within
             // passed in zone type
