@@ -113,7 +113,7 @@ namespace BeltaZo.Domain.Entities.Slotscraft
             }
 
             //reset at start of new day.
-            if (daysNow >= EndTime)
+            if (daysNow >= EndTime && StartTime <= EndTime)
             {
                 now = DateTime.UtcNow;
                 now = now.Date;
