@@ -1639,6 +1639,7 @@ namespace BeltaZo.Domain.Entities.UserData
         {
             Type t = typeof(T);
             // The bucket key is the type Name, matching GetList.
+            if (SlotsCraftData == null) return;
             SlotsCraftData.Remove(t.Name);
         }
 
