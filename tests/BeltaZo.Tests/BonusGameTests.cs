@@ -61,6 +61,9 @@ namespace BeltaZo.Tests
 			Assert.Null(service.GenerateResults(99, game, user, CardTypes.SlotsYesFreeSpins, BetTierId, 1, Host.Random()));
 			Assert.Null(service.GenerateResults(BonusGameId, game, user, (CardTypes)1, BetTierId, 1, Host.Random()));
 			Assert.Null(service.GenerateResults(BonusGameId, game, user, CardTypes.SlotsYesFreeSpins, 3, 1, Host.Random()));
+			// A bet under five has no fifth to build credit squares from.
+			game.BetTiers.Add(new BetTier { Id = 4, Amount = 4 });
+			Assert.Null(service.GenerateResults(BonusGameId, game, user, CardTypes.SlotsYesFreeSpins, 4, 1, Host.Random()));
 		}
 
 		[Fact]

@@ -1216,7 +1216,7 @@ namespace BeltaZo.Domain.Services
                 }
 
                 // convert to div
-                if ((totalCurrency % betPiece) != 0)
+                if (betPiece < 1 || (totalCurrency % betPiece) != 0)
                 {
                     OnError("Credit reward isn't an even multiple of the bet");
                     return null;
@@ -1268,7 +1268,7 @@ namespace BeltaZo.Domain.Services
 
                 // Each credit square is seeded with two units below, so the unit total must be at
                 // least twice the square count or the remainder would go negative.
-                if (tryCreditUnits < 2 * minStageCount)
+                while (tryCreditUnits < 2 * minStageCount)
                 {
                     if (instantWinFound != null)
                     {
@@ -1340,6 +1340,11 @@ namespace BeltaZo.Domain.Services
                                 // Once the instant win is placed, the stage is treated as using up
                                 // the whole global select budget.
                                 stage.EndGlobalSelectCount = result.GlobalSelectCount;
+
+                                if (nonCreditStageRewards.Count < 1)
+                                {
+                                    break;
+                                }
                             }
                         }
                     }
