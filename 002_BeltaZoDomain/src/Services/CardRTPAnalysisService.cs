@@ -400,7 +400,7 @@ namespace BeltaZo.Domain.Services
 				
 				if(timesToPlayConsidered > 0)
 				{
-					outCardRTPData.GemsChestRTP = (outCardRTPData.ChestEV / timesToPlayConsidered) * (1 / card.CardCost);
+					outCardRTPData.GemsChestRTP = (outCardRTPData.ChestEV / timesToPlayConsidered) * (1d / card.CardCost);
 				}
 			}
 			
@@ -439,7 +439,7 @@ namespace BeltaZo.Domain.Services
 				
 				if(timesToPlayConsidered > 0)
 				{
-					outCardRTPData.GemsChestRTP = (outCardRTPData.GoodRollEV / timesToPlayConsidered) * (1 / card.CardCost);
+					outCardRTPData.GemsChestRTP = (outCardRTPData.GoodRollEV / timesToPlayConsidered) * (1d / card.CardCost);
 				}
 			} else if(cardType == CardTypes.Bingo)
 			{
@@ -730,8 +730,8 @@ namespace BeltaZo.Domain.Services
 				}
 			}
 			
-			// Recomputed after the legendary addition to CosmicRTP. Unlike the first sum, this one
-			// excludes SlotsSpinnerRTP.
+			// Recomputed after the legendary addition to CosmicRTP, with the same terms as the
+			// first sum.
 			outCardRTPData.CumulativeRTP = 
 					outCardRTPData.BaseRTP + 
 					outCardRTPData.BonusSpotRTP + 
@@ -742,6 +742,7 @@ namespace BeltaZo.Domain.Services
 					outCardRTPData.CosmicRTP  + 
 					outCardRTPData.GemsChestRTP +
 					outCardRTPData.OnFireRTP + 
+					outCardRTPData.SlotsSpinnerRTP +
 					outCardRTPData.PayoutMultiplierRTP +
 					outCardRTPData.PromoBoxRTP;
 
