@@ -136,6 +136,14 @@ namespace BeltaZo.Tests
 			luck.TryTriggeringLuck(LuckType.NewUser, null, user, game, Host.Random());
 			Assert.Equal(LuckType.Unknown, user.PlayerLuckEntryActive);
 			Assert.Equal(0, user.LuckCardsPlayable);
+
+			// A losing streak still in its cooldown activates nothing.
+			game.LuckEntries = new List<LuckEntry> { new LuckEntry { m_LuckType = LuckType.LosingStreakXCards, m_LuckXFactor = 2, m_LuckCooldown = true, m_LuckCardsMinimum = 3, m_LuckCardsMaximum = 4 } };
+			user.PlayerLosingStreak = 2;
+			user.PlayerLuckLosingstreakCooldown = DateTime.UtcNow.AddDays(1);
+			luck.TryTriggeringLuck(LuckType.LosingStreakXCards, null, user, game, Host.Random());
+			Assert.Equal(LuckType.Unknown, user.PlayerLuckEntryActive);
+			Assert.False(luck.IsLuckActive(game));
 		}
 
 		// J22

@@ -59,13 +59,12 @@ namespace BeltaZo.Domain.Services
         #endregion
 
         /// <summary>
-        /// The index is set to 7, not -1. It counts as inactive only when 7 is out of range or that
-        /// entry has type Unknown.
+        /// The index is set to -1, so no luck counts as active afterwards.
         /// </summary>
         public void ClearLuckEntry(User user, Game game)
         {
             // Clear this out
-            m_LuckEntry = 7;
+            m_LuckEntry = -1;
             user.PlayerLuckEntryActive = LuckType.Unknown;
         }
 
@@ -325,16 +324,6 @@ namespace BeltaZo.Domain.Services
 
                     if(luckEntries[localIndex].m_LuckXFactor <= LosingStreak)
                     {
-                        // Create a new LuckEntry
-                        m_LuckEntry = localIndex;
-
-                        // flag what this type is
-                        user.PlayerLuckEntryActive = type;
-                        // The entry is activated and dated before the cooldown check. A return on
-                        // an active cooldown leaves the type set while the playable cards stay at
-                        // zero.
-                        user.LuckActivatedDate = dateTime;
-
                         // if cooldown is NOT expired then the user should not see this feature
                         if(user.PlayerLuckLosingstreakCooldown > dateTime)
                         {
@@ -343,6 +332,14 @@ namespace BeltaZo.Domain.Services
                                 return;
                             }
                         }
+
+                        // Create a new LuckEntry
+                        m_LuckEntry = localIndex;
+
+                        // flag what this type is
+                        user.PlayerLuckEntryActive = type;
+                        // The entry is activated and dated only after the cooldown check passes.
+                        user.LuckActivatedDate = dateTime;
 
                         // The cooldown restarts from the moment of triggering. For example, a
                         // 2-day cooldown blocks the next trigger for 48 hours.
