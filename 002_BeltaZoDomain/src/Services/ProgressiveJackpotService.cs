@@ -63,6 +63,8 @@ namespace BeltaZo.Domain.Services
 				if (progJackpot.IsRandomlyPlaced)
 				{
 					var placementData = GetRandomCardPlacement(userJackpotStatus, userData, gameData, random);
+					if (placementData == null)
+						return;
 					
 					userJackpotStatus.CardType = placementData.CardType;
 					userJackpotStatus.SlotId   = placementData.SlotId;
@@ -130,9 +132,10 @@ namespace BeltaZo.Domain.Services
 					listOfValidCards.RemoveAll(x => x.SlotId == userData.ProgressiveJackpotStatuses[j].SlotId);
 			}
 			
-			// Next with an exclusive upper bound gives an index in 0..Count-1. An empty list makes
-			// this index invalid, so the caller must ensure at least one unlocked lobby item stays
-			// free.
+			// Next with an exclusive upper bound gives an index in 0..Count-1. An empty list
+			// returns null, leaving the caller's current target in place.
+			if (listOfValidCards.Count == 0)
+				return null;
 			var index = random.Next(0, listOfValidCards.Count);
 			var placementData = listOfValidCards[index];
 
@@ -642,10 +645,9 @@ namespace BeltaZo.Domain.Services
 				for (var i = 0; i < jackpotsToRandomlyPlace.Count; i++)
 				{
 					var progJackpot = jackpotsToRandomlyPlace[i];
-					// The upper bound here is Count-1, so with the exclusive upper bound of Next
-					// the last entry of the list is not picked; when Count is 1 the range is empty
-					// and the call returns 0.
-					var index = random.Next(0, listOfValidCards.Count-1);
+					// Next with an exclusive upper bound gives an index in 0..Count-1; when Count
+					// is 0 the range is empty and the call returns 0.
+					var index = random.Next(0, listOfValidCards.Count);
 
 					var userJackpotStatus = userData.GetProgressiveJackpotStatus(progJackpot.Id);
 
