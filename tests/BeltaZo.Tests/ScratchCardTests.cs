@@ -74,6 +74,9 @@ namespace BeltaZo.Tests
 			Assert.True(result.IsWinner);
 			Assert.Equal(100, result.CardReward.RewardAmount);
 			Assert.Equal(100, SumOf(result.SplitList));
+			// A four-way split from the half, tenth and twentieth of the prize still adds up to it.
+			List<RewardEntry> parts = new List<RewardEntry> { new RewardEntry { RewardAmount = 50 }, new RewardEntry { RewardAmount = 10 }, new RewardEntry { RewardAmount = 5 } };
+			Assert.Equal(100, SumOf(ServiceFactory.GetInstance<ScaleCardService>().CalculateSplits(100, 4, parts).SplitAmounts));
 			Assert.Equal(3, result.MatchIndexes.Count);
 			Assert.Equal(17, result.ScratchCardIndexes.Count);
 			Assert.Equal(980, user.PlayerCredits);

@@ -1326,7 +1326,7 @@ namespace BeltaZo.Domain.Services
 					perfectList.Add(perfectSplit);
 				}
 
-				if ((amountx2 != null) && (amountover20 != null) && (amountover10 != null))
+				if ((amountx2 != null) && (amountover20 != null) && (amountx6 != null))
 				{
 					perfectSplit = new List<long>();
 					perfectSplit.Add(amountx2.RewardAmount);
@@ -1334,7 +1334,7 @@ namespace BeltaZo.Domain.Services
 					{
 						perfectSplit.Add(amountover20.RewardAmount);
 					}
-					perfectSplit.Add(amountover10.RewardAmount);
+					perfectSplit.Add(amountx6.RewardAmount);
 					perfectList.Add(perfectSplit);
 				}
 
