@@ -1158,7 +1158,7 @@ namespace BeltaZo.Domain.Services
         public JackpotWheelRewardEntry ChooseJackpotRewardEntryForRespin(List<JackpotWheelRewardEntry> rewardData, JackpotWheelRewardEntry lastReward, MersenneTwister random, Game gameData)
         {
             bool replacePool = true;
-            if (lastReward.Reward.RewardType != RewardType.ProgressiveJackpot)
+            if (lastReward.Reward.RewardType == RewardType.ProgressiveJackpot)
             {
                 replacePool = false;
             }
@@ -1215,7 +1215,7 @@ namespace BeltaZo.Domain.Services
                 return new RewardResult { MainRewardEntry = new RewardEntry { RewardType = RewardType.MysteryBox, RewardAmount = 1 }, UserMomento = emptyMomento };
             }
 
-            else if (perk.m_Type == Perk.PerkType.CharmPiece && hasCharm)
+            else if (perk.m_Type == Perk.PerkType.CharmPiece && cardData.CharmRewards != null && hasCharm)
             {
                 return new RewardResult
                 {
