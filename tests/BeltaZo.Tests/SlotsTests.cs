@@ -38,7 +38,8 @@ namespace BeltaZo.Tests
 			MersenneTwister random = Host.Random();
 			ScratchCardData card = ServiceFactory.GetInstance<ScratchCardService>().GetCard(user, game, CardTypes.SlotsYesFreeSpins, CardTier, 1, false, random);
 
-			SlotsData data = ServiceFactory.GetInstance<SlotsService>().CreateSlotsData(game, user, card, game.SlotsVersions[0], random);
+			SlotsService slots = ServiceFactory.GetInstance<SlotsService>();
+			SlotsData data = slots.CreateSlotsData(game, user, card, game.SlotsVersions[0], random);
 
 			Assert.Equal(3, data.Columns);
 			Assert.Equal(3, data.Rows);
@@ -54,6 +55,9 @@ namespace BeltaZo.Tests
 			Assert.Equal(100, data.GetPayoutLineFromSymbolId(11).GetWinAmount(2));
 			Assert.Contains(data.WinLines, x => x.WinRows[0] == 1 && x.WinRows[1] == 1 && x.WinRows[2] == 1);
 			Assert.NotEmpty(data.RowWinLines[0]);
+			// A mirror transfer pairs the last column with the first.
+			data.TransferType = SlotsTransferType.Mirror;
+			Assert.Equal(0, slots.GetMirrorColumn(data, 2));
 		}
 
 		[Fact]

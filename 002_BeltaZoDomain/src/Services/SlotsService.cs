@@ -1388,8 +1388,8 @@ namespace BeltaZo.Domain.Services
 			}
 			else if (data.TransferType == SlotsTransferType.Mirror)
 			{
-				// Mirror maps column c to Columns - c. For example, column 4 of 5 maps to 1.
-				return data.Columns - column;
+				// Mirror maps column c to Columns - 1 - c. For example, column 4 of 5 maps to 0.
+				return data.Columns - 1 - column;
 			}
 			else if (data.TransferType == SlotsTransferType.Shift)
 			{
@@ -2184,7 +2184,7 @@ namespace BeltaZo.Domain.Services
 
 					// Scatter-style payouts are tried from the longest count down. The first exact
 					// match pays, and the loop stops there.
-					for (int i = MaxColumns - 1; i >= 1; i--)
+					for (int i = MaxColumns; i >= 1; i--)
 					{
 						int winIndexCount = 0;
 						long winAmt = pl.GetWinAmount(i - 1);
@@ -2385,7 +2385,7 @@ namespace BeltaZo.Domain.Services
 						// Line pays are also tried from the longest length down. A win line
 						// already paid for this payout line is skipped, so only its longest match
 						// pays.
-						for (int i = MaxColumns - 1; i >= 1; i--)
+						for (int i = MaxColumns; i >= 1; i--)
 						{
 							long winAmt = pl.GetWinAmount(i - 1);
 							if (winAmt < 1)
@@ -4269,12 +4269,12 @@ namespace BeltaZo.Domain.Services
 				{
 					// Stacked wilds are classed by height against the column: over 1.5 times is
 					// colossal, at least the column height is full-line.
-					if (height > (data.GetColumnHeight(col) * 3 / 2))
+					if (sym.StackSize > (data.GetColumnHeight(col) * 3 / 2))
 					{
 						stackSymbolType = SlotsBonus.ColossalWild;
 						data.HasGiantWilds = true;
 					}
-					else if (height >= data.GetColumnHeight(col))
+					else if (sym.StackSize >= data.GetColumnHeight(col))
 					{
 						stackSymbolType = SlotsBonus.FullLineWild;
 						data.HasFullLineWilds = true;
