@@ -203,7 +203,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
                             break;
                         }
                         var facebookBuildingData = (buildingInstance.FacebookBookBuildingData[index] ??
-                                                    new FacebookBuildingData());
+                                                    (buildingInstance.FacebookBookBuildingData[index] = new FacebookBuildingData()));
                         // A slot counts as free when it is empty or holds a friend no longer in
                         // the list. A stale id is blanked here, before any reassignment.
                         if (string.IsNullOrEmpty(facebookBuildingData.FacebookId) ||
@@ -358,8 +358,8 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 //grab the zone
                 var zone = game.Get<ZoneType>(zoneId);
                 if (zone == null) return null;
-                //take the location at this index of the zone
-                var item2 = zone.GetChildAtIndex(locationId) as ZoneLocation;
+                //take the location with this id in the zone
+                var item2 = zone.Children.FirstOrDefault(x => x.Id == locationId) as ZoneLocation;
 
                 if (item2 == null) return null;
 
