@@ -248,7 +248,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 
         public double GetMultipleCurrencyGemsCost(User user, Game game, List<RecipeIngredientInfo> currencyInfoMap, bool getTotalCost = false)
         {
-            return currencyInfoMap.Where(recipeIngredientInfo => recipeIngredientInfo != null)
+            return currencyInfoMap.Where(recipeIngredientInfo => recipeIngredientInfo != null && recipeIngredientInfo.IngredientType.IngredientType == RewardType.Currency)
                 .Sum(recipeIngredientInfo => GetSingleCurrencyGemsCost(user, game, recipeIngredientInfo.IngredientType.IngredientId, recipeIngredientInfo.NeededQuantity, getTotalCost));
         }
 
