@@ -215,6 +215,8 @@ namespace BeltaZo.Tests
 			RecipeType rankUp = new RecipeType { Id = 200, OutputType = RewardType.Hero, OutputItemId = 32 };
 			game.Add(rankUp);
 			User user = Host.NewUser(game, false);
+			// With no hero yet, the hero wheel offers the heroes still to collect.
+			Assert.Contains(heroes.GetHeroesForWheel(user, game, Host.Random(), 20), x => x.Reward.RewardItemId == 30);
 
 			HeroStatus granted = heroes.AddHeroToUser(game, user, 30);
 			Assert.Same(user.Get<HeroStatus>(30), granted);

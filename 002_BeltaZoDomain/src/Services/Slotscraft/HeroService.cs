@@ -134,11 +134,11 @@ namespace BeltaZo.Domain.Services.Slotscraft
             // here. The three slices add up to 1 only when chanceForEpicHero and chanceForNewHero
             // together stay below 1.
             float findHeroChance = (1.0f - segmentsUsed)/pseudoFoundHeroSegmentAmount;
-            for (int i = 0; i < pseudoFoundHeroSegmentAmount; i++)
+            for (int i = 0; heroInformations.Count > 0 && i < pseudoFoundHeroSegmentAmount; i++)
             {
 
-                // Found-hero segments draw from the player's own heroes. An empty hero list here
-                // makes the index lookup throw.
+                // Found-hero segments draw from the player's own heroes. With an empty hero list
+                // no found-hero segments are added.
                 int rand = random.Next(0, heroInformations.Count - 1);
                 JackpotWheelRewardEntry entry = new JackpotWheelRewardEntry()
                 {
