@@ -50,12 +50,12 @@ namespace BeltaZo.Domain.Services.Slotscraft
 
 			// make sure the user has at least an initial wheel status
 			WheelStatus wheelTypeStatus = null;
-			// Checks wheel types 1 and 2, but a missing one always creates WheelStatus 1.
+			// Checks wheel types 1 and 2 and creates whichever one is missing.
 			for(int i = 1; i <= 2; i++)
 			{
 				if(user.MaxObject<WheelStatus>(gameData, i) == null)
 				{
-					wheelTypeStatus = user.Get<WheelStatus>(1, true);
+					wheelTypeStatus = user.Get<WheelStatus>(i, true);
 				}
 			}
 
