@@ -913,7 +913,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 						if (CanCastSpellOnThisTarget(spl.Caster, target, spl.Spell) == false) {
 							continue;
 						}
-						bool firstCast = (j == 0);
+						bool firstCast = true;
 						foreach (BaseSpell spell in spl.Caster.CastableSpells) {
 							if ((z == 0 && spell.Id != spl.Spell.Id) ||
 									(z == 1 && spell.ParentSpellId != spl.Spell.Id)) {
