@@ -94,8 +94,8 @@ namespace BeltaZo.Domain.Services
 				return origTable;
 			}
 
-			// gameData is not checked for null here, unlike the other methods.
-			if ((user != null && gameData.VIPLevels != null))
+			// gameData is checked for null here, like the other methods.
+			if ((user != null && gameData != null && gameData.VIPLevels != null))
 			{
 				VIPLevel level = gameData.VIPLevels.FirstOrDefault(x => x.Level == user.PlayerCurrentVIPLevel);
 				if (level == null)
