@@ -23,7 +23,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J13
 		[Fact]
 		public void CardExtrasAreRolledButNotGranted()
 		{
@@ -59,7 +58,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, user.PlayerExtraBonusCredits);
 		}
 
-		// J13: no perk, no user or game, a card that cannot go cosmic, a daily bonus already taken on this card
+		// No perk, no user or game, a card that cannot go cosmic, a daily bonus already taken on this card
 		[Fact]
 		public void CardExtrasGuards()
 		{
@@ -93,7 +92,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J14
 		[Fact]
 		public void AnalyzeAllCardsReportsTheRTPOfEveryTier()
 		{
@@ -113,7 +111,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0.2, highTier.BaseRTP, 4);
 		}
 
-		// J14: no game, no bet tiers
+		// No game, no bet tiers
 		[Fact]
 		public void AnalyzeAllCardsGuards()
 		{

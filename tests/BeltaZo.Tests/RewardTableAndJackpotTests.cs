@@ -14,7 +14,6 @@ namespace BeltaZo.Tests
 {
 	public class RewardTableAndJackpotTests
 	{
-		// J9
 		[Fact]
 		public void RollRewardEntryPicksTheEntryThatOwnsTheRoll()
 		{
@@ -30,7 +29,7 @@ namespace BeltaZo.Tests
 			Assert.Same(always, rolled);
 		}
 
-		// J9: no list, an empty list, chances that are all zero, ingredient sets with no valid recipe
+		// No list, an empty list, chances that are all zero, ingredient sets with no valid recipe
 		[Fact]
 		public void RollRewardEntryGuards()
 		{
@@ -78,7 +77,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J11
 		[Fact]
 		public void ProgressiveJackpotsArePlacedGrowAndReset()
 		{
@@ -112,7 +110,7 @@ namespace BeltaZo.Tests
 			Assert.InRange((DateTime.UtcNow - randomStatus.StartTime).TotalSeconds, 0, 5);
 		}
 
-		// J11: unknown jackpot, no status, an exception inside InitProgJackpots
+		// Unknown jackpot, no status, an exception inside InitProgJackpots
 		[Fact]
 		public void ProgressiveJackpotGuards()
 		{
@@ -132,7 +130,6 @@ namespace BeltaZo.Tests
 			Assert.Same(status, user.ProgressiveJackpotStatuses.Single());
 		}
 
-		// J12
 		[Fact]
 		public void SpinWheelIsFilledAndOneSpaceWins()
 		{
@@ -165,7 +162,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1.0, jackpotWheel.Sum(x => x.RewardChance), 4);
 		}
 
-		// J12: a missing argument leaves the rewards alone or gives the default wheel
+		// A missing argument leaves the rewards alone or gives the default wheel
 		[Fact]
 		public void SpinWheelGuards()
 		{

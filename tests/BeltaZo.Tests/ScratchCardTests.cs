@@ -48,7 +48,7 @@ namespace BeltaZo.Tests
 			};
 		}
 
-		// J4-J7: get a tier-2 card, buy it, scratch it and pay it out.
+		// Get a tier-2 card, buy it, scratch it and pay it out.
 		[Fact]
 		public void PlayCardPaysOutItsWin()
 		{
@@ -58,18 +58,18 @@ namespace BeltaZo.Tests
 			ScratchCardService cards = ServiceFactory.GetInstance<ScratchCardService>();
 			ScratchSummary summary = new ScratchSummary();
 
-			// J4: the card is scaled to tier 2 (twice the base bet) and cached.
+			// The card is scaled to tier 2 (twice the base bet) and cached.
 			ScratchCardData card = cards.GetCard(user, game, Type, 2, 0, false, Host.Random());
 			Assert.Equal(2, card.CardTier);
 			Assert.Equal(20, card.CardCost);
 			Assert.Equal(100, card.RewardEntries[0].RewardAmount);
 			Assert.Same(card, cards.GetCard(user, game, Type, 2, 0, false, Host.Random()));
 
-			// J5: the bet is paid.
+			// The bet is paid.
 			Assert.True(cards.BuyCard(Type, 2, user, game));
 			Assert.Equal(980, user.PlayerCredits);
 
-			// J6: the outcome is rolled; the user is not paid yet.
+			// The outcome is rolled; the user is not paid yet.
 			ScratchCardRewardData result = cards.GetScratchCardRewardData(card, user, game, 0, null, Host.Random());
 			Assert.True(result.IsWinner);
 			Assert.Equal(100, result.CardReward.RewardAmount);
@@ -81,14 +81,14 @@ namespace BeltaZo.Tests
 			Assert.Equal(17, result.ScratchCardIndexes.Count);
 			Assert.Equal(980, user.PlayerCredits);
 
-			// J7: the win is paid.
+			// The win is paid.
 			ServiceFactory.GetInstance<RewardService>().GiveAllCardRewards(user, game, null, result, Host.Random(), summary);
 			Assert.Equal(100, result.TotalWon);
 			Assert.Equal(100, summary.Credits);
 			Assert.Equal(1080, user.PlayerCredits);
 		}
 
-		// J4: a high-roller type (above 10000) is built from the base card with its high-roller
+		// A high-roller type (above 10000) is built from the base card with its high-roller
 		// prefab and charms.
 		[Fact]
 		public void GetCardBuildsHighRollerVariant()
@@ -111,7 +111,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(-1, card.HighRollerCharmId);
 		}
 
-		// J4: no game or no template card gives no card; the minimum bet tier is never below 2.
+		// No game or no template card gives no card; the minimum bet tier is never below 2.
 		[Fact]
 		public void GetCardWithoutGameOrTemplateGivesNull()
 		{
@@ -126,7 +126,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, cards.GetMinBetTier(user, game, Type, 0, Host.Random()));
 		}
 
-		// J5: too few credits, or free plays left on the card, and nothing is bought.
+		// Too few credits, or free plays left on the card, and nothing is bought.
 		[Fact]
 		public void BuyCardRefusesWithoutCreditsOrWithFreePlays()
 		{
@@ -145,7 +145,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1000, freePlayer.PlayerCredits);
 		}
 
-		// J6: a jackpot loot is dropped when the player has no jackpot status for the card.
+		// A jackpot loot is dropped when the player has no jackpot status for the card.
 		[Fact]
 		public void ScratchDropsJackpotLootWithoutJackpotStatus()
 		{
@@ -169,7 +169,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(RewardType.ProgressiveJackpot, cards.GetCardLootReward(card, user, game, Host.Random(), out ftue).MainRewardEntry.RewardType);
 		}
 
-		// J7: without a card reward or bonus spots only the rolled experience is given.
+		// Without a card reward or bonus spots only the rolled experience is given.
 		[Fact]
 		public void GiveAllCardRewardsSkipsMissingRewards()
 		{
@@ -185,7 +185,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, data.TotalWon);
 		}
 
-		// J7: bonus-game credits are paid once, as one sum, and are not counted in TotalWon; a
+		// Bonus-game credits are paid once, as one sum, and are not counted in TotalWon; a
 		// mystery box won in the bonus game pays what it holds.
 		[Fact]
 		public void GiveAllCardRewardsPaysBonusGameRewardsOnce()
@@ -217,7 +217,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, data.TotalWon);
 		}
 
-		// J8: each reward type lands in its own place on the user; a mystery box is only resolved.
+		// Each reward type lands in its own place on the user; a mystery box is only resolved.
 		[Fact]
 		public void GiveRewardAppliesEachRewardType()
 		{
@@ -257,7 +257,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, unlock.RewardItemId);
 		}
 
-		// J8: a ticket that may be redeemed grants its reward.
+		// A ticket that may be redeemed grants its reward.
 		[Fact]
 		public void RedeemRewardTicketGivesItsReward()
 		{
@@ -281,7 +281,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1250, user.PlayerCredits);
 		}
 
-		// J8: a random charm comes from the game's card charms, as a whole charm or a piece.
+		// A random charm comes from the game's card charms, as a whole charm or a piece.
 		[Fact]
 		public void GiveRandomCharmGrantsACardCharm()
 		{
@@ -303,7 +303,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1, user.PlayerCoinPieces[piece.RewardItemId]);
 		}
 
-		// J8: null input gives no result; a jackpot without a status pays nothing; a ticket
+		// Null input gives no result; a jackpot without a status pays nothing; a ticket
 		// outside its dates or used up cannot be redeemed.
 		[Fact]
 		public void GiveRewardAndCanRedeemTicketRefuseBadInput()
@@ -328,7 +328,7 @@ namespace BeltaZo.Tests
 			Assert.False(links.CanRedeemTicket(new RewardTicket { UniqueId = "Used", RedemptionsPerUser = 2 }, user));
 		}
 
-		// J10: wins are shown first in, first out; a higher win of a queued tier upgrades it.
+		// Wins are shown first in, first out; a higher win of a queued tier upgrades it.
 		[Fact]
 		public void WinQueueIsFirstInFirstOut()
 		{
@@ -355,7 +355,7 @@ namespace BeltaZo.Tests
 			Assert.Null(rewards.DequeueWinEntry());
 		}
 
-		// J10: a null entry is ignored; a second win of the same type replaces the queued reward
+		// A null entry is ignored; a second win of the same type replaces the queued reward
 		// unless forced in.
 		[Fact]
 		public void WinQueueIgnoresNullAndMergesSameType()
@@ -378,7 +378,7 @@ namespace BeltaZo.Tests
 			Assert.False(rewards.HasWinEntries());
 		}
 
-		// J10: the store queue keeps every entry in order and ignores null.
+		// The store queue keeps every entry in order and ignores null.
 		[Fact]
 		public void StoreWinQueueKeepsEveryEntry()
 		{

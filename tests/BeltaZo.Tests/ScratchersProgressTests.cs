@@ -33,7 +33,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J20
 		[Fact]
 		public void CollectedIngredientsCompleteARecipe()
 		{
@@ -58,7 +57,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, user.RecipeProgresses[10].CurrentLevel);
 		}
 
-		// J20: inventory cap; unknown recipe or result, level window, missing ingredients, no progress
+		// Inventory cap; unknown recipe or result, level window, missing ingredients, no progress
 		[Fact]
 		public void CraftingGuards()
 		{
@@ -92,7 +91,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J21
 		[Fact]
 		public void NewUserLuckGivesExtraRollsUntilItsCardsAreUsed()
 		{
@@ -119,7 +117,7 @@ namespace BeltaZo.Tests
 			Assert.False(luck.IsLuckActive(game));
 		}
 
-		// J21: missing arguments, no luck entries
+		// Missing arguments, no luck entries
 		[Fact]
 		public void LuckGuards()
 		{
@@ -146,7 +144,6 @@ namespace BeltaZo.Tests
 			Assert.False(luck.IsLuckActive(game));
 		}
 
-		// J22
 		[Fact]
 		public void OnboardingFlowChoiceAndLobbyAreStoredOnTheUser()
 		{
@@ -168,7 +165,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(FTUEStepState.DontShow, ftue.ShouldShowFTUE("LobbySelection", user, game, 1, false, CardTypes.Unknown, 0, Host.Random()));
 		}
 
-		// J22: no flow list, no steps, an exception while deciding
+		// No flow list, no steps, an exception while deciding
 		[Fact]
 		public void OnboardingGuards()
 		{
@@ -189,7 +186,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(logged + 1, log.Messages.Count);
 		}
 
-		// J23
 		[Fact]
 		public void RetentionCalendarAndFriendCredits()
 		{
@@ -209,7 +205,7 @@ namespace BeltaZo.Tests
 			Assert.True(retention.ShouldRetentionCalendarReset(user, game));
 		}
 
-		// J23: missing user or game, a player below level 5
+		// Missing user or game, a player below level 5
 		[Fact]
 		public void RetentionGuards()
 		{
@@ -239,7 +235,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J24
 		[Fact]
 		public void VipLevelGivesItsPerksAndSwapsTheCharm()
 		{
@@ -271,7 +266,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(41, user.PlayerActiveCoinID);
 		}
 
-		// J24: no VIP data gives the defaults
+		// No VIP data gives the defaults
 		[Fact]
 		public void VipDefaults()
 		{
@@ -298,7 +293,6 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J25
 		[Fact]
 		public void StorePackIsPricedWithVipAndDailyBonus()
 		{
@@ -317,7 +311,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(credits, user.PlayerCredits);
 		}
 
-		// J25: empty product, no monetization data, unknown product
+		// Empty product, no monetization data, unknown product
 		[Fact]
 		public void StoreGuards()
 		{
@@ -339,7 +333,6 @@ namespace BeltaZo.Tests
 			return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
 		}
 
-		// J27
 		[Fact]
 		public void DeepLinkIsParsed()
 		{
@@ -359,7 +352,7 @@ namespace BeltaZo.Tests
 			Assert.Equal("ghi", links.GetHandoffTicketFromDeepLink("beltazo://open?handoff-ticket=ghi"));
 		}
 
-		// J27: no query part, nothing after "?", a value that is not base64
+		// No query part, nothing after "?", a value that is not base64
 		[Fact]
 		public void DeepLinkGuards()
 		{

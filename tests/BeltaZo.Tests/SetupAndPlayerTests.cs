@@ -13,7 +13,7 @@ namespace BeltaZo.Tests
 {
 	public class SetupAndPlayerTests
 	{
-		// J1: the scratchers setup puts its own versions under the base types.
+		// The scratchers setup puts its own versions under the base types.
 		[Fact]
 		public void ScratchersSetupRegistersScratchersServices()
 		{
@@ -26,7 +26,7 @@ namespace BeltaZo.Tests
 			Assert.IsType<UserDataService>(ServiceFactory.GetInstance<UserDataService>());
 		}
 
-		// J1: the Slotscraft setup replaces the slots, user data and quest services.
+		// The Slotscraft setup replaces the slots, user data and quest services.
 		[Fact]
 		public void SlotscraftSetupRegistersSlotscraftServices()
 		{
@@ -39,7 +39,7 @@ namespace BeltaZo.Tests
 			Assert.IsType<QuestService>(ServiceFactory.GetInstance<QuestService>());
 		}
 
-		// J1: only PanSlots has a prefix.
+		// Only PanSlots has a prefix.
 		[Fact]
 		public void GetGamePrefixIsPanOnlyForPanSlots()
 		{
@@ -49,7 +49,7 @@ namespace BeltaZo.Tests
 			Assert.Equal("", GameSetupService.GetGamePrefix(GameName.Prod));
 		}
 
-		// J2: a new player gets the game's start credits and the starting bets.
+		// A new player gets the game's start credits and the starting bets.
 		[Fact]
 		public void CreateNewUserUsesGameStartCredits()
 		{
@@ -68,7 +68,7 @@ namespace BeltaZo.Tests
 			Assert.Empty(user.UnlockedCards);
 		}
 
-		// J2: without a game, or with no start credits set, a new player gets 1000 credits.
+		// Without a game, or with no start credits set, a new player gets 1000 credits.
 		[Fact]
 		public void CreateNewUserWithoutStartCreditsGets1000()
 		{
@@ -83,7 +83,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1000, noCredits.PlayerCredits);
 		}
 
-		// J2: EnsureInit fills what CreateNewUser leaves out and seeds the gift entries.
+		// EnsureInit fills what CreateNewUser leaves out and seeds the gift entries.
 		[Fact]
 		public void EnsureInitFillsMissingCollections()
 		{
@@ -101,7 +101,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(4, Assert.Single(user.GiftStatus.GiftEntries).Id);
 		}
 
-		// J2: an old profile is migrated to version 12; version 7 scales the economy by 10 and
+		// An old profile is migrated to version 12; version 7 scales the economy by 10 and
 		// version 12 back-fills the collected lobby rewards up to the level.
 		[Fact]
 		public void UpdateUserMigratesOldProfile()
@@ -130,7 +130,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(new List<int> { 2, 3 }, user.CollectedLobbyRewards);
 		}
 
-		// J2: a current profile is left alone; EconomyScaleUser skips a null user and a scale
+		// A current profile is left alone; EconomyScaleUser skips a null user and a scale
 		// below 1.
 		[Fact]
 		public void UpdateUserAndEconomyScaleSkipWhenNothingToDo()
@@ -149,7 +149,7 @@ namespace BeltaZo.Tests
 			Assert.Empty(user.CollectedLobbyRewards);
 		}
 
-		// J3: the level follows the experience; bet tiers and cards unlock by level.
+		// The level follows the experience; bet tiers and cards unlock by level.
 		[Fact]
 		public void PlayerLevelUnlocksBetTiersAndCards()
 		{
@@ -178,7 +178,7 @@ namespace BeltaZo.Tests
 			Assert.False(game.CardIsUnlocked(CardTypes.DeepSea, level));
 		}
 
-		// J3: lobbies open by collected keys.
+		// Lobbies open by collected keys.
 		[Fact]
 		public void LobbyProgressFollowsKeys()
 		{

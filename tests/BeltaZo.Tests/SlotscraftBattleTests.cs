@@ -33,7 +33,7 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J28: a battle machine for the version's monster, with the user's chosen hero.
+		// A battle machine for the version's monster, with the user's chosen hero.
 		[Fact]
 		public void SetupVersionsBuildsABattleMachine()
 		{
@@ -56,7 +56,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(new[] { 2010, 5 }, versions[0].SymbolData.ConvertAll(s => s.SymbolId));
 		}
 
-		// J28: a resource machine for the player's slot building 19 (a starter building), with
+		// A resource machine for the player's slot building 19 (a starter building), with
 		// the building's hero and the currencies its symbols pay.
 		[Fact]
 		public void SetupVersionsBuildsAResourceMachine()
@@ -91,7 +91,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(7, Assert.Single(versions[0].ExtraData.Heroes).EntityItemId);
 		}
 
-		// J28 mistakes: an unknown version, a missing user, an unknown hero, and a
+		// Mistakes: an unknown version, a missing user, an unknown hero, and a
 		// machine building that is not a slot building.
 		[Fact]
 		public void SetupVersionsRefusesBadInput()
@@ -110,7 +110,7 @@ namespace BeltaZo.Tests
 			Assert.Null(setup.SetupVersions(user, game, 10, Host.Random()));
 		}
 
-		// J29: the monster's and the hero's battle costs are priced, then paid when the slots
+		// The monster's and the hero's battle costs are priced, then paid when the slots
 		// data is made; a continue refills the party and doubles its price.
 		[Fact]
 		public void BattleIsPricedPaidAndContinued()
@@ -147,7 +147,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(1000, user.Quantity<CurrencyStatus>(12));
 		}
 
-		// J29 mistakes: bad input prices at the 100000 default and a monster with no cost is free.
+		// Mistakes: bad input prices at the 100000 default and a monster with no cost is free.
 		[Fact]
 		public void BattlePricingCopesWithBadInput()
 		{
@@ -161,7 +161,7 @@ namespace BeltaZo.Tests
 			Assert.True(setup.CanPayForBattle(game, user, 4, null));
 		}
 
-		// J30: on a turn the hero queues its damage spell on the monster; the struck monster may
+		// On a turn the hero queues its damage spell on the monster; the struck monster may
 		// not cast back this turn, and the monster's combo meter takes a respin request.
 		[Fact]
 		public void HeroCastsASpellOnTheMonster()
@@ -205,7 +205,7 @@ namespace BeltaZo.Tests
 			Assert.Empty(data.ExtraData.SpellsToCast);
 		}
 
-		// J30 mistakes: CastSpell names what is wrong and queues nothing.
+		// Mistakes: CastSpell names what is wrong and queues nothing.
 		[Fact]
 		public void CastSpellReportsWhatIsWrong()
 		{
@@ -244,7 +244,7 @@ namespace BeltaZo.Tests
 			};
 		}
 
-		// J35: a monster from the location's table is placed there and the spawn is counted; while
+		// A monster from the location's table is placed there and the spawn is counted; while
 		// it stands, the location keeps it.
 		[Fact]
 		public void MonsterSpawnsAtALocation()
@@ -270,7 +270,7 @@ namespace BeltaZo.Tests
 			Assert.Single(user.Get<MonsterStatus>(3).Children);
 		}
 
-		// J35 mistakes: incomplete pip data, a daily instance and a spent spawn-once location
+		// Mistakes: incomplete pip data, a daily instance and a spent spawn-once location
 		// spawn nothing.
 		[Fact]
 		public void MonsterDoesNotSpawnWhereItMayNot()
@@ -303,7 +303,7 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J36: beating the monster pays the instant loot and stores its chest in slot 1; the
+		// Beating the monster pays the instant loot and stores its chest in slot 1; the
 		// chest is unlocked, and once its time is up, opened for its loot.
 		[Fact]
 		public void MonsterChestIsWonUnlockedAndOpened()
@@ -334,7 +334,7 @@ namespace BeltaZo.Tests
 			Assert.False(monsters.HasChestToShow(game, user));
 		}
 
-		// J36 mistakes: with all four slots taken the chest spoils but the instant loot is still
+		// Mistakes: with all four slots taken the chest spoils but the instant loot is still
 		// paid; a second chest cannot unlock while one is unlocking; a locked chest needs gems the
 		// player has; a chest the player does not hold neither unlocks nor opens.
 		[Fact]

@@ -31,7 +31,7 @@ namespace BeltaZo.Tests
 			return game;
 		}
 
-		// J31: the upgrade recipe takes its ingredients, holds the spot while it runs, and once
+		// The upgrade recipe takes its ingredients, holds the spot while it runs, and once
 		// done gives the new building at that spot.
 		[Fact]
 		public void RecipeUpgradesABuildingWhenItIsDone()
@@ -59,7 +59,7 @@ namespace BeltaZo.Tests
 			Assert.False(recipes.HaveRecipeInLocation(user, game, Host.Random(), 1, 1));
 		}
 
-		// J31: a recipe without a craft time converts currency at once.
+		// A recipe without a craft time converts currency at once.
 		[Fact]
 		public void RecipeConvertsCurrencyAtOnce()
 		{
@@ -81,7 +81,7 @@ namespace BeltaZo.Tests
 			Assert.Empty(user.Get<RecipeStatus>(101).Children);
 		}
 
-		// J31: quick completion pays the missing currency in gems and gives the building now.
+		// Quick completion pays the missing currency in gems and gives the building now.
 		[Fact]
 		public void QuickCompletedRecipeGivesItsOutputNow()
 		{
@@ -102,7 +102,7 @@ namespace BeltaZo.Tests
 			Assert.False(recipes.HaveRecipeInLocation(user, game, Host.Random(), 1, 1));
 		}
 
-		// J31: quick completion of a craft already running at the spot charges its gem price once.
+		// Quick completion of a craft already running at the spot charges its gem price once.
 		[Fact]
 		public void QuickCompletingARunningRecipeChargesItsGems()
 		{
@@ -121,7 +121,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(20, user.GetBuildingAtLocation(1, 1).ParentStatusId);
 		}
 
-		// J31 mistakes: an unknown recipe, too few ingredients, too few gems, a listed-twice
+		// Mistakes: an unknown recipe, too few ingredients, too few gems, a listed-twice
 		// ingredient, too small a crafter, a recipe that is not the spot's next building and a
 		// busy spot; a refused craft leaves the inventory alone.
 		[Fact]
@@ -159,7 +159,7 @@ namespace BeltaZo.Tests
 			Assert.True(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 1));
 		}
 
-		// J32: building 20 replaces starter building 19 at its spot, brings that family's hero,
+		// Building 20 replaces starter building 19 at its spot, brings that family's hero,
 		// and pays its hourly currency when collected.
 		[Fact]
 		public void BuildingIsPlacedAndCollected()
@@ -185,7 +185,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(now.AddHours(3), placed.CompleteTime);
 		}
 
-		// J32 mistakes: an unknown building, zone or location places nothing, and an empty spot
+		// Mistakes: an unknown building, zone or location places nothing, and an empty spot
 		// pays nothing.
 		[Fact]
 		public void BuildingIsNotPlacedOrPaidWhereThereIsNone()
@@ -202,7 +202,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, buildings.GiveBuildingShortCurrencyAtLocation(user, game, Host.Random(), 1, 3, DateTime.UtcNow, true));
 		}
 
-		// J33: the first hero of a family brings one upgrade currency; its next rank replaces it
+		// The first hero of a family brings one upgrade currency; its next rank replaces it
 		// and brings none; the information follows the rank held, with its next recipe and spells.
 		[Fact]
 		public void HeroIsGrantedAndRankedUp()
@@ -237,7 +237,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, user.Quantity<CurrencyStatus>(31));
 		}
 
-		// J33 mistakes: an unknown hero is neither granted nor described.
+		// Mistakes: an unknown hero is neither granted nor described.
 		[Fact]
 		public void UnknownHeroIsRefused()
 		{
@@ -251,7 +251,7 @@ namespace BeltaZo.Tests
 			Assert.Null(user.Get<HeroStatus>(33));
 		}
 
-		// J34: granting damage upgrade rank 2 leaves only that rank and keeps the player's
+		// Granting damage upgrade rank 2 leaves only that rank and keeps the player's
 		// heroes, even hero 7 whose family shares the upgrade's ids.
 		[Fact]
 		public void DamageUpgradeRankReplacesItsOwnRanksOnly()
@@ -277,7 +277,7 @@ namespace BeltaZo.Tests
 			Assert.Null(upgrades.GetNextSymbolUpgrade(user, game, 4));
 		}
 
-		// J34 mistakes: an unknown damage upgrade is not granted.
+		// Mistakes: an unknown damage upgrade is not granted.
 		[Fact]
 		public void UnknownDamageUpgradeIsRefused()
 		{

@@ -13,7 +13,6 @@ namespace BeltaZo.Tests
 {
 	public class SlotscraftMetaTests
 	{
-		// J41
 		[Fact]
 		public void PurchasePointsRaiseTheVipRank()
 		{
@@ -32,7 +31,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(3, vip.GetNextVipLevel(user, game).Id);
 		}
 
-		// J41
 		[Fact]
 		public void VipPointsAreNotAddedForNothingOrAnUnknownRankAndKeepTheRankBelowTheNext()
 		{
@@ -52,7 +50,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(1, vip.GetCurrentVipLevel(user, game).Id);
 		}
 
-		// J42
 		[Fact]
 		public void SpinningTheWheelCountsTheSpinAndTakesItsCost()
 		{
@@ -72,7 +69,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(900, user.PlayerCredits);
 		}
 
-		// J42
 		[Fact]
 		public void TheWheelCannotBeSpunWithoutStatusWheelSpinsOrCurrency()
 		{
@@ -90,7 +86,6 @@ namespace BeltaZo.Tests
 			Assert.False(wheels.CanSpinWheel(game, user, 1, -1));
 		}
 
-		// J43
 		[Fact]
 		public void TheMerchantOffersANeededCurrencyAndSellsIt()
 		{
@@ -122,7 +117,6 @@ namespace BeltaZo.Tests
 			Assert.Empty(user.GetTypedListCopy<TravelingMerchantStatus>());
 		}
 
-		// J43
 		[Fact]
 		public void TheMerchantRefusesUntradedIdsFilledNeedsAndShortFunds()
 		{
@@ -143,7 +137,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(1, offer.NumNeeded);
 		}
 
-		// J44
 		[Fact]
 		public void GiftingLimitResetsEveryPeriod()
 		{
@@ -167,7 +160,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(now.AddSeconds(600), user.Get<GiftingStatus>(1).NextGiftResetTime);
 		}
 
-		// J44
 		[Fact]
 		public void GiftingWithoutUserOrGameAllowsNothing()
 		{
@@ -180,7 +172,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, gifting.GetRemainingGiftsToCollect(user, null));
 		}
 
-		// J45
 		[Fact]
 		public void TriggersScheduleAndClearPushes()
 		{
@@ -204,7 +195,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(DateTime.MinValue, status.TriggerTime);
 		}
 
-		// J45
 		[Fact]
 		public void UnknownOrUnscheduledPushesLeaveTheUserAlone()
 		{

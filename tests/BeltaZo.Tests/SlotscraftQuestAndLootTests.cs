@@ -12,7 +12,6 @@ namespace BeltaZo.Tests
 {
 	public class SlotscraftQuestAndLootTests
 	{
-		// J37
 		[Fact]
 		public void FinishingADailyQuestCompletesTheTrackerAndPaysItsPrize()
 		{
@@ -53,7 +52,7 @@ namespace BeltaZo.Tests
 			Assert.Equal(200, user.Quantity(RewardType.Currency, 11));
 		}
 
-		// J37: an objective this event does not match is skipped, and a quest of several
+		// An objective this event does not match is skipped, and a quest of several
 		// objectives is reported, and counted as a daily, once the event that finishes it comes.
 		[Fact]
 		public void QuestsOfSeveralObjectivesProgressEachAndFinish()
@@ -80,7 +79,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, user.Get<QuestStatus>(2).GetTypedChildAtIndex<ObjectiveStatus>(1).CurrentQuantity);
 		}
 
-		// J37
 		[Fact]
 		public void RandomDailiesComeBackTheNextDay()
 		{
@@ -106,7 +104,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(6, quests.AddQuestProgress(user, game, QuestObjectiveType.Kill, RewardType.Monster, 5, 1, 0, random).Count);
 		}
 
-		// J37
 		[Fact]
 		public void AddingAQuestAgainStartsItsObjectivesAfresh()
 		{
@@ -130,7 +127,6 @@ namespace BeltaZo.Tests
 			Assert.True(again.IsComplete(game));
 		}
 
-		// J37
 		[Fact]
 		public void QuestsAreNotRefreshedTwiceInOneDayNorAddedForNothing()
 		{
@@ -148,7 +144,6 @@ namespace BeltaZo.Tests
 			Assert.Null(quests.AddQuest(null, game.Get<QuestType>(1), 1, 1));
 		}
 
-		// J38
 		[Fact]
 		public void RollingATableGivesTheRolledRewards()
 		{
@@ -164,7 +159,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(6, user.Quantity(RewardType.Currency, 12));
 		}
 
-		// J38
 		[Fact]
 		public void RollingAnUnknownTableOrNoTimesGivesNothing()
 		{
@@ -181,7 +175,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, user.Quantity(RewardType.Currency, 11));
 		}
 
-		// J39
 		[Fact]
 		public void GemCostPricesTheMissingCurrency()
 		{
@@ -199,7 +192,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(8.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 700));
 		}
 
-		// J39
 		[Fact]
 		public void GemCostIsZeroForAnUnknownCurrencyOrEnoughHeld()
 		{
@@ -214,7 +206,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(0.0, currencies.GetSingleCurrencyGemsCost(user, game, 11, 500));
 		}
 
-		// J40
 		[Fact]
 		public void EntityRulesFindTheNextRankAndCoalesceRewards()
 		{
@@ -246,7 +237,6 @@ namespace BeltaZo.Tests
 			Assert.Equal(5, rewards[1].RewardAmount);
 		}
 
-		// J40
 		[Fact]
 		public void CanGetMoreRefusesOwnedRanksAndMissingInput()
 		{
