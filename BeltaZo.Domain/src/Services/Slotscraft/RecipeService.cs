@@ -93,11 +93,11 @@ namespace BeltaZo.Domain.Services.Slotscraft
 			// complete.
 			if(completeTime <= DateTime.UtcNow) return 0;
 			
-			var num = (completeTime - DateTime.UtcNow).TotalSeconds;
+			var secondsLeft = (completeTime - DateTime.UtcNow).TotalSeconds;
 			// The price is the remaining hours times MonsterChestGemsPerHour, with at least 1. For
 			// example, 1800 s left at 10 per hour gives 5 gems.
-			var num2 = Math.Max(1.0, num / 3600.0 * game.MonsterChestGemsPerHour);
-			return (int)num2;
+			var gems = Math.Max(1.0, secondsLeft / 3600.0 * game.MonsterChestGemsPerHour);
+			return (int)gems;
 		}
 
 		public DateTime GetCompletionTimeForRecipe(User user, Game game, MersenneTwister random, int recipeId, int zoneTypeId ,int zoneLocationId)
@@ -304,7 +304,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				return cost;
 			}
 
-			var num = 0.0;
+			var gemCost = 0.0;
 			var heroService = ServiceFactory.GetInstance<HeroService>();
 			var currService = ServiceFactory.GetInstance<CurrencyService>();
 			foreach (var ingredient in ingredients) 
@@ -316,16 +316,16 @@ namespace BeltaZo.Domain.Services.Slotscraft
 					continue;
 				}
 				
-				num += (double)currService.GetSingleCurrencyGemsCost(user, game, ingredient.IngredientId, ingredient.Quantity, false);
+				gemCost += currService.GetSingleCurrencyGemsCost(user, game, ingredient.IngredientId, ingredient.Quantity, false);
 			}
 			
 			// The summed gem cost is rounded up. For example, 12.25 becomes 12 + 1 = 13, and an
 			// exact 12.0 stays 12.
-			if(num > 0.0) 
+			if(gemCost > 0.0) 
 			{
-				var num2 = (int)num;
-				var num3 = num - (double)num2;
-				return num2 + ((num3 > 0.0) ? 1 : 0);
+				var wholeGems = (int)gemCost;
+				var fraction = gemCost - wholeGems;
+				return wholeGems + ((fraction > 0.0) ? 1 : 0);
 			}
 			
 			return 0;

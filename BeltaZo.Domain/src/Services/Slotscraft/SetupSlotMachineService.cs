@@ -806,16 +806,16 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				return;
 			}
 
-			List <BaseSpell> list2 = ctype.GetChildListCopy <BaseSpell> ();
-			if (list2 == null) list2 = new List<BaseSpell>();
-			if (list2 == null || list2.Count < 1) {
+			List <BaseSpell> combatantSpells = ctype.GetChildListCopy <BaseSpell> ();
+			if (combatantSpells == null) combatantSpells = new List<BaseSpell>();
+			if (combatantSpells == null || combatantSpells.Count < 1) {
 				return;
 			}
 
 			ComboService comboSrv = ServiceFactory.GetInstance <ComboService>();
 			comboSrv.SetupCombos(user, game, version, cs);
 
-			List <BaseSpell> spells = GetAllSpellsWithEffect(list2, SpellEffectType.ReelSymbol, isFreeSpins);
+			List <BaseSpell> spells = GetAllSpellsWithEffect(combatantSpells, SpellEffectType.ReelSymbol, isFreeSpins);
 			BaseSpell mainSpell = null;
 			if (spells != null && spells.Count > 0) {
 				mainSpell = spells[0];
@@ -948,7 +948,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 			cs.MonsterDamagePerHit = Math.Max(1, (int)mainSpell.Amount);
 
 			if (ctype.IsMonster()) {
-				BaseSpell spellForInitStickySyms = GetSpellWithEffect(list2, SpellEffectType.InitialReelSymbol, false);
+				BaseSpell spellForInitStickySyms = GetSpellWithEffect(combatantSpells, SpellEffectType.InitialReelSymbol, false);
 				if (spellForInitStickySyms != null) {
 					if (spellForInitStickySyms.Duration > 0 || spellForInitStickySyms.Amount > 0) {
 						// Initial symbol ids follow the monster's depth, so monsters at the same
@@ -967,7 +967,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				}
 			}
 
-			BaseSpell dataForTrigger = GetSpellWithEffect(list2, SpellEffectType.TriggerSymbol, false);
+			BaseSpell dataForTrigger = GetSpellWithEffect(combatantSpells, SpellEffectType.TriggerSymbol, false);
 			if (dataForTrigger != null) {
 				SlotsSymbolData triggerData = CreateSymbolFromSpell(dataForTrigger);
 				if (triggerData == null) {
@@ -977,7 +977,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				cs.TriggeredReelSymbol = triggerData;
 				cs.AddedReelSymbolId = triggerData.SymbolId;
 			} else {
-				BaseSpell dataForLargeSymbol = GetSpellWithEffect(list2, SpellEffectType.BurstData, false);
+				BaseSpell dataForLargeSymbol = GetSpellWithEffect(combatantSpells, SpellEffectType.BurstData, false);
 				if (dataForLargeSymbol == null) {
 					return;
 				}
@@ -998,7 +998,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				largeSymbol.Counts = ""; //Makes it animate :(
 				largeSymbol.SymbolId = 2002;
 					
-				BaseSpell dataForSpawnSymbol = GetSpellWithEffect(list2, SpellEffectType.BurstSpawn, false);
+				BaseSpell dataForSpawnSymbol = GetSpellWithEffect(combatantSpells, SpellEffectType.BurstSpawn, false);
 				if (dataForSpawnSymbol == null) {
 					return;
 				}
@@ -1009,7 +1009,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				}
 				spawnSymbol.SymbolId = burstSymbolId;
 					
-				BaseSpell dataForTriggerBurst = GetSpellWithEffect(list2, SpellEffectType.TriggerBurst, false);
+				BaseSpell dataForTriggerBurst = GetSpellWithEffect(combatantSpells, SpellEffectType.TriggerBurst, false);
 					
 				list.Add(largeSymbol);
 				list.Add(spawnSymbol);
