@@ -253,7 +253,7 @@ namespace BeltaZo.Domain.Services
                         }
 
                         // Stage 100 + n holds the bonus table drawn for stage n when this happens.
-                        List<BonusGamesReward> instantWinBonusRewards = data.GetStageRewards(100 + stageResult.Stage);
+                        List<BonusGamesReward> instantWinBonusRewards = data.GetStageRewards(BonusGamesData.StageExtraRewardsOffset + stageResult.Stage);
                         if (instantWinBonusRewards != null && instantWinBonusRewards.Count > 0)
                         {
                             RewardEntry instantWinBonusEntry = RollOneRewardFromList(instantWinBonusRewards, game, user, random);
@@ -863,7 +863,7 @@ namespace BeltaZo.Domain.Services
             long betAmount = result.BetAmount;
             // betPiece is a fifth of the bet, the unit all credit squares are built from; a bet of
             // 10 gives 2.
-            long betPiece = betAmount / 5;
+            long betPiece = betAmount / CreditWinBetDivisor;
             
             // BetRatio was set to BetAmount / 2, so an odd bet fails this check.
             if (betAmount != ratio * 2)

@@ -270,7 +270,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 
 				int chestIndex = GetOpenChestSlot(user, game);
 
-				SpawnStatus userChests = user.Get<SpawnStatus>(1000, true);
+				SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, true);
 
 				if (userChests != null
 				    && chestIndex > 0 && chestIndex <= 4) {
@@ -320,7 +320,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				return openIndex;
 			}
 
-			SpawnStatus userChests = user.Get<SpawnStatus>(1000, true);
+			SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, true);
 
 			if (userChests != null) {
 				if (userChests.Children == null) {
@@ -383,7 +383,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 		{
 			if (game == null || user == null) return false;
 
-			SpawnStatus userChests = user.Get<SpawnStatus>(1000, true);
+			SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, true);
 
 			if (userChests == null) return false;
 
@@ -396,7 +396,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 		{
 			if (game == null || user == null) return false;
 
-			SpawnStatus userChests = user.Get<SpawnStatus>(1000, true);
+			SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, true);
 
 			if (userChests == null) return false;
 
@@ -418,7 +418,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				return chests;
 			}
 
-			SpawnStatus userChests = user.Get<SpawnStatus>(1000, true);
+			SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, true);
 
 			if (userChests == null) {
 				return chests;
@@ -531,7 +531,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 			// Looked up with the create flag false, unlike the other chest lookups. The chest must
 			// already sit in the user's chest list, which stops rewards for a chest the user does
 			// not hold.
-			SpawnStatus userChests = user.Get<SpawnStatus>(1000, false);
+			SpawnStatus userChests = user.Get<SpawnStatus>(DelayedChest.ContainerStatusId, false);
 
 			// Validasi:
 			// 1. has chest status
