@@ -4224,19 +4224,17 @@ namespace BeltaZo.Domain.Services
 				{
 					SlotsSymbolCell tallCell = new SlotsSymbolCell(sym);
 					tallCell.BonusType = SlotsBonus.TallWild;
-					SlotsSymbolCell symCell = tallCell;
-					symCell.Height = EmptySymbolHeight;
-					cells.Add(symCell);
+					tallCell.Height = EmptySymbolHeight;
+					cells.Add(tallCell);
 				}
 				SlotsSymbolCell tallBottom = new SlotsSymbolCell(sym);
 				tallBottom.BonusType = SlotsBonus.TallWild;
-				SlotsSymbolCell symBottom = tallBottom;
-				symBottom.Height = height;
+				tallBottom.Height = height;
 				foreach (SlotsSymbolCell itemLoot in cells)
 				{
-					itemLoot.ParentSymbol = symBottom;
+					itemLoot.ParentSymbol = tallBottom;
 				}
-				cells.Add(symBottom);
+				cells.Add(tallBottom);
 				if (!expandingWildAdded)
 				{
 					if (IsWildSymbol(sym.SymbolId))
