@@ -258,7 +258,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
     /// Reads fields until the header reader returns 0, which marks the end of the message or
     /// sub-message. If a is non-null the data is merged into it. Fields missing from the stream
-    /// keep their current values, and array fields are appended to rather than replaced.
+    /// keep their current values, and array fields are replaced.
     /// </summary>
     private static global::BeltaZo.Domain.Entities.Slots.SlotsPayoutLine Read(global::BeltaZo.Domain.Entities.Slots.SlotsPayoutLine a, ProtoBuf.ProtoReader b) {
         int num;
@@ -574,7 +574,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.SingleReelNoWildChances;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
                     // Both encodings of a repeated double are accepted. Packed form arrives as one
@@ -603,19 +603,9 @@ public sealed partial class ProtoSerializer : TypeModel {
                     }
                     // The member is marked OverwriteList, so the values read replace the array
                     // the object held, such as the seven zeros the constructor makes, instead of
-                    // being appended to it.
-                    readCount = 0;
-                    // A fresh array is allocated on every pass. This keeps the array the object
-                    // previously held unchanged, even though it is no longer assigned.
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
-                    // arr2 is never null at this point, so the member is always assigned,
-                    // including with a zero-length array.
+                    // being appended to it. ToArray never returns null, so the member is always
+                    // assigned, including with a zero-length array.
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.SingleReelNoWildChances = arr;
                     break;
                 }
@@ -627,11 +617,11 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.SingleReelOverallChances;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
-                    // This case reads the same way as field 26: packed or unpacked input is
-                    // appended after the existing elements.
+                    // This case reads the same way as field 26: packed or unpacked input
+                    // replaces the existing elements.
                     if (b.WireType == ProtoBuf.WireType.String)
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
@@ -646,14 +636,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.SingleReelOverallChances = arr;
                     break;
                 }
@@ -665,7 +648,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.ExpectedValues;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
                     // Same merge rule as field 26. Reading into a populated object lengthens
@@ -684,14 +667,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.ExpectedValues = arr;
                     break;
                 }
@@ -703,7 +679,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.CumulativeReelChances;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
                     // Same as field 26. Repeated reads into one object accumulate elements, so
@@ -723,14 +699,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.CumulativeReelChances = arr;
                     break;
                 }
@@ -742,10 +711,10 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.CumulativeEVMultipliers;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
-                    // Same packed-or-unpacked read and append as field 26.
+                    // Same packed-or-unpacked read and replace as field 26.
                     if (b.WireType == ProtoBuf.WireType.String)
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
@@ -760,14 +729,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.CumulativeEVMultipliers = arr;
                     break;
                 }
@@ -779,10 +741,10 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.NoParentCumulativeEVMultipliers;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
-                    // Same packed-or-unpacked read and append as field 26.
+                    // Same packed-or-unpacked read and replace as field 26.
                     if (b.WireType == ProtoBuf.WireType.String)
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
@@ -797,14 +759,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.NoParentCumulativeEVMultipliers = arr;
                     break;
                 }
@@ -816,10 +771,10 @@ public sealed partial class ProtoSerializer : TypeModel {
         
                         a = obj;
                     }
-                    double[] arr = a.SingleReelEVMultiplier;
+                    double[] arr;
                     int readCount;
                     var lst = new List<double>();
-                    // Same packed-or-unpacked read and append as field 26.
+                    // Same packed-or-unpacked read and replace as field 26.
                     if (b.WireType == ProtoBuf.WireType.String)
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
@@ -834,14 +789,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                             lst.Add(b.ReadDouble());
                         } while(b.TryReadFieldHeader(readCount));
                     }
-                    readCount = 0;
-                    var arr2 = new double[readCount + lst.Count];
-                    if(readCount != 0)
-                    {
-                        arr.CopyTo(arr2, 0);
-                    }
-                    lst.CopyTo(arr2, readCount);
-                    arr = arr2;
+                    arr = lst.ToArray();
                     if (arr != default(double[])) a.SingleReelEVMultiplier = arr;
                     break;
                 }
