@@ -58,7 +58,8 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, user.PlayerExtraBonusCredits);
 		}
 
-		// No perk, no user or game, a card that cannot go cosmic, a daily bonus already taken on this card
+		// No perk, no user or game, a card that cannot go cosmic, a daily bonus already taken on this card,
+		// no card to roll extra wins on
 		[Fact]
 		public void CardExtrasGuards()
 		{
@@ -80,6 +81,7 @@ namespace BeltaZo.Tests
 			user.CardCollectedBonusCredits[RewardService.GetDailyBonusCollectedOnCardKey(CardTypes.Tiki, 2, 0)] = true;
 			bool charmFTUE;
 			Assert.Null(cards.GetCardLootReward(card, user, game, Host.Random(), out charmFTUE));
+			Assert.Empty(ServiceFactory.GetInstance<RewardService>().GetExtraWinRolls(null, user, game, Host.Random()));
 		}
 
 		private static Game AnalysisGame()

@@ -217,6 +217,34 @@ namespace BeltaZo.Tests
 			Assert.Equal(0, data.TotalWon);
 		}
 
+		// A blackjack card's first bonus spot, a mystery box with no chest roll, pays what the
+		// box holds.
+		[Fact]
+		public void GiveAllCardRewardsPaysABlackjackBoxPrize()
+		{
+			Host.StartScratchers();
+			Game game = MakeGame();
+			game.ScratchCards[0].CardType = CardTypes.BlackjackJokers;
+			game.ScratchCards[0].MysteryBoxRewards = new List<RewardEntry>
+			{
+				new RewardEntry { RewardType = RewardType.Credits, RewardAmount = 25, RewardChance = 1f },
+			};
+			User user = Host.NewUser(game, true);
+			RewardResult spot = new RewardResult { MainRewardEntry = new RewardEntry { RewardType = RewardType.MysteryBox, RewardAmount = 1 } };
+			ScratchCardRewardData data = new ScratchCardRewardData
+			{
+				CardType = CardTypes.BlackjackJokers,
+				CardTier = 2,
+				CardRolledExp = new List<long>(),
+				BonusSpotRewards = new List<RewardResult> { spot },
+			};
+
+			ServiceFactory.GetInstance<RewardService>().GiveAllCardRewards(user, game, null, data, Host.Random(), null);
+
+			Assert.Equal(1050, user.PlayerCredits);
+			Assert.True(data.IsChestWinner);
+		}
+
 		// Each reward type lands in its own place on the user; a mystery box is only resolved.
 		[Fact]
 		public void GiveRewardAppliesEachRewardType()

@@ -202,6 +202,8 @@ namespace BeltaZo.Tests
 			Assert.Equal(2, lobbies);
 			// Without first-time groups, a first-time player counts the regular ones.
 			Assert.Equal(game.GetCurrentLobbyLevelOffset(3, false), game.GetCurrentLobbyLevelOffset(3, true));
+			// A lobby is worth nine levels for each of its items.
+			Assert.Equal(9, game.GetCurrentLobbyTotalLevels(3, false));
 			LobbyItemIdentifier item = Assert.Single(unlocked);
 			Assert.Equal(2, item.LobbyItemGroupId);
 			Assert.Equal(21, item.LobbyItemId);

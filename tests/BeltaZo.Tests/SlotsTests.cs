@@ -58,6 +58,12 @@ namespace BeltaZo.Tests
 			// A mirror transfer pairs the last column with the first.
 			data.TransferType = SlotsTransferType.Mirror;
 			Assert.Equal(0, slots.GetMirrorColumn(data, 2));
+			// Clearing drops an overlay whose matches are used up and keeps one with a match left.
+			data.OverlaysRowCol[0, 0] = new SlotsSymbolCell { MaxMatches = 2, MatchesLeft = 0 };
+			data.OverlaysRowCol[0, 1] = new SlotsSymbolCell { MaxMatches = 2, MatchesLeft = 1 };
+			data.StartClearOverlays();
+			Assert.Null(data.OverlaysRowCol[0, 0]);
+			Assert.NotNull(data.OverlaysRowCol[0, 1]);
 		}
 
 		[Fact]

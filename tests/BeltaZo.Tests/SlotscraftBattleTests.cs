@@ -40,8 +40,12 @@ namespace BeltaZo.Tests
 			Host.StartSlotscraft();
 			SetupSlotMachineService setup = ServiceFactory.GetInstance<SetupSlotMachineService>();
 			Game game = BattleGame();
+			game.Add(new DamageUpgradeType { Id = 50, Rank = 1, SymbolId = 1 });
+			game.Add(new DamageUpgradeType { Id = 51, Rank = 2, ParentId = 50, SymbolId = 1 });
 			User user = Host.NewUser(game, false);
 			user.CurrentHeroes = new List<int> { 7 };
+			user.Add<DamageUpgradeStatus>(51, 1);
+			user.Add<DamageUpgradeStatus>(50, 1);
 
 			SlotsVersion[] versions = setup.SetupVersions(user, game, 10, Host.Random());
 
@@ -53,6 +57,8 @@ namespace BeltaZo.Tests
 			Assert.Equal(7, Assert.Single(extra.Heroes).EntityItemId);
 			Assert.Equal(120, extra.PlayerStatus.MaxHealth);
 			Assert.Equal(40, extra.BuildingTypeId);
+			// The highest rank held counts, whichever status comes first.
+			Assert.Equal(51, extra.DamageUpgrades[1].Id);
 			Assert.Equal(new[] { 2010, 5 }, versions[0].SymbolData.ConvertAll(s => s.SymbolId));
 		}
 
@@ -89,6 +95,14 @@ namespace BeltaZo.Tests
 			Assert.Null(game.GetSlotsByDatabaseId(20).ExtraData);
 			versions = setup.SetupVersions(Host.NewUser(game, false), game, 20, Host.Random());
 			Assert.Equal(7, Assert.Single(versions[0].ExtraData.Heroes).EntityItemId);
+
+			// An upgraded building's rank brings its payout bonus: 50 percent at rank 2.
+			game.Add(new BuildingType { Id = 21, Rank = 2, ParentId = 19, Purpose = BuildingPurpose.Slot, EntityTypeId = RewardType.SlotMachine, EntityItemId = 20 });
+			game.Add(new SpawnTable { Id = 2, InternalName = "ResourceMachineUpgrades", Children = new List<IChildGameItem> { new SpawnItem { Index = 2, RewardType = RewardType.PayoutMultiplier, MinQuantity = 50 } } });
+			game.GetSlotsByDatabaseId(20).SymbolData[0].Payouts = "0 0 100";
+			user.Add<BuildingStatus>(21, 1);
+			versions = setup.SetupVersions(user, game, 20, Host.Random());
+			Assert.Equal(150, Assert.Single(setup.AdjustDataForSlotscraft(user, game, Host.Random(), versions[0])).GetPayout(2));
 		}
 
 		// Mistakes: an unknown version, a missing user, an unknown hero, and a

@@ -79,6 +79,16 @@ namespace BeltaZo.Tests
 			Assert.Equal(5, user.Quantity<CurrencyStatus>(13));
 			Assert.Equal(5, user.Quantity<CurrencyStatus>(12));
 			Assert.Empty(user.Get<RecipeStatus>(101).Children);
+
+			// A VIP rank that doubles conversions doubles the store recipe's credits on each
+			// call, and the game's recipe keeps its own quantity.
+			VIPType vip = new VIPType { Id = 1, Rank = 1, StatusPointsRequired = 0 };
+			vip.Children.Add(new VIPAttribute { Index = 1, AttributeType = VIPAttributeType.ExtraConversionMultiplier, Value = 1f });
+			game.Add(vip);
+			game.Add(new RecipeType { Id = 104, InternalName = "StoreRecipe1", OutputType = RewardType.Credits, OutputQuantity = 100 });
+			recipes.GetGemToCreditConversionRecipes(user, game, Host.Random());
+			Assert.Equal(200, Assert.Single(recipes.GetGemToCreditConversionRecipes(user, game, Host.Random())).OutputQuantity);
+			Assert.Equal(100, game.Get<RecipeType>(104).OutputQuantity);
 		}
 
 		// Quick completion pays the missing currency in gems and gives the building now.
@@ -137,8 +147,8 @@ namespace BeltaZo.Tests
 			RecipeType master = new RecipeType { Id = 103, OutputType = RewardType.Currency, OutputItemId = 12, BuildingRank = 2 };
 			master.Children.Add(new Ingredient { Index = 1, IngredientType = RewardType.Currency, IngredientId = 12, Quantity = 1 });
 			game.Add(master);
-			game.Add(new BuildingType { Id = 25, Rank = 1 });
-			game.Add(new BuildingType { Id = 26, Rank = 2, ParentId = 25 });
+			game.Add(new BuildingType { Id = 25, Rank = 1, Purpose = BuildingPurpose.Crafter });
+			game.Add(new BuildingType { Id = 26, Rank = 2, ParentId = 25, Purpose = BuildingPurpose.Crafter });
 			User user = Host.NewUser(game, false);
 			user.Add<CurrencyStatus>(12, 20);
 			MersenneTwister random = Host.Random();
@@ -157,6 +167,10 @@ namespace BeltaZo.Tests
 			recipes.CraftRecipe(user, game, random, 100, DateTime.UtcNow, false, 1, 3);
 			Assert.False(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 3));
 			Assert.True(recipes.CanCraftRecipe(user, game, random, 100, false, 1, 1));
+			// The highest ranked crafter counts, even when a smaller one is listed first.
+			game.Get<BuildingType>(19).Purpose = BuildingPurpose.Crafter;
+			ServiceFactory.GetInstance<BuildingService>().AddBuildingToUser(game, user, 26, 1, 2, DateTime.UtcNow);
+			Assert.True(recipes.CanCraftRecipe(user, game, random, 103));
 		}
 
 		// Building 20 replaces starter building 19 at its spot, brings that family's hero,
@@ -275,6 +289,10 @@ namespace BeltaZo.Tests
 			Assert.Equal(1, user.Quantity<CurrencyStatus>(40));
 			Assert.Equal(new[] { 1, 7, 77 }, user.GetTypedListCopy<HeroStatus>().ConvertAll(h => h.EntityId));
 			Assert.Null(upgrades.GetNextSymbolUpgrade(user, game, 4));
+			// With a third rank, the rank after the one held is next.
+			game.Add(new DamageUpgradeType { Id = 9, Rank = 3, ParentId = 7, SymbolId = 4, UpgradeCurrencyId = 40 });
+			Assert.Same(game.Get<DamageUpgradeType>(9), upgrades.GetDamageUpgradeInformation(game, user, 7).NextItem);
+			Assert.Same(game.Get<DamageUpgradeType>(9), Assert.Single(upgrades.GetUserDamageUpgrades(game, user)).NextItem);
 		}
 
 		// Mistakes: an unknown damage upgrade is not granted.

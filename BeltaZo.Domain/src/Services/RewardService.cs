@@ -182,8 +182,8 @@ namespace BeltaZo.Domain.Services
             IList<RewardEntry> resultingGoodEntries = new List<RewardEntry>();
 
             // list in desc order by reward amount
-            List<RewardEntry> goodRewardTiers = data.GoodRewardTiers;
-            // A card without good tiers gives no extra reward.
+            List<RewardEntry> goodRewardTiers = data != null ? data.GoodRewardTiers : null;
+            // A null card, or one without good tiers, gives no extra reward.
             if (goodRewardTiers == null)
             {
                 return null;
@@ -597,8 +597,8 @@ namespace BeltaZo.Domain.Services
                     if (jokerResult.ResultingRewardEntry != null)
                     {
                         scratchCardRewardData.IsChestWinner = true;
-                        var result = GiveReward(user, gameData, scratchCardRewardData.BonusSpotRewards[0].ResultingRewardEntry, scratchCardRewardData, random, null);
-                        if (scratchCardRewardData.BonusSpotRewards[0].ResultingRewardEntry.RewardType == RewardType.CharmPiece)
+                        var result = GiveReward(user, gameData, jokerResult.ResultingRewardEntry, scratchCardRewardData, random, null);
+                        if (jokerResult.ResultingRewardEntry.RewardType == RewardType.CharmPiece)
                             scratchCardRewardData.BonusSpotRewards[0].UserMomento = result.UserMomento;
                     }
                     else if(scratchCardRewardData.BonusSpotRewards[0].ResultingRewardEntry != null)

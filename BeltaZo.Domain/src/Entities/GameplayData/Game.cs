@@ -2064,9 +2064,9 @@ namespace BeltaZo.Domain.Entities.GameplayData
 			LobbyItemGroup topLobbyItemGroup;
 			isFTUE = isFTUE && FTUELobbyItemGroups != null && FTUELobbyItemGroups.Count > 0;
 			if (isFTUE)
-				topLobbyItemGroup = FTUELobbyItemGroups.Find(x => x.IsTopLobby == true);
+				topLobbyItemGroup = FTUELobbyItemGroups.Find(x => x.Id == currentLobbyItemGroupId);
 			else
-				topLobbyItemGroup = LobbyItemGroups.Find(x => x.IsTopLobby == true);
+				topLobbyItemGroup = LobbyItemGroups.Find(x => x.Id == currentLobbyItemGroupId);
 
 			if (topLobbyItemGroup == null)
 				return 0;
@@ -2075,7 +2075,7 @@ namespace BeltaZo.Domain.Entities.GameplayData
 			if (topLobbyItemGroup.DisableLobbyPips)
 				return 0;
 
-			// Counts only the top lobby, at 9 levels per item, whatever id is passed.
+			// Counts the given lobby, at 9 levels per item.
 			return topLobbyItemGroup.LobbyItems.Count + topLobbyItemGroup.LobbyItems.Count * 8;
 		}
 		

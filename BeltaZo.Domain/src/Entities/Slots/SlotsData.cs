@@ -231,8 +231,7 @@ namespace BeltaZo.Domain.Entities.Slots
                         continue;
                     }
 
-                    // MaxMatches is an integer, so this condition is never true.
-                    if (cell.MaxMatches > 0 && cell.MaxMatches < 1)
+                    if (cell.MaxMatches > 0 && cell.MatchesLeft < 1)
                     {
                         OverlaysRowCol[row, col] = null;
                         continue;

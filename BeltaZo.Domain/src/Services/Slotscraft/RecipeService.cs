@@ -65,12 +65,12 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				if(!string.IsNullOrEmpty(tempitem.InternalName) &&
 					tempitem.InternalName.Contains("StoreRecipe"))
 				{
-					var item = tempitem as RecipeType;
+					var item = BeltaZo.Domain.Utilities.CopyUtils.CopyObject(tempitem as RecipeType);
 
 					list.Add(item);
 					
-					// The VIP multiplier is written onto the recipe returned by game.GetList. If
-					// that is the shared instance, the multiplier builds up over repeated calls.
+					// The VIP multiplier is written onto a copy, so the game's recipe keeps its
+					// quantity over repeated calls.
 					if(item.OutputType == RewardType.Credits)
 					{
 						var vipService = ServiceFactory.GetInstance<SlotscraftVIPService>();
@@ -212,20 +212,22 @@ namespace BeltaZo.Domain.Services.Slotscraft
 
 			if(recipe.BuildingRank > 0) 
 			{
-				// Only the first crafter building returned is looked at. The rank starts at 1, so
-				// a recipe needing rank 1 passes even with no crafter building.
+				// The highest ranked crafter building counts. The rank starts at 1, so a recipe
+				// needing rank 1 passes even with no crafter building.
 				var highestBuildingRank = 1;
 				//find best matching building out of the ones with crafter purpose
 				var buildingTypes = user.GetBuildingsWithPurpose(game, BuildingPurpose.Crafter);
 				if(buildingTypes != null && buildingTypes.Count > 0)
 				{
-                    var building = buildingTypes[0];
-                    var topRankedBuilding = game.Get<BuildingType>(building.ParentStatusId);
-                    if (topRankedBuilding != null)
+                    foreach (var building in buildingTypes)
                     {
-                        if (topRankedBuilding.Rank > highestBuildingRank)
+                        var topRankedBuilding = game.Get<BuildingType>(building.ParentStatusId);
+                        if (topRankedBuilding != null)
                         {
-                            highestBuildingRank = topRankedBuilding.Rank;
+                            if (topRankedBuilding.Rank > highestBuildingRank)
+                            {
+                                highestBuildingRank = topRankedBuilding.Rank;
+                            }
                         }
                     }
 				}

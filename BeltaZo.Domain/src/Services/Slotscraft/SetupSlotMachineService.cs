@@ -286,7 +286,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 									dict.Remove(dutype.SymbolId);
 								}
 							}
-							dict[dutype.SymbolId] = dutype;
+							if (!dict.ContainsKey(dutype.SymbolId)) dict[dutype.SymbolId] = dutype;
 						}
 					}
 				}
@@ -442,7 +442,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				vers.ExtraData.AddHero(user, game, random, htype);
 			}
 
-			vers.ExtraData.BuildingTypeId = buildingId;
+			vers.ExtraData.BuildingTypeId = btype.Id;
 			vers.ExtraData.BuildingRank = btype.Rank;
 
 			SpawnTable table = game.GetNamedSpawnTableWithRank("ResourceMachineUpgrades");
@@ -1123,12 +1123,12 @@ namespace BeltaZo.Domain.Services.Slotscraft
 			BuildingType btype = game.GetBuildingForSlotsVersion(version.Id);
 			if (monster == null && btype == null) {
 				SlotsVersion[] versions = new SlotsVersion[2];
-				versions[0] = version;
-				versions[1] = version;
+				versions[0] = SlotsVersion.MakeCopy(version);
+				versions[1] = versions[0];
 
 				SlotsVersion versionForFreeSpins = game.GetFreeSpinsVersionByDatabaseId(version.Id);
 				if (versionForFreeSpins != null) {
-					versions[1] = versionForFreeSpins;
+					versions[1] = SlotsVersion.MakeCopy(versionForFreeSpins);
 				}
 				AddInstanceExtraData(instanceData, versions);
 				return versions;
