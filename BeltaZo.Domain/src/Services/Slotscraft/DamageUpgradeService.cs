@@ -390,7 +390,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 {
                     UserItem = userNcon,
                     GameItem = con,
-                    NextItem = game.Get<DamageUpgradeType>(userNcon.EntityId, game.MaxRank<DamageUpgradeType>(user, con.Id) + 1),
+                    NextItem = game.Get<DamageUpgradeType>(userNcon.EntityId, game.Get<DamageUpgradeType>(userNcon.EntityId).Rank + 1),
                     FirstRankItem = game.Get<DamageUpgradeType>(userNcon.EntityId, 1),
                     MaxRankItem = (DamageUpgradeType)game.GetAllRanks<DamageUpgradeType>(userNcon.EntityId).OrderByDescending(x => x.Rank).FirstOrDefault()
                 };
@@ -449,7 +449,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
                 {
                     UserItem = userdau,
                     GameItem = firstRankDau,
-                    NextItem = game.Get<DamageUpgradeType>(userdau.EntityId, game.MaxRank<DamageUpgradeType>(user, damageUpgradeId) + 1),
+                    NextItem = game.Get<DamageUpgradeType>(userdau.EntityId, game.Get<DamageUpgradeType>(userdau.EntityId).Rank + 1),
                     FirstRankItem = game.Get<DamageUpgradeType>(userdau.EntityId, 1),
                     MaxRankItem = (DamageUpgradeType)game.GetAllRanks<DamageUpgradeType>(userdau.EntityId).OrderByDescending(x => x.Rank).FirstOrDefault()
                 };

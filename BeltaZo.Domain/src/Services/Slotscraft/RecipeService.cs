@@ -217,7 +217,7 @@ namespace BeltaZo.Domain.Services.Slotscraft
 				var highestBuildingRank = 1;
 				//find best matching building out of the ones with crafter purpose
 				var buildingTypes = user.GetBuildingsWithPurpose(game, BuildingPurpose.Crafter);
-				if(buildingTypes != null && buildingTypes.Count > 0)
+				if(buildingTypes != null)
 				{
                     foreach (var building in buildingTypes)
                     {
